@@ -1,0 +1,202 @@
+using BLL.HR._IAppServices;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Mvc;
+using Models.HR;
+using SharedKernel.Global.Exceptions;
+using SharedKernel.Global.Filters;
+using SharedKernel.Global.Nomenclature;
+using DALTATO.ApiCoreBase;
+using System;
+using System.Net;
+using System.Threading.Tasks;
+using DAL.HR;
+using Microsoft.AspNetCore.Mvc.Filters;
+using SharedKernel.Global.Dto;
+using DALTATO.Integration;
+using Microsoft.Extensions.Configuration;
+using static DAL.HR.LogData;
+using SharedKernel.Global;
+
+namespace API.HR.Controllers
+{
+    /// <summary>
+    /// Controller is intended for operations with BonusGift
+    /// </summary>
+    public class BonusGiftController : DALTATOControllerBaseController
+    {
+        /// <summary>
+        /// Every action goes through this app service. GetBonusGift, GetList and GetNextSerial
+        /// carry no permission attribute here, so only the base controller's checks apply to them.
+        /// </summary>
+        private readonly IBonusGiftAppService _appService;
+
+        public BonusGiftController(IBonusGiftAppService appService, IConfiguration configuration, IIntegrationManagerForCore integrationManager) : base(configuration, integrationManager)
+        {
+            _appService = appService;
+        }
+
+        /// <summary>
+        /// Get all the record
+        /// </summary>
+        /// <returns></returns> 
+        [HttpGet]
+        public async Task<IActionResult> GetBonusGift()
+        {
+            try
+            {
+                var data =  _appService.GetAll();
+                return GetOk(data);
+            }
+            catch (Exception ex)
+            {
+                // Any exception, including one from the app service, becomes the error response
+                // built by DALTATOException instead of leaving the action.
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+        }
+
+        [HttpGet]
+        [Route("GetList")]
+        public async Task<IActionResult> GetList()
+        {
+            try
+            {
+                var data = _appService.GetList();
+                return GetOk(data);
+            }
+            catch (Exception ex)
+            {
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+        }
+
+        [DALTATOPermissionAction(25017)]
+        [HttpGet("{id}")]
+
+        public async Task<IActionResult> Get(int id)
+        {
+            try
+            {
+                var data =_appService.GetById(id);
+                return GetOk(data);
+            }
+            catch (Exception ex)
+            {
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+        }
+
+
+        [DALTATOPermissionAction(25017, 25019)]
+        [HttpPut("{id}")]
+        public async Task<IActionResult> Put(int id, BonusGiftDto value)
+        {
+            // The caller and time are stamped as a modification before saving. Post uses
+            // FillOptions.Add instead.
+            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
+
+
+            try
+            {
+                // This must be set before Save, so the save carries this request's IP address,
+                // user, menu code, Windows user name and auditing switch.
+                _appService.LogData = CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
+                // The route id is passed apart from the body. Post calls Save without an id.
+                _appService.Save(value, id);
+                // This returns the same DTO object that was passed to Save, including the audit
+                // stamp set above.
+                return GetOk(value);
+            }
+            catch (Exception ex)
+            {
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+
+        }
+
+        [DALTATOPermissionAction(25016, 25019)]
+        [HttpPost]
+        public async Task<IActionResult> Post([FromBody] BonusGiftDto value)
+        {
+
+            // The creation stamp is set before the try, so it is in place before LogData and Save
+            // run.
+            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Add);
+
+           
+
+            try
+            {
+                _appService.LogData = CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
+                _appService.Save(value);
+                return GetOk(value);
+            }
+            catch (Exception ex)
+            {
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+        }
+
+        [DALTATOPermissionAction(25018)]
+        [HttpDelete("{id}")]
+        public async Task<IActionResult> Delete(int id)
+        {
+
+            try
+            {
+                // This is set before Remove so that the deletion is logged with this request's
+                // context.
+                _appService.LogData = CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
+                _appService.Remove(id);
+                // The body is the status code value itself, not the removed record.
+                return GetOk(HttpStatusCode.OK);
+            }
+            catch (Exception ex)
+            {
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+        }
+
+        [DALTATOPermissionAction(25015)]
+        [HttpPost]
+        [Route("GetBonusGiftSearch")]
+        public async Task<IActionResult> GetBonusGiftSearch(QuickSearchDto search)
+        {
+            try
+            {
+                // Unlike the Basis search, no user id is applied here. The QuickSearchDto is
+                // passed on as received.
+                var data =  _appService.GetAllSearch(search);
+                return GetOk(data);
+
+            }
+            catch (Exception ex)
+            {
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+        }
+
+        [HttpGet]
+        [Route("GetNextSerialBonusGift")]
+        public async Task<IActionResult> GetNextSerial()
+        {
+            try
+            {
+                var serial = _appService.GetNextSerial();
+                return GetOk(serial);
+            }
+            catch (Exception ex)
+            {
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+        }
+    }
+}

@@ -1,0 +1,201 @@
+using BLL.HR._IAppServices;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Mvc;
+using Models.HR;
+using SharedKernel.Global.Exceptions;
+using SharedKernel.Global.Filters;
+using DALTATO.ApiCoreBase;
+using System;
+using System.Net;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Mvc.Filters;
+using SharedKernel.Global.Dto;
+using DALTATO.Integration;
+using Microsoft.Extensions.Configuration;
+using static DAL.HR.LogData;
+using SharedKernel.Global;
+using DAL.HR;
+
+namespace API.HR.Controllers
+{
+    /// <summary>
+    /// Controller is intended for operations with Currency
+    /// </summary>
+    public class CurrencyController : DALTATOControllerBaseController
+    {
+        /// <summary>
+        /// Every action goes through this app service. Currency ids are bytes, so only route values
+        /// from 0 to 255 can bind to the id parameters below.
+        /// </summary>
+        private readonly ICurrencyAppService _appService;
+
+        public CurrencyController(ICurrencyAppService appService, IConfiguration configuration, IIntegrationManagerForCore integrationManager) : base(configuration, integrationManager)
+        {
+            _appService = appService;
+        }
+
+        /// <summary>
+        /// Get all the record
+        /// </summary>
+        /// <returns></returns> 
+        [HttpGet]
+        public async Task<IActionResult> GetCurrency()
+        {
+            try
+            {
+                var data = _appService.GetAll();
+                return GetOk(data);
+            }
+            catch (Exception ex)
+            {
+                // Any exception, including one from the app service, becomes the error response
+                // built by DALTATOException instead of leaving the action.
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+        }
+
+        [HttpGet]
+        [Route("GetList")]
+        public async Task<IActionResult> GetList()
+        {
+            try
+            {
+                var data = _appService.GetList();
+                return GetOk(data);
+            }
+            catch (Exception ex)
+            {
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+        }
+
+        [DALTATOPermissionAction(25041)]
+        [HttpGet("{id}")]
+        public async Task<IActionResult> Get(byte id)
+        {
+            try
+            {
+                // The id is a byte here, unlike the int ids of the other HR controllers.
+                var data = _appService.GetById(id);
+                return GetOk(data);
+            }
+            catch (Exception ex)
+            {
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+
+        }
+
+
+        [DALTATOPermissionAction(25041, 25043)]
+        [HttpPut("{id}")]
+        public async Task<IActionResult> Put(byte id, CurrencyDto value)
+        {
+
+            // The caller and time are stamped as a modification before saving. Post uses
+            // FillOptions.Add instead.
+            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
+
+            try
+            {
+                // This must be set before Save, so the save carries this request's IP address,
+                // user, menu code, Windows user name and auditing switch.
+                _appService.LogData = CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
+                // The route id is passed apart from the body. Post calls Save without an id.
+                _appService.Save(value, id);
+                // This returns the same DTO object that was passed to Save, including the audit
+                // stamp set above.
+                return GetOk(value);
+            }
+            catch (Exception ex)
+            {
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+        }
+
+        [DALTATOPermissionAction(25040, 25043)]
+        [HttpPost]
+        public async Task<IActionResult> Post([FromBody] CurrencyDto value)
+        {
+
+            // The creation stamp is set before the try, so it is in place before LogData and Save
+            // run.
+            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Add);
+
+
+
+            try
+            {
+                _appService.LogData = CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
+                _appService.Save(value);
+                return GetOk(value);
+            }
+            catch (Exception ex)
+            {
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+        }
+
+
+        [DALTATOPermissionAction(25042)]
+        [HttpDelete("{id}")]
+        public async Task<IActionResult> Delete(byte id)
+        {
+
+            try
+            {
+                // This is set before Remove so that the deletion is logged with this request's
+                // context.
+                _appService.LogData = CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
+                _appService.Remove(id);
+                // The body is the status code value itself, not the removed record.
+                return GetOk(HttpStatusCode.OK);
+            }
+            catch (Exception ex)
+            {
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+        }
+
+        [DALTATOPermissionAction(25039)]
+        [HttpPost]
+        [Route("GetCurrencySearch")]
+        public async Task<IActionResult> GetCurrencySearch(QuickSearchDto search)
+        {
+            try
+            {
+                // No user id is applied here. The QuickSearchDto is passed on as received.
+                var data = _appService.GetAllSearch(search);
+                return GetOk(data);
+
+            }
+            catch (Exception ex)
+            {
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+        }
+
+        [HttpGet]
+        [Route("GetNextSerialCurrency")]
+        public async Task<IActionResult> GetNextSerial()
+        {
+            try
+            {
+                var serial = _appService.GetNextSerial();
+                return GetOk(serial);
+            }
+            catch (Exception ex)
+            {
+                var error = await DALTATOException.GetException(ex);
+                return error;
+            }
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Models.HR;
+using SST.ExtensionMethods.Paging;
+using SharedKernel.Global.Dto;
+
+namespace BLL.HR._IAppServices;
+
+/// <summary>
+/// Contract for promotion reasons, keyed by byte; GetAll gives back list DTOs.
+/// </summary>
+public interface IPromotionReasonAppService: ILogData
+{
+    PromotionReasonDto GetById(byte id);
+    IList<PromotionReasonListDto> GetAll();
+    PagingResult<PromotionReasonGridDto> GetAllSearch(QuickSearchDto search);
+    IList<PromotionReasonListDto> GetList();
+    int Save(PromotionReasonDto model, byte? id);
+    int Remove(byte id);
+}

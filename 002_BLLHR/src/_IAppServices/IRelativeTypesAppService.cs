@@ -1,0 +1,19 @@
+using Models.HR;
+using SST.ExtensionMethods.Paging;
+using SharedKernel.Global.Dto;
+
+namespace BLL.HR._IAppServices;
+
+/// <summary>
+/// Contract for relative types; GetById gives back the list DTO.
+/// </summary>
+public interface IRelativeTypesAppService : ILogData
+{
+    RelativeTypesListDto GetById(int id);
+    IList<RelativeTypesGridDto> GetAll();
+    PagingResult<RelativeTypesGridDto> GetAllSearch(QuickSearchDto search);
+    IList<RelativeTypesListDto> GetList();
+    int Save(RelativeTypesDto model, int? id);
+    int Remove(int id);
+    string GetNextSerial();
+}

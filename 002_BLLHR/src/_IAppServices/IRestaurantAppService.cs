@@ -1,0 +1,18 @@
+using Models.HR;
+using SST.ExtensionMethods.Paging;
+using SharedKernel.Global.Dto;
+
+namespace BLL.HR._IAppServices;
+
+/// <summary>
+/// Contract for restaurants; search and GetList both give back list DTOs.
+/// </summary>
+public interface IRestaurantAppService : ILogData
+{
+    RestaurantDto GetById(int id);
+    IList<RestaurantDto> GetAll();
+    PagingResult<RestaurantListDto> GetAllSearch(QuickSearchDto search);
+    IList<RestaurantListDto> GetList();
+    int Save(RestaurantDto model, int? id);
+    int Remove(int id);
+}

@@ -1,0 +1,15 @@
+using DAL.HR.ApplicationContext;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.HR.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(HRContext))]
+    [Migration("20240327104151_AddBankAndBankFileDesign")]
+    public partial class AddBankAndBankFileDesign : Migration
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.HR.Migrations
+{
+    /// <inheritdoc />
+    public partial class AddFileNumberColumnInEmployeesTable : Migration
+    {
+    }
+}

@@ -1,0 +1,13 @@
+#nullable disable
+
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.HR.Migrations
+{
+    /// <inheritdoc />
+    public partial class EmployeeGrade_Query : Migration
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.HR.Migrations
+{
+    public partial class UpdateDataTypeCoulmBasis : Migration
+    {
+    }
+}

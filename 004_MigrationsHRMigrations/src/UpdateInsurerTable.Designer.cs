@@ -1,0 +1,1338 @@
+#pragma warning disable 219,612,618
+#nullable enable
+using System;
+using DAL.HR.ApplicationContext;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+
+namespace Migrations.HR.Migrations
+{
+    [DbContext(typeof(HRContext))]
+    [Migration("20240312075905_UpdateInsurerTable")]
+    public class UpdateInsurerTable : Migration
+    {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+        }
+
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+#pragma warning disable 612, 618
+            modelBuilder
+                .HasAnnotation("ProductVersion", "7.0.13")
+                .HasAnnotation("Proxies:ChangeTracking", false)
+                .HasAnnotation("Proxies:CheckEquality", false)
+                .HasAnnotation("Proxies:LazyLoading", true)
+                .HasAnnotation("Relational:MaxIdentifierLength", 128);
+
+            SqlServerModelBuilderExtensions.UseIdentityColumns(modelBuilder);
+
+            modelBuilder.Entity("DAL.HR.Entities.BusDirections", b =>
+                {
+                    b.Property<int>("DirectionCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("DirectionCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<byte?>("FormOrTo")
+                        .HasColumnType("tinyint");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.HasKey("DirectionCode");
+
+                    b.ToTable("BusDirections", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Cities", b =>
+                {
+                    b.Property<int>("CityCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("CityCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<byte?>("BusDirectionCode")
+                        .HasColumnType("tinyint");
+
+                    b.Property<int?>("MappingCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<bool>("OutofBusSystem")
+                        .HasColumnType("bit");
+
+                    b.Property<int?>("Serial")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("Transportation2")
+                        .HasColumnType("bit");
+
+                    b.Property<double?>("TransportationAllowance")
+                        .HasColumnType("float");
+
+                    b.HasKey("CityCode");
+
+                    b.ToTable("Cities", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.CityAllowanceLevel", b =>
+                {
+                    b.Property<int>("CityAllowanceLevelCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("CityAllowanceLevelCode"));
+
+                    b.Property<int>("CityCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("LevelCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("TransportationAllowance")
+                        .HasColumnType("float");
+
+                    b.HasKey("CityAllowanceLevelCode");
+
+                    b.HasIndex("CityCode");
+
+                    b.ToTable("CityAllowanceLevel", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Contract", b =>
+                {
+                    b.Property<byte>("ContractCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("tinyint");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<byte>("ContractCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(1000)
+                        .HasColumnType("nvarchar(1000)");
+
+                    b.Property<int?>("CentralCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("Closed")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<int?>("ContractGroupCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("DropDayoff")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<bool>("DropDayoffAndHolidays")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<bool>("DropHolidays")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<bool>("FixedTerm")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("ManualExpireDate")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<int?>("MappingCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(1000)
+                        .HasColumnType("nvarchar(1000)");
+
+                    b.Property<byte?>("Period")
+                        .HasColumnType("tinyint");
+
+                    b.Property<int?>("PeriodDurationByDays")
+                        .HasColumnType("int");
+
+                    b.Property<double?>("Probation")
+                        .HasColumnType("float");
+
+                    b.Property<int?>("ProbationDurationByDays")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("SalaryPayWayCode")
+                        .HasColumnType("int");
+
+                    b.Property<byte?>("Serial")
+                        .HasColumnType("tinyint");
+
+                    b.Property<bool>("ShowInAssignmentRequest")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<string>("WDName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("ContractCode");
+
+                    b.ToTable("Contract", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.GroupBusDirection", b =>
+                {
+                    b.Property<int>("GroupBusDirectionCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("GroupBusDirectionCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.HasKey("GroupBusDirectionCode");
+
+                    b.ToTable("GroupBusDirection", "dbo");
+
+                    b.HasData(
+                        new
+                        {
+                            GroupBusDirectionCode = 1,
+                            Arabic_Name = "القاهرة",
+                            Name = "Cairo"
+                        },
+                        new
+                        {
+                            GroupBusDirectionCode = 2,
+                            Arabic_Name = "اسكندرية",
+                            Name = "Alexandria"
+                        },
+                        new
+                        {
+                            GroupBusDirectionCode = 3,
+                            Arabic_Name = "وجه بحري",
+                            Name = "Delta Region"
+                        },
+                        new
+                        {
+                            GroupBusDirectionCode = 4,
+                            Arabic_Name = "وجه قبلي",
+                            Name = "Tribal Face"
+                        });
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Guest", b =>
+                {
+                    b.Property<byte>("GuestCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("tinyint");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<byte>("GuestCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("Categ")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.HasKey("GuestCode");
+
+                    b.ToTable("Guest", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HealthIDType", b =>
+                {
+                    b.Property<int>("HealthIDTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("HealthIDTypeCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<bool>("Closed")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValueSql("((1))");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.HasKey("HealthIDTypeCode");
+
+                    b.ToTable("HealthIDType", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HealthInsuranceFamily", b =>
+                {
+                    b.Property<int>("HealthInsuranceFamilyCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("HealthInsuranceFamilyCode"));
+
+                    b.Property<int>("HealthInsuranceTypeCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("HealthInsuranceTypeFamily")
+                        .HasColumnType("int");
+
+                    b.Property<float?>("RelativeAmount")
+                        .HasColumnType("real");
+
+                    b.Property<float?>("RelativeAmountOverage")
+                        .HasColumnType("real");
+
+                    b.HasKey("HealthInsuranceFamilyCode");
+
+                    b.HasIndex("HealthInsuranceTypeCode");
+
+                    b.ToTable("HealthInsuranceFamily", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HealthInsuranceTypes", b =>
+                {
+                    b.Property<int>("HealthInsuranceTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("HealthInsuranceTypeCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    b.Property<bool>("Closed")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValueSql("((0))");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    b.HasKey("HealthInsuranceTypeCode");
+
+                    b.ToTable("HealthInsuranceTypes", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HolidaysMap", b =>
+                {
+                    b.Property<long>("Serial")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bigint");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<long>("Serial"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<DateTime?>("DayDate")
+                        .HasColumnType("datetime2");
+
+                    b.Property<string>("DayDateHijri")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int>("MyYear")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<byte>("OnlyReligionCode")
+                        .HasColumnType("tinyint");
+
+                    b.Property<byte>("Type")
+                        .HasColumnType("tinyint");
+
+                    b.HasKey("Serial");
+
+                    b.HasIndex("OnlyReligionCode");
+
+                    b.ToTable("HolidaysMap", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Insurer", b =>
+                {
+                    b.Property<int>("InsurerCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("InsurerCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<int?>("CentralCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool?>("Closed")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("InsurerNumber")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.HasKey("InsurerCode");
+
+                    b.ToTable("Insurer", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.PenaltiesList", b =>
+                {
+                    b.Property<short>("PenaltyCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("smallint");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<short>("PenaltyCode"));
+
+                    b.Property<double?>("Amount1")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("float")
+                        .HasDefaultValueSql("((0))");
+
+                    b.Property<double?>("Amount2")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("float")
+                        .HasDefaultValueSql("((0))");
+
+                    b.Property<double?>("Amount3")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("float")
+                        .HasDefaultValueSql("((0))");
+
+                    b.Property<double?>("Amount4")
+                        .HasColumnType("float");
+
+                    b.Property<double?>("AmountValue")
+                        .HasColumnType("float");
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    b.Property<bool?>("CloseModification")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValueSql("((0))");
+
+                    b.Property<bool?>("Closed")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValueSql("((0))");
+
+                    b.Property<string>("DescriptionArabic1")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<string>("DescriptionArabic2")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<string>("DescriptionArabic3")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<string>("DescriptionArabic4")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<string>("DescriptionEnglish1")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<string>("DescriptionEnglish2")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<string>("DescriptionEnglish3")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<string>("DescriptionEnglish4")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<int?>("DropMonths")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("IgnoreDelayedDays")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("ItemNumber")
+                        .IsRequired()
+                        .HasMaxLength(50)
+                        .HasColumnType("nvarchar(50)");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(255)
+                        .HasColumnType("nvarchar(255)");
+
+                    b.Property<string>("PenaltiesListSerial")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<int?>("PenaltyCategoryCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("ShowInRequest")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValueSql("((1))");
+
+                    b.Property<double?>("YealyEvaluationPoint")
+                        .HasColumnType("float");
+
+                    b.HasKey("PenaltyCode");
+
+                    b.HasIndex("PenaltyCategoryCode");
+
+                    b.ToTable("PenaltiesList", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.PenaltyCategories", b =>
+                {
+                    b.Property<int>("PenaltyCategoryCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("PenaltyCategoryCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<bool?>("Closed")
+                        .HasColumnType("bit");
+
+                    b.Property<DateTime?>("MDT")
+                        .HasColumnType("datetime2");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("PenaltyCategoriesSerial")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("PenaltyCategoryCode");
+
+                    b.ToTable("PenaltyCategories", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Religion", b =>
+                {
+                    b.Property<byte>("ReligionCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("tinyint");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<byte>("ReligionCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<DateTime?>("MDT")
+                        .HasColumnType("datetime2");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.HasKey("ReligionCode");
+
+                    b.ToTable("Religion", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.SubContractGroups", b =>
+                {
+                    b.Property<int>("SubContractGroupCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("SubContractGroupCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<bool>("Closed")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValueSql("((1))");
+
+                    b.Property<DateTime>("MDT")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("datetime")
+                        .HasColumnName("MDT")
+                        .HasDefaultValueSql("getdate()");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.HasKey("SubContractGroupCode");
+
+                    b.ToTable("SubContractGroups", "dbo");
+                });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.SecurityUser", b =>
+                {
+                    b.Property<int>("SecurityUserCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("SecurityUserCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("DefaultMenuCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Email")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("EmployeeCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("IsAdmin")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("IsEditable")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Lang")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("MaxStorageSize")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Password")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<bool>("RecieveEmailNotifications")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("SecurityGroupCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("SecurityLevel")
+                        .HasColumnType("int");
+
+                    b.Property<string>("SignaturePhoto")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Skin")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("UserImage")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("UserName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("UserTypeCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("SecurityUserCode");
+
+                    b.ToTable("SecurityUser", (string)null, t => t.ExcludeFromMigrations(true));
+                });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.SystemMenu", b =>
+                {
+                    b.Property<int>("SystemMenuCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("SystemMenuCode"));
+
+                    b.Property<string>("ActionName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("ControllerName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("HTTPMethod")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("ImageURL")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<bool>("IsVisible")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<int?>("ParentID")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("Sequence")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("ShowInPrivilegePage")
+                        .HasColumnType("bit");
+
+                    b.HasKey("SystemMenuCode");
+
+                    b.ToTable("SystemMenu", (string)null, t => t.ExcludeFromMigrations(true));
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.BusDirections", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("BusDirectionsDirectionCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("BusDirectionsDirectionCode");
+
+                            b1.ToTable("BusDirections", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("BusDirectionsDirectionCode");
+                        });
+
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Cities", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("CitiesCityCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("CitiesCityCode");
+
+                            b1.ToTable("Cities", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("CitiesCityCode");
+                        });
+
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.CityAllowanceLevel", b =>
+                {
+                    b.HasOne("DAL.HR.Entities.Cities", "CityNavigation")
+                        .WithMany("CityAllowanceLevelNavigation")
+                        .HasForeignKey("CityCode")
+                        .HasConstraintName("FK_CityCode_Cities")
+                        .OnDelete(DeleteBehavior.NoAction)
+                        .IsRequired();
+
+                    b.Navigation("CityNavigation");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Contract", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<byte>("ContractCode")
+                                .HasColumnType("tinyint");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("ContractCode");
+
+                            b1.ToTable("Contract", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ContractCode");
+                        });
+
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.GroupBusDirection", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("GroupBusDirectionCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("GroupBusDirectionCode");
+
+                            b1.ToTable("GroupBusDirection", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("GroupBusDirectionCode");
+                        });
+
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Guest", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<byte>("GuestCode")
+                                .HasColumnType("tinyint");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("GuestCode");
+
+                            b1.ToTable("Guest", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("GuestCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HealthIDType", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("HealthIDTypeCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("HealthIDTypeCode");
+
+                            b1.ToTable("HealthIDType", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("HealthIDTypeCode");
+                        });
+
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HealthInsuranceFamily", b =>
+                {
+                    b.HasOne("DAL.HR.Entities.HealthInsuranceTypes", "HealthInsuranceTypesNavigation")
+                        .WithMany("HealthInsuranceFamilyNavigation")
+                        .HasForeignKey("HealthInsuranceTypeCode")
+                        .HasConstraintName("FK_HealthInsuranceFamily_HealthInsuranceTypes")
+                        .OnDelete(DeleteBehavior.NoAction)
+                        .IsRequired();
+
+                    b.Navigation("HealthInsuranceTypesNavigation");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HealthInsuranceTypes", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("HealthInsuranceTypesHealthInsuranceTypeCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("HealthInsuranceTypesHealthInsuranceTypeCode");
+
+                            b1.ToTable("HealthInsuranceTypes", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("HealthInsuranceTypesHealthInsuranceTypeCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HolidaysMap", b =>
+                {
+                    b.HasOne("DAL.HR.Entities.Religion", "ReligionNavigation")
+                        .WithMany("holidaysMapsNavigation")
+                        .HasForeignKey("OnlyReligionCode")
+                        .HasConstraintName("FK_HolidaysMap_Religion")
+                        .OnDelete(DeleteBehavior.NoAction)
+                        .IsRequired();
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<long>("HolidaysMapSerial")
+                                .HasColumnType("bigint");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("HolidaysMapSerial");
+
+                            b1.ToTable("HolidaysMap", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("HolidaysMapSerial");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+
+                    b.Navigation("ReligionNavigation");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Insurer", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("InsurerCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("InsurerCode");
+
+                            b1.ToTable("Insurer", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("InsurerCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.PenaltiesList", b =>
+                {
+                    b.HasOne("DAL.HR.Entities.PenaltyCategories", "PenaltyCategoryCodeNavigation")
+                        .WithMany("PenaltiesLists")
+                        .HasForeignKey("PenaltyCategoryCode")
+                        .HasConstraintName("FK_PenaltiesList_PenaltyCategories");
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<short>("PenaltiesListPenaltyCode")
+                                .HasColumnType("smallint");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("PenaltiesListPenaltyCode");
+
+                            b1.ToTable("PenaltiesList", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("PenaltiesListPenaltyCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+
+                    b.Navigation("PenaltyCategoryCodeNavigation");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.PenaltyCategories", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("PenaltyCategoriesPenaltyCategoryCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("PenaltyCategoriesPenaltyCategoryCode");
+
+                            b1.ToTable("PenaltyCategories", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("PenaltyCategoriesPenaltyCategoryCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Religion", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<byte>("ReligionCode")
+                                .HasColumnType("tinyint");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("ReligionCode");
+
+                            b1.ToTable("Religion", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ReligionCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.SubContractGroups", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("SubContractGroupsSubContractGroupCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("SubContractGroupsSubContractGroupCode");
+
+                            b1.ToTable("SubContractGroups", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("SubContractGroupsSubContractGroupCode");
+                        });
+
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Cities", b =>
+                {
+                    b.Navigation("CityAllowanceLevelNavigation");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HealthInsuranceTypes", b =>
+                {
+                    b.Navigation("HealthInsuranceFamilyNavigation");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.PenaltyCategories", b =>
+                {
+                    b.Navigation("PenaltiesLists");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Religion", b =>
+                {
+                    b.Navigation("holidaysMapsNavigation");
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

@@ -1,0 +1,2541 @@
+using System;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using DAL.HR.ApplicationContext;
+
+#nullable disable
+
+namespace Migrations.HR.Migrations
+{
+    [DbContext(typeof(HRContext))]
+    [Migration("20240319130052_deleteDataGroupBusDirection")]
+    public class deleteDataGroupBusDirection : Migration
+    {
+        /// <summary>
+        /// Clears the four seeded GroupBusDirection rows, then reloads the table's reference data
+        /// from the prepared script.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Each DeleteData call removes a single row by primary key. A code that is already
+            // gone matches nothing and stops nothing.
+            migrationBuilder.DeleteData(
+                table: "GroupBusDirection",
+                keyColumn: "GroupBusDirectionCode",
+                keyValue: 1,
+                schema: "dbo");
+
+            migrationBuilder.DeleteData(
+                table: "GroupBusDirection",
+                keyColumn: "GroupBusDirectionCode",
+                keyValue: 2,
+                schema: "dbo");
+
+            migrationBuilder.DeleteData(
+                table: "GroupBusDirection",
+                keyColumn: "GroupBusDirectionCode",
+                keyValue: 3,
+                schema: "dbo");
+
+            migrationBuilder.DeleteData(
+                table: "GroupBusDirection",
+                keyColumn: "GroupBusDirectionCode",
+                keyValue: 4,
+                schema: "dbo");
+
+            // Runs after the deletes on purpose. When the script reuses codes 1 to 4, running it
+            // first would collide with the existing primary keys. The string is sent to the server
+            // exactly as built, so its text has to be valid T-SQL for SQL Server.
+            migrationBuilder.Sql($@"{InsertQuery.GetGroupBusDirection()}");
+        }
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            // Puts back only the four original rows. Rows loaded by the script in Up stay in
+            // place, so this insert works only if codes 1 to 4 are free when it runs.
+            // GroupBusDirectionCode is an identity column in the model below, so the provider
+            // wraps the insert in IDENTITY_INSERT to keep these explicit codes.
+            migrationBuilder.InsertData(
+                table: "GroupBusDirection",
+                columns: new[] { "GroupBusDirectionCode", "Arabic_Name", "Name" },
+                values: new object[,]
+                {
+                    { 1, "القاهرة", "Cairo" },
+                    { 2, "اسكندرية", "Alexandria" },
+                    { 3, "وجه بحري", "Delta Region" },
+                    { 4, "وجه قبلي", "Tribal Face" }
+                },
+                schema: "dbo");
+        }
+        /// <summary>
+        /// Records the EF model as it stands once this migration has run. EF compares the next
+        /// model change against this snapshot, so it has to match the model snapshot file and must
+        /// not be edited by hand.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+#pragma warning disable 612, 618
+            // With lazy-loading proxies on, navigations such as CityNavigation are loaded on first
+            // access rather than eagerly. Identifiers are limited to SQL Server's 128 characters.
+            modelBuilder
+                .HasAnnotation("ProductVersion", "7.0.13")
+                .HasAnnotation("Proxies:ChangeTracking", false)
+                .HasAnnotation("Proxies:CheckEquality", false)
+                .HasAnnotation("Proxies:LazyLoading", true)
+                .HasAnnotation("Relational:MaxIdentifierLength", 128);
+
+            // Integer keys default to SQL Server IDENTITY columns. The database assigns key values
+            // on insert, and explicit keys need IDENTITY_INSERT.
+            SqlServerModelBuilderExtensions.UseIdentityColumns(modelBuilder);
+
+            modelBuilder.Entity("DAL.HR.Entities.BusDirections", b =>
+                {
+                    b.Property<int>("DirectionCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("DirectionCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    // FormOrTo is a nullable tinyint, so it holds null or 0 to 255.
+                    b.Property<byte?>("FormOrTo")
+                        .HasColumnType("tinyint");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.HasKey("DirectionCode");
+
+                    b.ToTable("BusDirections", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Cities", b =>
+                {
+                    b.Property<int>("CityCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("CityCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    // BusDirectionCode is a tinyint, but BusDirections.DirectionCode is an int. No
+                    // relationship is configured between them, so the database puts no constraint
+                    // on this value.
+                    b.Property<byte?>("BusDirectionCode")
+                        .HasColumnType("tinyint");
+
+                    b.Property<int?>("MappingCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<bool>("OutofBusSystem")
+                        .HasColumnType("bit");
+
+                    b.Property<int?>("Serial")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("Transportation2")
+                        .HasColumnType("bit");
+
+                    b.Property<double?>("TransportationAllowance")
+                        .HasColumnType("float");
+
+                    b.HasKey("CityCode");
+
+                    b.ToTable("Cities", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.CityAllowanceLevel", b =>
+                {
+                    b.Property<int>("CityAllowanceLevelCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("CityAllowanceLevelCode"));
+
+                    // CityCode is the foreign key to Cities set up later in this model. It is
+                    // indexed, and deleting a city that still has allowance levels fails, because
+                    // the delete action is NoAction.
+                    b.Property<int>("CityCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("LevelCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("TransportationAllowance")
+                        .HasColumnType("float");
+
+                    b.HasKey("CityAllowanceLevelCode");
+
+                    b.HasIndex("CityCode");
+
+                    b.ToTable("CityAllowanceLevel", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Contract", b =>
+                {
+                    // A tinyint identity key allows at most 255 positive codes. Once those are
+                    // used up, inserts fail with an arithmetic overflow.
+                    b.Property<byte>("ContractCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("tinyint");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<byte>("ContractCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(1000)
+                        .HasColumnType("nvarchar(1000)");
+
+                    b.Property<int?>("CentralCode")
+                        .HasColumnType("int");
+
+                    // For a non-nullable bool with a database default, EF treats false as "not
+                    // set" and lets the default fill the column. Here the default is also false,
+                    // so the stored result is the same either way.
+                    b.Property<bool>("Closed")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<int?>("ContractGroupCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("DropDayoff")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<bool>("DropDayoffAndHolidays")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<bool>("DropHolidays")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<bool>("FixedTerm")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("ManualExpireDate")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<int?>("MappingCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(1000)
+                        .HasColumnType("nvarchar(1000)");
+
+                    b.Property<byte?>("Period")
+                        .HasColumnType("tinyint");
+
+                    b.Property<int?>("PeriodDurationByDays")
+                        .HasColumnType("int");
+
+                    b.Property<double?>("Probation")
+                        .HasColumnType("float");
+
+                    b.Property<int?>("ProbationDurationByDays")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("SalaryPayWayCode")
+                        .HasColumnType("int");
+
+                    b.Property<byte?>("Serial")
+                        .HasColumnType("tinyint");
+
+                    b.Property<bool>("ShowInAssignmentRequest")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    // WDName is nvarchar(max) with no length limit and may be null.
+                    b.Property<string>("WDName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("ContractCode");
+
+                    b.ToTable("Contract", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.DocumentsTypes", b =>
+                {
+                    b.Property<int>("DocumentTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("DocumentTypeCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<int?>("CentralCode")
+                        .HasColumnType("int");
+
+                    b.Property<DateTime?>("MDT")
+                        .HasColumnType("datetime2");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("Serial")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("DocumentTypeCode");
+
+                    b.ToTable("DocumentsTypes", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.EducationType", b =>
+                {
+                    b.Property<int>("EducationTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("EducationTypeCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.HasKey("EducationTypeCode");
+
+                    b.ToTable("EducationType", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Faculty", b =>
+                {
+                    // A smallint identity key allows codes up to 32767.
+                    b.Property<short>("FacultyCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("smallint");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<short>("FacultyCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    // MDT is filled by getdate() on insert when no value is given. The column is
+                    // datetime, not datetime2, so the time is stored at datetime precision.
+                    b.Property<DateTime?>("MDT")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("datetime")
+                        .HasColumnName("MDT")
+                        .HasDefaultValueSql("getdate()");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    b.HasKey("FacultyCode");
+
+                    b.ToTable("Faculties", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.FineSpecialization", b =>
+                {
+                    b.Property<int>("FineSpecializationCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("FineSpecializationCode"));
+
+                    // Unlike most lookup tables here, both names are optional. Null is allowed in
+                    // Arabic_Name and Name.
+                    b.Property<string>("Arabic_Name")
+                        .HasMaxLength(1500)
+                        .HasColumnType("nvarchar(1500)");
+
+                    // A nullable bool with a default: leaving it null on insert lets the database
+                    // store 0.
+                    b.Property<bool?>("Closed")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<string>("Name")
+                        .HasMaxLength(1500)
+                        .HasColumnType("nvarchar(1500)");
+
+                    b.Property<string>("Serial")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("FineSpecializationCode");
+
+                    b.ToTable("FineSpecializations", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.GroupBusDirection", b =>
+                {
+                    b.Property<int>("GroupBusDirectionCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("GroupBusDirectionCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.HasKey("GroupBusDirectionCode");
+
+                    b.ToTable("GroupBusDirection", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Guest", b =>
+                {
+                    // Another tinyint identity key, capped at 255 codes.
+                    b.Property<byte>("GuestCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("tinyint");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<byte>("GuestCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("Categ")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.HasKey("GuestCode");
+
+                    b.ToTable("Guest", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HealthIDType", b =>
+                {
+                    b.Property<int>("HealthIDTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("HealthIDTypeCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    // The database default is 1. A false value is the CLR default, so EF does not
+                    // send it on insert, and a new row ends up with Closed = 1 even when the code
+                    // sets false. To store 0, update the row after the insert.
+                    b.Property<bool>("Closed")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValueSql("((1))");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.HasKey("HealthIDTypeCode");
+
+                    b.ToTable("HealthIDType", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HealthInsuranceFamily", b =>
+                {
+                    b.Property<int>("HealthInsuranceFamilyCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("HealthInsuranceFamilyCode"));
+
+                    b.Property<int>("HealthInsuranceTypeCode")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("HealthInsuranceTypeFamily")
+                        .HasColumnType("int");
+
+                    b.Property<double?>("RelativeAmount")
+                        .HasColumnType("float");
+
+                    b.Property<double?>("RelativeAmountOverage")
+                        .HasColumnType("float");
+
+                    b.HasKey("HealthInsuranceFamilyCode");
+
+                    b.HasIndex("HealthInsuranceTypeCode");
+
+                    b.ToTable("HealthInsuranceFamily", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HealthInsuranceTypes", b =>
+                {
+                    b.Property<int>("HealthInsuranceTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("HealthInsuranceTypeCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    // The database default here is 0, so new rows are open unless Closed is set to
+                    // true.
+                    b.Property<bool>("Closed")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValueSql("((0))");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    b.HasKey("HealthInsuranceTypeCode");
+
+                    b.ToTable("HealthInsuranceTypes", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HolidaysMap", b =>
+                {
+                    // HolidaysMap is keyed by a bigint identity Serial rather than a Code column.
+                    b.Property<long>("Serial")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bigint");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<long>("Serial"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<DateTime?>("DayDate")
+                        .HasColumnType("datetime2");
+
+                    b.Property<string>("DayDateHijri")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int>("MyYear")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    // OnlyReligionCode is required and is the foreign key to Religion. Every
+                    // holiday row must point to an existing religion code.
+                    b.Property<byte>("OnlyReligionCode")
+                        .HasColumnType("tinyint");
+
+                    b.Property<byte>("Type")
+                        .HasColumnType("tinyint");
+
+                    b.HasKey("Serial");
+
+                    b.HasIndex("OnlyReligionCode");
+
+                    b.ToTable("HolidaysMap", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Insurer", b =>
+                {
+                    b.Property<int>("InsurerCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("InsurerCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<int?>("CentralCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool?>("Closed")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("InsurerNumber")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.HasKey("InsurerCode");
+
+                    b.ToTable("Insurer", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.InvestigationRelatedTypes", b =>
+                {
+                    b.Property<int>("InvestigationRelatedCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("InvestigationRelatedCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    b.Property<bool>("Closed")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValueSql("((0))");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    b.HasKey("InvestigationRelatedCode");
+
+                    b.ToTable("InvestigationRelatedTypes", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Language", b =>
+                {
+                    b.Property<int>("LanguageCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("LanguageCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("Serial")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("LanguageCode");
+
+                    b.ToTable("Languages", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.MedicalType", b =>
+                {
+                    b.Property<int>("MedicalTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("MedicalTypeCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    b.Property<int?>("BalanceCalculateType")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("CreateBalance")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<double?>("DefaultBalancePerYear")
+                        .HasColumnType("float");
+
+                    b.Property<bool>("ForFemaleOnly")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<bool>("ForMarriedOnly")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    b.Property<bool>("OnceOnly")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<bool>("WithFirstCreateOnly")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.HasKey("MedicalTypeCode");
+
+                    b.ToTable("MedicalTypes", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Military", b =>
+                {
+                    b.Property<byte>("MilitaryCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("tinyint");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<byte>("MilitaryCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("Serial")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("MilitaryCode");
+
+                    b.ToTable("Military", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Nationality", b =>
+                {
+                    b.Property<byte>("NationalityCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("tinyint");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<byte>("NationalityCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("CountryArabic_Name")
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("CountryName")
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<int?>("MappingCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<int?>("NationalityType")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Serial")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("NationalityCode");
+
+                    b.ToTable("Nationality", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.PenaltiesList", b =>
+                {
+                    b.Property<short>("PenaltyCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("smallint");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<short>("PenaltyCode"));
+
+                    // Nullable amounts with a database default of 0. A null left on insert is not
+                    // sent, so the stored value becomes 0, not null. Amount4 has no default and
+                    // stays null.
+                    b.Property<double?>("Amount1")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("float")
+                        .HasDefaultValueSql("((0))");
+
+                    b.Property<double?>("Amount2")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("float")
+                        .HasDefaultValueSql("((0))");
+
+                    b.Property<double?>("Amount3")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("float")
+                        .HasDefaultValueSql("((0))");
+
+                    b.Property<double?>("Amount4")
+                        .HasColumnType("float");
+
+                    b.Property<double?>("AmountValue")
+                        .HasColumnType("float");
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    // Inserting with null stores 0 through the default.
+                    b.Property<bool?>("CloseModification")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValueSql("((0))");
+
+                    b.Property<bool?>("Closed")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValueSql("((0))");
+
+                    // All eight description columns are required and limited to 100 characters. A
+                    // null or longer value fails when changes are saved.
+                    b.Property<string>("DescriptionArabic1")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<string>("DescriptionArabic2")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<string>("DescriptionArabic3")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<string>("DescriptionArabic4")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<string>("DescriptionEnglish1")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<string>("DescriptionEnglish2")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<string>("DescriptionEnglish3")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<string>("DescriptionEnglish4")
+                        .IsRequired()
+                        .HasMaxLength(100)
+                        .HasColumnType("nvarchar(100)");
+
+                    b.Property<int?>("DropMonths")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("IgnoreDelayedDays")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("ItemNumber")
+                        .IsRequired()
+                        .HasMaxLength(50)
+                        .HasColumnType("nvarchar(50)");
+
+                    // Name allows 255 characters here, while Arabic_Name allows 250.
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(255)
+                        .HasColumnType("nvarchar(255)");
+
+                    b.Property<string>("PenaltiesListSerial")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<int?>("PenaltyCategoryCode")
+                        .HasColumnType("int");
+
+                    // The default is 1. Because false is the bool's CLR default, an insert that
+                    // sets ShowInRequest to false still stores 1 unless the row is updated
+                    // afterwards.
+                    b.Property<bool>("ShowInRequest")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValueSql("((1))");
+
+                    b.Property<double?>("YealyEvaluationPoint")
+                        .HasColumnType("float");
+
+                    b.HasKey("PenaltyCode");
+
+                    b.HasIndex("PenaltyCategoryCode");
+
+                    b.ToTable("PenaltiesList", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.PenaltyCategories", b =>
+                {
+                    b.Property<int>("PenaltyCategoryCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("PenaltyCategoryCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<bool?>("Closed")
+                        .HasColumnType("bit");
+
+                    b.Property<DateTime?>("MDT")
+                        .HasColumnType("datetime2");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("PenaltyCategoriesSerial")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("PenaltyCategoryCode");
+
+                    b.ToTable("PenaltyCategories", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.PromotionReason", b =>
+                {
+                    b.Property<byte>("PromotionReasonCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("tinyint");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<byte>("PromotionReasonCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    b.Property<bool>("IsPromotionReasons")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    b.Property<bool>("SocialIncrease")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.HasKey("PromotionReasonCode");
+
+                    b.ToTable("PromotionReasons", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Qualification", b =>
+                {
+                    b.Property<int>("QualificationCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("QualificationCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    b.Property<int>("EducationTypeCode")
+                        .HasColumnType("int");
+
+                    b.Property<short?>("MainGrade")
+                        .HasColumnType("smallint");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    b.Property<int?>("Serial")
+                        .HasColumnType("int");
+
+                    b.HasKey("QualificationCode");
+
+                    // The unique index allows at most one Qualification per EducationType. This is
+                    // what backs the one-to-one relationship configured later.
+                    b.HasIndex("EducationTypeCode")
+                        .IsUnique();
+
+                    b.ToTable("Qualification", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.RelativeTypes", b =>
+                {
+                    b.Property<int>("RelativeTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("RelativeTypeCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<bool?>("Closed")
+                        .HasColumnType("bit");
+
+                    b.Property<DateTime?>("MDT")
+                        .HasColumnType("datetime2");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("Serial")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("RelativeTypeCode");
+
+                    b.ToTable("RelativeTypes", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Religion", b =>
+                {
+                    b.Property<byte>("ReligionCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("tinyint");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<byte>("ReligionCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<DateTime?>("MDT")
+                        .HasColumnType("datetime2");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.HasKey("ReligionCode");
+
+                    b.ToTable("Religion", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Restaurant", b =>
+                {
+                    b.Property<int>("RestaurantCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("RestaurantCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(250)
+                        .HasColumnType("nvarchar(250)");
+
+                    b.HasKey("RestaurantCode");
+
+                    b.ToTable("Restaurants", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Specialization", b =>
+                {
+                    b.Property<int>("SpecializationCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("SpecializationCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(500)
+                        .HasColumnType("nvarchar(500)");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(500)
+                        .HasColumnType("nvarchar(500)");
+
+                    b.Property<string>("Serial")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("SpecializationCode");
+
+                    b.ToTable("Specializations", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.SubContractGroups", b =>
+                {
+                    b.Property<int>("SubContractGroupCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("SubContractGroupCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    // The default is 1, so new rows start closed. An insert that sets false still
+                    // gets 1, because EF does not send the CLR default.
+                    b.Property<bool>("Closed")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValueSql("((1))");
+
+                    // MDT is non-nullable and filled by getdate(). An unset DateTime (the minimum
+                    // value) counts as "not set" and is left to the database.
+                    b.Property<DateTime>("MDT")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("datetime")
+                        .HasColumnName("MDT")
+                        .HasDefaultValueSql("getdate()");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.HasKey("SubContractGroupCode");
+
+                    b.ToTable("SubContractGroups", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.University", b =>
+                {
+                    b.Property<int>("UniversityCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("UniversityCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(500)
+                        .HasColumnType("nvarchar(500)");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(500)
+                        .HasColumnType("nvarchar(500)");
+
+                    // Unlike the other Serial columns, this one is required and limited to 500
+                    // characters.
+                    b.Property<string>("Serial")
+                        .IsRequired()
+                        .HasMaxLength(500)
+                        .HasColumnType("nvarchar(500)");
+
+                    b.HasKey("UniversityCode");
+
+                    b.ToTable("Universities", "dbo");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.WorkQuitTypes", b =>
+                {
+                    b.Property<int>("WorkQuitTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("WorkQuitTypeCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<bool?>("Closed")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("Serial")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("WorkQuitTypeCode");
+
+                    b.ToTable("WorkQuitTypes", "dbo");
+                });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.SecurityUser", b =>
+                {
+                    b.Property<int>("SecurityUserCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("SecurityUserCode"));
+
+                    b.Property<string>("Arabic_Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("DefaultMenuCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Email")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("EmployeeCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("IsAdmin")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("IsEditable")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Lang")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("MaxStorageSize")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Password")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<bool>("RecieveEmailNotifications")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("SecurityGroupCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("SecurityLevel")
+                        .HasColumnType("int");
+
+                    b.Property<string>("SignaturePhoto")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Skin")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("UserImage")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("UserName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("UserTypeCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("SecurityUserCode");
+
+                    // A null table name keeps the conventional table name. ExcludeFromMigrations
+                    // means migrations never create, alter or drop this table, so it must already
+                    // exist in the database.
+                    b.ToTable("SecurityUser", (string)null, t =>
+                        {
+                            t.ExcludeFromMigrations(true);
+                        });
+                });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.SystemMenu", b =>
+                {
+                    b.Property<int>("SystemMenuCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("SystemMenuCode"));
+
+                    b.Property<string>("ActionName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<string>("ControllerName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("HTTPMethod")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("ImageURL")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<bool>("IsVisible")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(150)
+                        .HasColumnType("nvarchar(150)");
+
+                    b.Property<int?>("ParentID")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("Sequence")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("ShowInPrivilegePage")
+                        .HasColumnType("bit");
+
+                    b.HasKey("SystemMenuCode");
+
+                    // Mapped for queries only. No migration creates or changes this table.
+                    b.ToTable("SystemMenu", (string)null, t =>
+                        {
+                            t.ExcludeFromMigrations(true);
+                        });
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.BusDirections", b =>
+                {
+                    // The Audit owned type is split into the owner's own table. Its key is a
+                    // shadow property that is also the foreign key to the owner's key, so both map
+                    // to the same row.
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("BusDirectionsDirectionCode")
+                                .HasColumnType("int");
+
+                            // CreatedBy defaults to 1 in the database. An unset value of 0 is not
+                            // sent on insert, so the row records 1.
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            // ModificationDate and ModifiedBy are nullable and have no default, so
+                            // they stay null until set.
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("BusDirectionsDirectionCode");
+
+                            b1.ToTable("BusDirections", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("BusDirectionsDirectionCode");
+                        });
+
+                    // Audit is not marked required. When its nullable columns are all null, EF may
+                    // return Audit as null, so readers must allow for that.
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Cities", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("CitiesCityCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("CitiesCityCode");
+
+                            b1.ToTable("Cities", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("CitiesCityCode");
+                        });
+
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.CityAllowanceLevel", b =>
+                {
+                    // Required many-to-one to Cities, using the named constraint
+                    // FK_CityCode_Cities. NoAction makes the database reject deleting a city that
+                    // still has allowance levels.
+                    b.HasOne("DAL.HR.Entities.Cities", "CityNavigation")
+                        .WithMany("CityAllowanceLevelNavigation")
+                        .HasForeignKey("CityCode")
+                        .OnDelete(DeleteBehavior.NoAction)
+                        .IsRequired()
+                        .HasConstraintName("FK_CityCode_Cities");
+
+                    b.Navigation("CityNavigation");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Contract", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            // The shadow key shares the owner's tinyint ContractCode column, so
+                            // its type must match the owner's key type.
+                            b1.Property<byte>("ContractCode")
+                                .HasColumnType("tinyint");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("ContractCode");
+
+                            b1.ToTable("Contract", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ContractCode");
+                        });
+
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.DocumentsTypes", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("DocumentsTypesDocumentTypeCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("DocumentsTypesDocumentTypeCode");
+
+                            b1.ToTable("DocumentsTypes", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("DocumentsTypesDocumentTypeCode");
+                        });
+
+                    // Required means EF always creates an Audit instance for this entity, even
+                    // when all its nullable columns are null.
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Faculty", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<short>("FacultyCode")
+                                .HasColumnType("smallint");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("FacultyCode");
+
+                            b1.ToTable("Faculties", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("FacultyCode");
+                        });
+
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.FineSpecialization", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("FineSpecializationCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("FineSpecializationCode");
+
+                            b1.ToTable("FineSpecializations", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("FineSpecializationCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.GroupBusDirection", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("GroupBusDirectionCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("GroupBusDirectionCode");
+
+                            b1.ToTable("GroupBusDirection", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("GroupBusDirectionCode");
+                        });
+
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Guest", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<byte>("GuestCode")
+                                .HasColumnType("tinyint");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("GuestCode");
+
+                            b1.ToTable("Guest", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("GuestCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HealthIDType", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("HealthIDTypeCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("HealthIDTypeCode");
+
+                            b1.ToTable("HealthIDType", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("HealthIDTypeCode");
+                        });
+
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HealthInsuranceFamily", b =>
+                {
+                    // Required many-to-one. NoAction means a HealthInsuranceTypes row with family
+                    // rows can't be deleted until those rows are removed.
+                    b.HasOne("DAL.HR.Entities.HealthInsuranceTypes", "HealthInsuranceTypesNavigation")
+                        .WithMany("HealthInsuranceFamilyNavigation")
+                        .HasForeignKey("HealthInsuranceTypeCode")
+                        .OnDelete(DeleteBehavior.NoAction)
+                        .IsRequired()
+                        .HasConstraintName("FK_HealthInsuranceFamily_HealthInsuranceTypes");
+
+                    b.Navigation("HealthInsuranceTypesNavigation");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HealthInsuranceTypes", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("HealthInsuranceTypesHealthInsuranceTypeCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("HealthInsuranceTypesHealthInsuranceTypeCode");
+
+                            b1.ToTable("HealthInsuranceTypes", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("HealthInsuranceTypesHealthInsuranceTypeCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HolidaysMap", b =>
+                {
+                    // Required link on OnlyReligionCode with NoAction. Deleting a religion still
+                    // referenced by holidays fails.
+                    b.HasOne("DAL.HR.Entities.Religion", "ReligionNavigation")
+                        .WithMany("holidaysMapsNavigation")
+                        .HasForeignKey("OnlyReligionCode")
+                        .OnDelete(DeleteBehavior.NoAction)
+                        .IsRequired()
+                        .HasConstraintName("FK_HolidaysMap_Religion");
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<long>("HolidaysMapSerial")
+                                .HasColumnType("bigint");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("HolidaysMapSerial");
+
+                            b1.ToTable("HolidaysMap", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("HolidaysMapSerial");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+
+                    b.Navigation("ReligionNavigation");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Insurer", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("InsurerCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("InsurerCode");
+
+                            b1.ToTable("Insurer", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("InsurerCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.InvestigationRelatedTypes", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("InvestigationRelatedTypesInvestigationRelatedCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("InvestigationRelatedTypesInvestigationRelatedCode");
+
+                            b1.ToTable("InvestigationRelatedTypes", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("InvestigationRelatedTypesInvestigationRelatedCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Language", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("LanguageCode")
+                                .HasColumnType("int");
+
+                            // Languages is the one table whose audit columns keep the "Audit_"
+                            // prefix, such as Audit_CreatedBy. Queries or scripts against it must
+                            // use those names.
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("Audit_CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("Audit_CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("Audit_ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("Audit_ModifiedBy");
+
+                            b1.HasKey("LanguageCode");
+
+                            b1.ToTable("Languages", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("LanguageCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.MedicalType", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("MedicalTypeCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("MedicalTypeCode");
+
+                            b1.ToTable("MedicalTypes", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("MedicalTypeCode");
+                        });
+
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Military", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<byte>("MilitaryCode")
+                                .HasColumnType("tinyint");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("MilitaryCode");
+
+                            b1.ToTable("Military", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("MilitaryCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Nationality", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<byte>("NationalityCode")
+                                .HasColumnType("tinyint");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("NationalityCode");
+
+                            b1.ToTable("Nationality", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("NationalityCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.PenaltiesList", b =>
+                {
+                    // Optional relationship, because PenaltyCategoryCode is nullable. A penalty
+                    // can exist without a category, and no delete action is set here.
+                    b.HasOne("DAL.HR.Entities.PenaltyCategories", "PenaltyCategoryCodeNavigation")
+                        .WithMany("PenaltiesLists")
+                        .HasForeignKey("PenaltyCategoryCode")
+                        .HasConstraintName("FK_PenaltiesList_PenaltyCategories");
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<short>("PenaltiesListPenaltyCode")
+                                .HasColumnType("smallint");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("PenaltiesListPenaltyCode");
+
+                            b1.ToTable("PenaltiesList", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("PenaltiesListPenaltyCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+
+                    b.Navigation("PenaltyCategoryCodeNavigation");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.PenaltyCategories", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("PenaltyCategoriesPenaltyCategoryCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("PenaltyCategoriesPenaltyCategoryCode");
+
+                            b1.ToTable("PenaltyCategories", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("PenaltyCategoriesPenaltyCategoryCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.PromotionReason", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<byte>("PromotionReasonCode")
+                                .HasColumnType("tinyint");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("PromotionReasonCode");
+
+                            b1.ToTable("PromotionReasons", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("PromotionReasonCode");
+                        });
+
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Qualification", b =>
+                {
+                    // One-to-one with the foreign key on Qualification. Cascade means deleting an
+                    // EducationType also deletes its Qualification in the database.
+                    b.HasOne("DAL.HR.Entities.EducationType", "EducationTypeNavigation")
+                        .WithOne("QualificationNavigation")
+                        .HasForeignKey("DAL.HR.Entities.Qualification", "EducationTypeCode")
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("QualificationCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("QualificationCode");
+
+                            b1.ToTable("Qualification", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("QualificationCode");
+                        });
+
+                    b.Navigation("Audit");
+
+                    b.Navigation("EducationTypeNavigation");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.RelativeTypes", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("RelativeTypesRelativeTypeCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("RelativeTypesRelativeTypeCode");
+
+                            b1.ToTable("RelativeTypes", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("RelativeTypesRelativeTypeCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Religion", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<byte>("ReligionCode")
+                                .HasColumnType("tinyint");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("ReligionCode");
+
+                            b1.ToTable("Religion", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ReligionCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Restaurant", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("RestaurantCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("RestaurantCode");
+
+                            b1.ToTable("Restaurants", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("RestaurantCode");
+                        });
+
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Specialization", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("SpecializationCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("SpecializationCode");
+
+                            b1.ToTable("Specializations", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("SpecializationCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.SubContractGroups", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("SubContractGroupsSubContractGroupCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("SubContractGroupsSubContractGroupCode");
+
+                            b1.ToTable("SubContractGroups", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("SubContractGroupsSubContractGroupCode");
+                        });
+
+                    b.Navigation("Audit");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.University", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("UniversityCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("UniversityCode");
+
+                            b1.ToTable("Universities", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("UniversityCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.WorkQuitTypes", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("WorkQuitTypesWorkQuitTypeCode")
+                                .HasColumnType("int");
+
+                            b1.Property<int>("CreatedBy")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasColumnName("CreatedBy")
+                                .HasDefaultValueSql("((1))");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("datetime")
+                                .HasColumnName("CreationDate")
+                                .HasDefaultValueSql("getdate()");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime")
+                                .HasColumnName("ModificationDate");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int")
+                                .HasColumnName("ModifiedBy");
+
+                            b1.HasKey("WorkQuitTypesWorkQuitTypeCode");
+
+                            b1.ToTable("WorkQuitTypes", "dbo");
+
+                            b1.WithOwner()
+                                .HasForeignKey("WorkQuitTypesWorkQuitTypeCode");
+                        });
+
+                    b.Navigation("Audit")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Cities", b =>
+                {
+                    b.Navigation("CityAllowanceLevelNavigation");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.EducationType", b =>
+                {
+                    // This marks the navigation from EducationType to its Qualification as
+                    // required in the model.
+                    b.Navigation("QualificationNavigation")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.HealthInsuranceTypes", b =>
+                {
+                    b.Navigation("HealthInsuranceFamilyNavigation");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.PenaltyCategories", b =>
+                {
+                    b.Navigation("PenaltiesLists");
+                });
+
+            modelBuilder.Entity("DAL.HR.Entities.Religion", b =>
+                {
+                    b.Navigation("holidaysMapsNavigation");
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

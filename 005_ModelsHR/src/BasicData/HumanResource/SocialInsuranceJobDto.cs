@@ -1,0 +1,34 @@
+using System;
+
+namespace Models.HR.BasicData.HumanResource;
+
+/// <summary>
+/// الوظائف التى يتم التأمين عليها
+/// </summary>
+public partial class SocialInsuranceJobDto
+{
+    /// <summary>
+    /// رقم وظيفة التأمينات
+    /// </summary>
+    public string? SocialInsuranceJobCode { get; set; }
+
+    /// <summary>
+    /// الاسم
+    /// </summary>
+    public string? Name { get; set; }
+
+    /// <summary>
+    /// Arabic name; nullable, with no rule applied in this form.
+    /// </summary>
+    public string? Arabic_Name { get; set; }
+
+    /// <summary>
+    /// مقفول
+    /// </summary>
+    public bool? Closed { get; set; }
+
+    /// <summary>
+    /// وقت آخر تعديل
+    /// </summary>
+    public DateTime? MDT { get; set; }
+}
