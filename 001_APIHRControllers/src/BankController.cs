@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Mvc;
 using SharedKernel.Global;
 using DALTATO.ApiCoreBase;
 using SharedKernel.Global.Filters;
-using SharedKernel.Global.Enums;
 using SharedKernel.Global.Dto;
 using BLL_Interface = BLL.HR._IAppServices;
 using Exceptions = SharedKernel.Global.Exceptions;
@@ -12,9 +11,7 @@ using System.Net;
 using Microsoft.AspNetCore.Http;
 using DALTATO.Integration;
 using Models.HR;
-using DALTATO.ExtensionMethods.Grid;
 using DALTATO.ExtensionMethods.Paging;
-using DALTATO.ExtensionMethods.QueryExt; 
 namespace API.HR.Controllers;
     
 

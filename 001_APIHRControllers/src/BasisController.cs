@@ -4,7 +4,6 @@ using Microsoft.AspNetCore.Mvc;
 using Models.HR;
 using SharedKernel.Global.Exceptions;
 using SharedKernel.Global.Filters;
-using SharedKernel.Global.Nomenclature;
 using DALTATO.ApiCoreBase;
 using System;
 using System.Net;

@@ -12,8 +12,6 @@ using System;
 using System.Net;
 using System.Threading.Tasks;
 using DAL.HR;
-using static SharedKernel.Global.Entities.EnumTypes;
-using SharedKernel.Global.Enums;
 
 namespace API.HR.Controllers;
 

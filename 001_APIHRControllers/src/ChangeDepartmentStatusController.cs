@@ -167,7 +167,7 @@ namespace API.HR.Controllers
         {
             try
             {
-                var data = _appService.CheckExistingOpenItem(employeeCode);
+                var data = _appService.CheckExistingOpenItem(employeeCode, (int)CommonEnums.PromotionsSystemType.Promotion);
 
                 return GetOk(data);
             }

@@ -1,7 +1,6 @@
 using AutoMapper;
 using AutoMapper.Execution;
 using BLL.HR._IAppServices;
-using BLL.HR.ApplicationServices;
 using DAL.HR;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Http.Features;
@@ -14,7 +13,6 @@ using SharedKernel.Global;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Exceptions;
 using SharedKernel.Global.Filters;
-using SharedKernel.Global.Response;
 using DALTATO.ApiCoreBase;
 using DALTATO.Integration;
 using System;

@@ -1,6 +1,5 @@
 using AutoMapper;
 using BLL.HR._IAppServices;
-using BLL.HR.ApplicationServices;
 using DAL.HR;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Http.Features;
@@ -13,7 +12,6 @@ using SharedKernel.Global;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Exceptions;
 using SharedKernel.Global.Filters;
-using SharedKernel.Global.Response;
 using DALTATO.ApiCoreBase;
 using DALTATO.Integration;
 using System;

@@ -9,10 +9,8 @@ using Models.HR.Personal;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Exceptions;
 using SharedKernel.Global.Filters;
-using SharedKernel.Global.Interfaces;
 using DALTATO.ApiCoreBase;
 using DALTATO.ExtensionMethods.Paging;
-using DALTATO.GlobalQss;
 using Microsoft.Extensions.Configuration;
 using SharedKernel.Global;
 

@@ -1,12 +1,10 @@
 using BLL.HR._IAppServices;
-using BLL.HR._IAppServices.PersonalReports;
 using DAL.HR;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Models.HR;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Exceptions;
-using SharedKernel.Global.Interfaces;
 using DALTATO.ApiCoreBase;
 using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Filters;

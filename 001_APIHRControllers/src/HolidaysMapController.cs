@@ -1,5 +1,4 @@
 using System.Net;
-using API.HR.Models;
 using AutoMapper;
 using BLL.HR._IAppServices;
 using DAL.HR;
@@ -10,7 +9,6 @@ using Microsoft.AspNetCore.Mvc.Filters;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
 using Models.HR;
-using SharedKernel.DTO;
 using SharedKernel.Global;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Exceptions;

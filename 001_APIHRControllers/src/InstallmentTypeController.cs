@@ -1,7 +1,5 @@
 using BLL.HR._IAppServices;
-using BLL.HR.Bases;
 using DAL.HR;
-using DAL.HR.Repository.BasicData.HumanResource;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;

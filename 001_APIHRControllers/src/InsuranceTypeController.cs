@@ -1,7 +1,5 @@
 using BLL.HR._IAppServices.BasicData.HumanResource;
-using BLL.HR.Bases;
 using DAL.HR;
-using DAL.HR.Repository.BasicData.HumanResource;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
@@ -79,7 +77,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Read access for a single record reuses the edit permission.
         /// </summary>
-        [DALTATOPermissionAction(Permissions.InsuranceTypeEdit)]
+        [DALTATOPermissionAction((int)HRPrivileges.InsuranceTypeEdit)]
         [HttpGet("{id}")]
         public async Task<IActionResult> Get(byte id)
         {
@@ -100,7 +98,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Lists two permission codes. How they combine is decided by DALTATOPermissionAction.
         /// </summary>
-        [DALTATOPermissionAction(Permissions.InsuranceTypeEdit, 4311)]
+        [DALTATOPermissionAction((int)HRPrivileges.InsuranceTypeEdit, 4311)]
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(byte id, InsuranceTypeDto value)
         {
@@ -150,7 +148,7 @@ namespace API.HR.Controllers
 
         #region Delete
 
-        [DALTATOPermissionAction(Permissions.InsuranceTypeDelete)]
+        [DALTATOPermissionAction((int)HRPrivileges.InsuranceTypeDelete)]
         [HttpDelete("{id}")]
         public async Task<IActionResult> Delete(byte id)
         {
@@ -171,7 +169,7 @@ namespace API.HR.Controllers
 
 
         #region GetInsuranceTypeSearch
-        [DALTATOPermissionAction(Permissions.InsuranceTypeView)]
+        [DALTATOPermissionAction((int)HRPrivileges.InsuranceTypeView)]
         [HttpPost]
         [Route("GetInsuranceTypeSearch")]
         public async Task<IActionResult> GetInsuranceTypeSearch(InsuranceTypeAPiSearchDto search)

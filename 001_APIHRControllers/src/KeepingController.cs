@@ -4,22 +4,20 @@ using BLL.HR._IAppServices;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Filters;
-using API.HR.Router;
 using Microsoft.AspNetCore.Authorization;
 using DALTATO.ApiCoreBase;
 using DALTATO.Integration;
 using Microsoft.Extensions.Configuration;
 using SharedKernel.Global.Exceptions;
-using SharedKernel.Global.Dal.Models;
 using Microsoft.EntityFrameworkCore;
 using Models.HR;
 using SharedKernel.Global.Filters;
 using DAL.HR;
 using SharedKernel.Global.Dto;
-using SharedKernel.Global.Paging;
 using System.Threading.Tasks;
 using DALTATO.ExtensionMethods.Paging;
 using System.Net;
+using SharedKernel.Global;
 
 namespace API.HR.Controllers
 {

@@ -1,7 +1,5 @@
 using BLL.HR._IAppServices;
-using BLL.HR.Bases;
 using DAL.HR;
-using DAL.HR.Repository.BasicData.HumanResource;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
@@ -85,7 +83,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Loading one record requires the edit permission.
         /// </summary>
-        [DALTATOPermissionAction(Permissions.MaritalStatusEdit)]
+        [DALTATOPermissionAction((int)HRPrivileges.MaritalStatusEdit)]
         [HttpGet("{id}")]
         public async Task<IActionResult> Get(byte id)
         {
@@ -106,7 +104,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Two permission codes are listed, and DALTATOPermissionAction decides how they combine.
         /// </summary>
-        [DALTATOPermissionAction(Permissions.MaritalStatusEdit, 25031)]
+        [DALTATOPermissionAction((int)HRPrivileges.MaritalStatusEdit, 25031)]
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(byte id, MaritalStatusDto value)
         {
@@ -153,7 +151,7 @@ namespace API.HR.Controllers
 
         #region Delete
 
-        [DALTATOPermissionAction(Permissions.MaritalStatusDelete)]
+        [DALTATOPermissionAction((int)HRPrivileges.MaritalStatusDelete)]
         [HttpDelete("{id}")]
         public async Task<IActionResult> Delete(byte id)
         {

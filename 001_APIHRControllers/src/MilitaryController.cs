@@ -11,6 +11,7 @@ using SharedKernel.Global.Dto;
 using SharedKernel.Global.Exceptions;
 using SharedKernel.Global;
 using Models.HR;
+using DAL.HR;
 namespace API.HR.Controllers
 {
     /// <summary>
@@ -29,7 +30,7 @@ namespace API.HR.Controllers
         }
         #endregion
         #region Service Methods
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowMilitaryCertificatesPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.MilitaryView })]
         [HttpGet]
         public async Task<IActionResult> GetMilitary()
         {
@@ -67,7 +68,7 @@ namespace API.HR.Controllers
         /// The id is bound as a byte, so route values outside 0 to 255 fail model binding and never
         /// reach the service.
         /// </summary>
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowDetailsOfMilitaryCertificatePermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.MilitaryView })]
         [HttpGet("{id}")]
         public async Task<IActionResult> Get(byte id)
         {
@@ -84,7 +85,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Both the show-details and edit permissions are listed for updating.
         /// </summary>
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowDetailsOfMilitaryCertificatePermissions, (int)PermissionsEnum.EditMilitaryCertificatesPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.MilitaryView, (int)HRPrivileges.MilitaryEdit })]
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(byte id, MilitaryDto value)
         {
@@ -111,7 +112,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Adding lists the add and edit permissions together.
         /// </summary>
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.AddMilitaryCertificatePermissions, (int)PermissionsEnum.EditMilitaryCertificatesPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.MilitaryAdd, (int)HRPrivileges.MilitaryEdit })]
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] MilitaryDto value)
         {
@@ -128,7 +129,7 @@ namespace API.HR.Controllers
                 return await DALTATOException.GetException(ex, "");
             }
         }
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.DeleteMilitaryCertificatePermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.MilitaryDelete })]
         [HttpDelete("{id}")]
         public async Task<IActionResult> Delete(byte id)
         {
@@ -144,7 +145,7 @@ namespace API.HR.Controllers
                 return await DALTATOException.GetException(ex, "");
             }
         }
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowMilitaryCertificatesPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.MilitaryView })]
         [HttpPost]
         [Route("GetMilitarySearch")]
         public async Task<IActionResult> GetMilitarySearch(QuickSearchDto search)

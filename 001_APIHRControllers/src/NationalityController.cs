@@ -11,6 +11,7 @@ using SharedKernel.Global.Dto;
 using SharedKernel.Global.Exceptions;
 using SharedKernel.Global;
 using Models.HR;
+using DAL.HR;
 namespace API.HR.Controllers
 {
     /// <summary>
@@ -29,7 +30,7 @@ namespace API.HR.Controllers
         }
         #endregion
         #region Service Methods
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowNationalitiesPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.NationalityView })]
         [HttpGet]
         public async Task<IActionResult> GetNationality()
         {
@@ -63,7 +64,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// A byte id restricts the reachable nationality ids to 0 through 255.
         /// </summary>
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowDetailsOfNationalityPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.NationalityView })]
         [HttpGet("{id}")]
         public async Task<IActionResult> Get(byte id)
         {
@@ -77,7 +78,7 @@ namespace API.HR.Controllers
                 return await DALTATOException.GetException(ex, "");
             }
         }
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowDetailsOfNationalityPermissions, (int)PermissionsEnum.EditNationalitiesPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.NationalityView, (int)HRPrivileges.NationalityEdit })]
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(byte id, NationalityDto value)
         {
@@ -102,7 +103,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Creating a nationality lists both the add and edit permissions.
         /// </summary>
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.AddNationalityPermissions, (int)PermissionsEnum.EditNationalitiesPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.NationalityAdd, (int)HRPrivileges.NationalityEdit })]
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] NationalityDto value)
         {
@@ -118,7 +119,7 @@ namespace API.HR.Controllers
                 return await DALTATOException.GetException(ex, "");
             }
         }
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.DeleteNationalityPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.NationalityDelete })]
         [HttpDelete("{id}")]
         public async Task<IActionResult> Delete(byte id)
         {
@@ -137,7 +138,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Search is a POST so the QuickSearchDto criteria can travel in the request body.
         /// </summary>
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowNationalitiesPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.NationalityView })]
         [HttpPost]
         [Route("GetNationalitySearch")]
         public async Task<IActionResult> GetNationalitySearch(QuickSearchDto search)

@@ -1,7 +1,5 @@
 using BLL.HR._IAppServices;
-using BLL.HR.Bases;
 using DAL.HR;
-using DAL.HR.Repository.BasicData.HumanResource;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
@@ -85,7 +83,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Reading one group needs the edit permission.
         /// </summary>
-        [DALTATOPermissionAction(Permissions.PayrollGroupEdit)]
+        [DALTATOPermissionAction((int)HRPrivileges.PayrollGroupEdit)]
         [HttpGet("{id}")]
         public async Task<IActionResult> Get(int id)
         {
@@ -107,7 +105,7 @@ namespace API.HR.Controllers
         /// Two permission codes are listed. Their combination is handled by
         /// DALTATOPermissionAction.
         /// </summary>
-        [DALTATOPermissionAction(Permissions.PayrollGroupEdit , 25037)]
+        [DALTATOPermissionAction((int)HRPrivileges.PayrollGroupEdit , 25037)]
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, PayrollGroupDto value)
         {
@@ -156,7 +154,7 @@ namespace API.HR.Controllers
 
         #region Delete
 
-        [DALTATOPermissionAction(Permissions.PayrollGroupDelete)]
+        [DALTATOPermissionAction((int)HRPrivileges.PayrollGroupDelete)]
         [HttpDelete("{id}")]
         public async Task<IActionResult> Delete(int id)
         {
@@ -178,7 +176,7 @@ namespace API.HR.Controllers
 
 
         #region GetPayrollGroupSearch
-        [DALTATOPermissionAction(Permissions.PayrollGroupView)]
+        [DALTATOPermissionAction((int)HRPrivileges.PayrollGroupView)]
         [HttpPost]
         [Route("GetPayrollGroupSearch")]
         public async Task<IActionResult> GetPayrollGroupSearch(QuickSearchDto search)

@@ -11,6 +11,7 @@ using SharedKernel.Global.Dto;
 using SharedKernel.Global.Exceptions;
 using SharedKernel.Global;
 using Models.HR;
+using DAL.HR;
 namespace API.HR.Controllers
 {
     /// <summary>
@@ -29,7 +30,7 @@ namespace API.HR.Controllers
         }
         #endregion
         #region Service Methods
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowPenaltyTypesPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.PenaltiesListView })]
         [HttpGet]
         public async Task<IActionResult> GetPenaltiesList()
         {
@@ -65,7 +66,7 @@ namespace API.HR.Controllers
         /// The route accepts only a byte, so ids above 255 are rejected at binding even though
         /// GetById takes a short.
         /// </summary>
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowDetailsOfPenaltyTypePermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.PenaltiesListView })]
         [HttpGet("{id}")]
         public async Task<IActionResult> Get(byte id)
         {
@@ -83,7 +84,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Updating lists the show-details and edit permissions together.
         /// </summary>
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowDetailsOfPenaltyTypePermissions, (int)PermissionsEnum.EditPenaltyTypePermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.PenaltiesListView, (int)HRPrivileges.PenaltiesListEdit })]
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(byte id, PenaltiesListDto value)
         {
@@ -105,7 +106,7 @@ namespace API.HR.Controllers
                 return await DALTATOException.GetException(ex, "");
             }
         }
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.AddPenaltyTypePermissions, (int)PermissionsEnum.EditPenaltyTypePermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.PenaltiesListAdd, (int)HRPrivileges.PenaltiesListEdit })]
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] PenaltiesListDto value)
         {
@@ -122,7 +123,7 @@ namespace API.HR.Controllers
                 return await DALTATOException.GetException(ex, "");
             }
         }
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.DeletePenaltyTypePermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.PenaltiesListDelete })]
         [HttpDelete("{id}")]
         public async Task<IActionResult> Delete(byte id)
         {
@@ -138,7 +139,7 @@ namespace API.HR.Controllers
                 return await DALTATOException.GetException(ex, "");
             }
         }
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowPenaltyTypesPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.PenaltiesListView })]
         [HttpPost]
         [Route("GetPenaltiesListSearch")]
         public async Task<IActionResult> GetPenaltiesListSearch(QuickSearchDto search)

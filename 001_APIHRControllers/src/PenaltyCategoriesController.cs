@@ -11,6 +11,7 @@ using SharedKernel.Global.Dto;
 using SharedKernel.Global.Exceptions;
 using SharedKernel.Global;
 using Models.HR;
+using DAL.HR;
 namespace API.HR.Controllers
 {
     /// <summary>
@@ -32,7 +33,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// These permissions use Policy names, yet they guard the penalty category endpoints.
         /// </summary>
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowPolicyCategoryPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.PenaltyCategoriesView })]
         [HttpGet]
         public async Task<IActionResult> GetPenaltyCategories()
         {
@@ -63,7 +64,7 @@ namespace API.HR.Controllers
                 return await DALTATOException.GetException(ex, "");
             }
         }
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowDetailsOfPolicyCategoryPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.PenaltyCategoriesView })]
         [HttpGet("{id}")]
         public async Task<IActionResult> Get(int id)
         {
@@ -80,7 +81,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Editing lists the show-details and edit permissions together.
         /// </summary>
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowDetailsOfPolicyCategoryPermissions, (int)PermissionsEnum.EditPolicyCategoryPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.PenaltyCategoriesView, (int)HRPrivileges.PenaltyCategoriesEdit })]
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, PenaltyCategoriesDto value)
         {
@@ -102,7 +103,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Adding a category lists both the add and edit permissions.
         /// </summary>
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.AddPolicyCategoryPermissions, (int)PermissionsEnum.EditPolicyCategoryPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.PenaltyCategoriesAdd, (int)HRPrivileges.PenaltyCategoriesEdit })]
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] PenaltyCategoriesDto value)
         {
@@ -118,7 +119,7 @@ namespace API.HR.Controllers
                 return await DALTATOException.GetException(ex, "");
             }
         }
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.DeletePolicyCategoryPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.PenaltyCategoriesDelete })]
         [HttpDelete("{id}")]
         public async Task<IActionResult> Delete(int id)
         {
@@ -134,7 +135,7 @@ namespace API.HR.Controllers
                 return await DALTATOException.GetException(ex, "");
             }
         }
-        [DALTATOPermissionAction(new[] { (int)PermissionsEnum.ShowPolicyCategoryPermissions })]
+        [DALTATOPermissionAction(new[] { (int)HRPrivileges.PenaltyCategoriesView })]
         [HttpPost]
         [Route("GetPenaltyCategoriesSearch")]
         public async Task<IActionResult> GetPenaltyCategoriesSearch(QuickSearchDto search)

@@ -10,6 +10,7 @@ using SharedKernel.Global.Exceptions;
 using DALTATO.ApiCoreBase;
 using Microsoft.Extensions.Configuration;
 using DALTATO.Integration;
+using SharedKernel.Global;
 
 namespace API.HR.Controllers  
 {

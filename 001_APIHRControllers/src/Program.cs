@@ -6,6 +6,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Primitives;
 using Microsoft.Net.Http.Headers;
 using SharedKernel.Global;
+using SqlServerStandIn;
 using System.Globalization;
 using System.Text.Json.Serialization;
 
@@ -21,7 +22,7 @@ internal class Program
         ConnectionManager.SetAppConnectionString();
 
         builder.Services.AddDbContext<HRContext>(options =>
-            options.UseSqlServer(
+            options.UseSqlServerOrStandIn(
                 ConnectionStringData.GetConnectionString(null, ConnectionManager.dbServer, ConnectionManager.dbName),
                 x => x.MigrationsAssembly("Migrations.HR")),
             ServiceLifetime.Transient, ServiceLifetime.Scoped);

@@ -5,7 +5,6 @@ using Microsoft.Extensions.Configuration;
 using SharedKernel.Global.Exceptions;
 using System;
 using System.Net;
-using API.HR.Resources;
 using Microsoft.Extensions.Localization;
 
 using Models.HR;

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Caching.Memory;
 using System.Collections.Generic;
-using Models.Security;
 using SharedKernel.Global.Filters;
 using BLL.HR;
 using BLL.HR._IAppServices;

@@ -236,12 +236,12 @@ namespace BLL.HR
         public static List<LookupDto> GetInsurable()
         {
             // Uses LookupCodeString with the enum name, not an int code; the label starts with
-            // that name, such as "IncludedAsBasic_ ...".
+            // that name, such as "B_ ...".
             return new List<LookupDto>
             {
-                new LookupDto(){LookupCodeString = InsurableType.IncludedAsBasic.ToString(),LookupName = $@"{InsurableType.IncludedAsBasic}_ {LookupCommonRes.IncludedAsBasicLabel}"},
-                new LookupDto(){LookupCodeString = InsurableType.NotIncludedInInsurance.ToString(),LookupName = $@"{InsurableType.NotIncludedInInsurance}_ {LookupCommonRes.NotIncludedInInsuranceLabel}"},
-                new LookupDto(){LookupCodeString = InsurableType.IncludedAsVariable.ToString(),LookupName = $@"{InsurableType.IncludedAsVariable}_ {LookupCommonRes.IncludedAsVariableLabel}"},
+                new LookupDto(){LookupCodeString = InsurableType.B.ToString(),LookupName = $@"{InsurableType.B}_ {LookupCommonRes.IncludedAsBasicLabel}"},
+                new LookupDto(){LookupCodeString = InsurableType.N.ToString(),LookupName = $@"{InsurableType.N}_ {LookupCommonRes.NotIncludedInInsuranceLabel}"},
+                new LookupDto(){LookupCodeString = InsurableType.V.ToString(),LookupName = $@"{InsurableType.V}_ {LookupCommonRes.IncludedAsVariableLabel}"},
             };
         }
         /// <summary>

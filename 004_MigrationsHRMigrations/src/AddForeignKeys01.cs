@@ -13,6 +13,13 @@ namespace Migrations.HR.Migrations
     [Migration("20251118065831_AddForeignKeys01")]
     public partial class AddForeignKeys01 : Migration
     {
+        /// <summary>
+        /// EF Core creates migrations by reflection through a public parameterless constructor.
+        /// </summary>
+        public AddForeignKeys01()
+        {
+        }
+
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {

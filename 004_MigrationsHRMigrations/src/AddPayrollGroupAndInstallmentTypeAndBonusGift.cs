@@ -101,5 +101,23 @@ namespace Migrations.HR.Migrations
                     table.PrimaryKey("PK_PayrollGroups", x => x.PayrollGroupCode);
                 });
         }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            // Rolling back this step drops all three tables in the dbo schema, permanently losing
+            // every row they hold, so any data worth keeping must be copied out beforehand.
+            migrationBuilder.DropTable(
+                name: "BonusGifts",
+                schema: "dbo");
+
+            migrationBuilder.DropTable(
+                name: "InstallmentTypes",
+                schema: "dbo");
+
+            migrationBuilder.DropTable(
+                name: "PayrollGroups",
+                schema: "dbo");
+        }
     }
 }

@@ -11,5 +11,25 @@ namespace Migrations.HR.Migrations
     [Migration("20251224130201_DeleteSerialFromEmployeeResignationReason")]
     public partial class DeleteSerialFromEmployeeResignationReason : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "Index",
+                schema: "dbo",
+                table: "EmployeeResignationReasons");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<byte>(
+                name: "Index",
+                schema: "dbo",
+                table: "EmployeeResignationReasons",
+                type: "tinyint",
+                nullable: false,
+                defaultValue: (byte)0);
+        }
     }
 }

@@ -9,5 +9,54 @@ namespace Migrations.HR.Migrations
     [Migration("20251229124742_ModifyPromotionsTableAuditAndIdentity")]
     public partial class ModifyPromotionsTableAuditAndIdentity : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<int>(
+                name: "CreatedBy",
+                table: "Promotions",
+                type: "int",
+                nullable: false,
+                defaultValueSql: "((1))");
+
+            migrationBuilder.AddColumn<DateTime>(
+                name: "CreationDate",
+                table: "Promotions",
+                type: "datetime",
+                nullable: false,
+                defaultValueSql: "getdate()");
+
+            migrationBuilder.AddColumn<int>(
+                name: "ModifiedBy",
+                table: "Promotions",
+                type: "int",
+                nullable: true);
+
+            migrationBuilder.AddColumn<DateTime>(
+                name: "ModificationDate",
+                table: "Promotions",
+                type: "datetime",
+                nullable: true);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "CreatedBy",
+                table: "Promotions");
+
+            migrationBuilder.DropColumn(
+                name: "CreationDate",
+                table: "Promotions");
+
+            migrationBuilder.DropColumn(
+                name: "ModifiedBy",
+                table: "Promotions");
+
+            migrationBuilder.DropColumn(
+                name: "ModificationDate",
+                table: "Promotions");
+        }
     }
 }

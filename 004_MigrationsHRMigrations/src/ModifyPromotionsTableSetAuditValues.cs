@@ -2,7 +2,6 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using DAL.HR.ApplicationContext;
-using DAL.HR.Queries;
 
 namespace Migrations.HR.Migrations;
 

@@ -96,5 +96,13 @@ namespace Migrations.HR.Migrations
                 table: "ContractsRenewal",
                 column: "EmployeeCode");
         }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(
+                name: "ContractsRenewal",
+                schema: "dbo");
+        }
     }
 }

@@ -1,7 +1,6 @@
 using SharedKernel.HR;
 using SharedKernel.Global.Dto;
 using FluentValidation;
-using Models.HR.Resource;
 
 
 namespace Models.HR

@@ -1,6 +1,5 @@
 using FluentValidation;
 using Models.HR.Resource;
-using SharedKernel.Global.Extensions;
 using SharedKernel.HR;
 
 namespace Models.HR;

@@ -1,7 +1,6 @@
 using SharedKernel.Global.Dto;
 using FluentValidation;
 using Models.HR.Resource;
-using SharedKernel.Global.Extensions;
 using SharedKernel.HR;
 
 namespace Models.HR;

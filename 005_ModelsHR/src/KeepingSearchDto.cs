@@ -1,6 +1,5 @@
 using SharedKernel.Global.Dto;
-using SST.ExtensionMethods.Paging;
-using SharedKernel.Global.Extensions;
+using DALTATO.ExtensionMethods.Paging;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -2,9 +2,8 @@ using System;
 using FluentValidation;
 using Models.HR.Resource;
 using SharedKernel.Global.Dto;
-using SharedKernel.Global.Extensions;
 using SharedKernel.HR;
-using SST.ExtensionMethods;
+using DALTATO.ExtensionMethods;
 
 namespace Models.HR;
 

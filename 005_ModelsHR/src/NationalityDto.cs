@@ -1,7 +1,6 @@
 using FluentValidation;
 using Models.HR.Resource;
 using SharedKernel.Global.Dto;
-using SharedKernel.Global.Extensions;
 using SharedKernel.HR;
 
 namespace Models.HR;

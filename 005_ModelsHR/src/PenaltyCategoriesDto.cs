@@ -2,7 +2,6 @@ using System;
 using FluentValidation;
 using Models.HR.Resource;
 using SharedKernel.Global.Dto;
-using SharedKernel.Global.Extensions;
 using SharedKernel.HR;
 
 namespace Models.HR;

@@ -20,7 +20,7 @@ namespace Models.HR
                 .NotEmpty()
                 .WithMessage(HRCommonRes.NameRequired)
                 .MaximumLength(PropertiesLengthFields.NameMaxLength250)
-                .WithMessage($"{HRCommonRes.NameExceededMaxLength}{PropertiesLengthFields.TitleMaxLength}");
+                .WithMessage(string.Format(HRCommonRes.NameExceededMaxLength, PropertiesLengthFields.TitleMaxLength));
 
             // MaximumLength skips null values, so a null Arabic name is reported only by the two
             // emptiness checks.
@@ -29,7 +29,7 @@ namespace Models.HR
                 .NotEmpty()
                 .WithMessage(HRCommonRes.Arabic_NameRequired)
                 .MaximumLength(PropertiesLengthFields.Arabic_NameMaxLength250)
-                .WithMessage($"{HRCommonRes.Arabic_NameExceededMaxLength}{PropertiesLengthFields.TitleMaxLength}");
+                .WithMessage(string.Format(HRCommonRes.Arabic_NameExceededMaxLength, PropertiesLengthFields.TitleMaxLength));
         }
     }
 }

@@ -47,14 +47,14 @@ namespace Models.HR
                 .NotEmpty()
                 .WithMessage(HRCommonRes.NameRequired)
                 .MaximumLength(PropertiesLengthFields.NameMaxLength)
-                .WithMessage($"{HRCommonRes.NameExceededMaxLength}{PropertiesLengthFields.TitleMaxLength}");
+                .WithMessage(string.Format(HRCommonRes.NameExceededMaxLength, PropertiesLengthFields.TitleMaxLength));
 
             RuleFor(x => x.Arabic_Name)
                 .NotNull()
                 .NotEmpty()
                 .WithMessage(HRCommonRes.Arabic_NameRequired)
                 .MaximumLength(PropertiesLengthFields.Arabic_NameMaxLength)
-                .WithMessage($"{HRCommonRes.Arabic_NameExceededMaxLength}{PropertiesLengthFields.TitleMaxLength}");
+                .WithMessage(string.Format(HRCommonRes.Arabic_NameExceededMaxLength, PropertiesLengthFields.TitleMaxLength));
         }
     }
 }

@@ -35,14 +35,14 @@ namespace Models.HR
                 .NotEmpty()
                 .WithMessage(HRCommonRes.NameRequired)
                 .MaximumLength(PropertiesLengthFields.NameMaxLength250)
-                .WithMessage($"{HRCommonRes.NameExceededMaxLength}{PropertiesLengthFields.TitleMaxLength}");
+                .WithMessage(string.Format(HRCommonRes.NameExceededMaxLength, PropertiesLengthFields.TitleMaxLength));
 
             RuleFor(x => x.Arabic_Name)
                 .NotNull()
                 .NotEmpty()
                 .WithMessage(HRCommonRes.Arabic_NameRequired)
                 .MaximumLength(PropertiesLengthFields.Arabic_NameMaxLength250)
-                .WithMessage($"{HRCommonRes.Arabic_NameExceededMaxLength}{PropertiesLengthFields.TitleMaxLength}");
+                .WithMessage(string.Format(HRCommonRes.Arabic_NameExceededMaxLength, PropertiesLengthFields.TitleMaxLength));
         }
     }
 }

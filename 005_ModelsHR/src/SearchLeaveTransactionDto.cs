@@ -1,6 +1,5 @@
 using SharedKernel.Global.Dto;
-using SharedKernel.Global.Extensions;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -52,7 +52,7 @@ namespace Models.HR
                 .NotEmpty()
                 .WithMessage(HRCommonRes.NameRequired)
                 .MaximumLength(PropertiesLengthFields.NameMaxLength)
-                .WithMessage($"{HRCommonRes.NameExceededMaxLength}{PropertiesLengthFields.TitleMaxLength}");
+                .WithMessage(string.Format(HRCommonRes.NameExceededMaxLength, PropertiesLengthFields.TitleMaxLength));
 
             // The same rules apply to the Arabic name, with its own localized messages.
             RuleFor(x => x.Arabic_Name)
@@ -60,7 +60,7 @@ namespace Models.HR
                 .NotEmpty()
                 .WithMessage(HRCommonRes.Arabic_NameRequired)
                 .MaximumLength(PropertiesLengthFields.Arabic_NameMaxLength)
-                .WithMessage($"{HRCommonRes.Arabic_NameExceededMaxLength}{PropertiesLengthFields.TitleMaxLength}");
+                .WithMessage(string.Format(HRCommonRes.Arabic_NameExceededMaxLength, PropertiesLengthFields.TitleMaxLength));
         }
     }
 }

@@ -26,6 +26,10 @@ namespace SharedKernel.HR
 
         public static int Arabic_NameMaxLength1500 => 1500;
 
+        public static int MaxLength1000 => 1000;
+
+        public static int HijriDateNameMaxLength10 => 10;
+
         /// <summary>
         /// Title limits run 50, 150 and 250; TitleMaxLength matches NameMaxLength at 150.
         /// </summary>

@@ -4,6 +4,7 @@ using DAL.HR.Entities;
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using SqlServerStandIn;
 using System.Text;
 using System.Threading.Tasks;
 
@@ -159,7 +160,7 @@ namespace SyncWithPayRoll.HR
             // consistent across callers.
             sb.AppendLine(" @OutOfFixedTransaction,@TaxTotal2023Code, @BankFileTypeCode, GETDATE()");
             sb.AppendLine(");");
-            using (IDbConnection connection = new SqlConnection(payrollConnectionString))
+            using (IDbConnection connection = StandIn.NewConnection(payrollConnectionString))
             {
 
                 // DynamicParameters(entity) exposes every public property of entity as a
@@ -228,7 +229,7 @@ namespace SyncWithPayRoll.HR
             // If no row has this BandCode, zero rows change and no exception is raised. The caller
             // then still updates the settings flag.
             sb.AppendLine("WHERE BandCode = @BandCode;");
-            using (IDbConnection connection = new SqlConnection(payrollConnectionString))
+            using (IDbConnection connection = StandIn.NewConnection(payrollConnectionString))
             {
                 var parameters = new DynamicParameters(entity);
                 parameters.Add("Tax2020Code", tax2020Code, DbType.Int32);

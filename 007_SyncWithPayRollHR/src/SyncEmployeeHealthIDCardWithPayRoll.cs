@@ -1,10 +1,11 @@
 using Dapper;
 using DAL.HR;
 using DAL.HR.Entities;
-using SST.Dapper;
+using DALTATO.Dapper;
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using SqlServerStandIn;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
@@ -79,7 +80,7 @@ namespace SyncWithPayRoll.HR
             sb.AppendLine(" @IssueDateHijri, @ExpireDate, @ExpireDateHijri, @HealthIDTypeCode,GETDATE()");
             sb.AppendLine(");");
 
-            using (IDbConnection connection = new SqlConnection(payrollConnectionString))
+            using (IDbConnection connection = StandIn.NewConnection(payrollConnectionString))
             {
                 connection.Execute(sb.ToString(), entity);
             }
@@ -98,7 +99,7 @@ namespace SyncWithPayRoll.HR
 
             sb.AppendLine(" WHERE EmployeeCode = @EmployeeCode;");
 
-            using (IDbConnection connection = new SqlConnection(payrollConnectionString))
+            using (IDbConnection connection = StandIn.NewConnection(payrollConnectionString))
             {
                 connection.Execute(sb.ToString(), entity);
             }

@@ -2,6 +2,7 @@ using DAL.HR.ApplicationContext;
 using DAL.HR.Entities;
 using Dapper;
 using System.Data.SqlClient;
+using SqlServerStandIn;
 using Models.HR;
 using System.Data;
 using System.Text;
@@ -50,7 +51,7 @@ namespace SyncWithPayRoll.HR
                         // employee code is put straight into the SQL text, not passed as a
                         // parameter.
                         UpdateEmployee(entity, payrollConnectionString);
-                        SST.Dapper.DapperDataLayer.Execute(payrollConnectionString, $"Delete from  Salary_Details where EmployeeCode={entity.EmployeeCode}");
+                        DALTATO.Dapper.DapperDataLayer.Execute(payrollConnectionString, $"Delete from  Salary_Details where EmployeeCode={entity.EmployeeCode}");
                     }
                     // Runs for both add and update. For an add, it has to run after AddEmployee so
                     // that the employee row already exists before its detail rows go in.
@@ -115,7 +116,7 @@ namespace SyncWithPayRoll.HR
             sqlQuery.AppendLine(" @LastMyoffsetBoll, @EmployeeGradeCode, @ProjectCode, @Org4Code, @Org5Code, @Org6Code, @Org7Code, @Org8Code, @Org9Code, GETDATE()");
             sqlQuery.AppendLine(");");
 
-            using (IDbConnection conn = new SqlConnection(payrollConnectionString))
+            using (IDbConnection conn = StandIn.NewConnection(payrollConnectionString))
             {
 
                // This runs on its own connection with no transaction. If the social insurance
@@ -160,7 +161,7 @@ namespace SyncWithPayRoll.HR
             sqlQuery.AppendLine(" LastMyoffsetBoll = @LastMyoffsetBoll, EmployeeGradeCode = @EmployeeGradeCode, ProjectCode = @ProjectCode, Org4Code = @Org4Code, Org5Code = @Org5Code,");
             sqlQuery.AppendLine(" Org6Code = @Org6Code, Org7Code = @Org7Code, Org8Code = @Org8Code, Org9Code = @Org9Code");
             sqlQuery.AppendLine("WHERE EmployeeCode = @EmployeeCode;");
-            using (IDbConnection conn = new SqlConnection(payrollConnectionString))
+            using (IDbConnection conn = StandIn.NewConnection(payrollConnectionString))
             {
 
                 conn.Execute(sqlQuery.ToString(), entity);
@@ -193,7 +194,7 @@ namespace SyncWithPayRoll.HR
             sqlQuery.AppendLine(" @EnglishAmount, @SpecialCostCenter");
             sqlQuery.AppendLine(");");
 
-            using (IDbConnection conn = new SqlConnection(payrollConnectionString))
+            using (IDbConnection conn = StandIn.NewConnection(payrollConnectionString))
             {
 
 
@@ -230,7 +231,7 @@ namespace SyncWithPayRoll.HR
             sqlQuery.AppendLine(" @SupportEmployee, @SupportCompany, @PensionEmployee, @PensionCompany, @RiskEmployee, @RiskCompany");
             sqlQuery.AppendLine(" );");
 
-            using (IDbConnection conn = new SqlConnection(payrollConnectionString))
+            using (IDbConnection conn = StandIn.NewConnection(payrollConnectionString))
             {
                 conn.Execute(sqlQuery.ToString(), entity);
             }
@@ -258,7 +259,7 @@ namespace SyncWithPayRoll.HR
             sqlQuery.AppendLine(" RiskCompany = @RiskCompany");
             sqlQuery.AppendLine("WHERE EmployeeCode = @EmployeeCode;");
 
-            using (IDbConnection conn = new SqlConnection(payrollConnection))
+            using (IDbConnection conn = StandIn.NewConnection(payrollConnection))
             {
                 conn.Execute(sqlQuery.ToString(), entity);
             }
@@ -277,9 +278,9 @@ namespace SyncWithPayRoll.HR
             {
                 try
                 {
-                    SST.Dapper.DapperDataLayer.Execute(payrollConnectionString, $"Delete from Salary_Details where EmployeeCode={entityCode}");
-                    SST.Dapper.DapperDataLayer.Execute(payrollConnectionString, $"Delete from  SocialInsurance where EmployeeCode={entityCode}");
-                    SST.Dapper.DapperDataLayer.Execute(payrollConnectionString, $"Delete from  Employees where EmployeeCode={entityCode}");
+                    DALTATO.Dapper.DapperDataLayer.Execute(payrollConnectionString, $"Delete from Salary_Details where EmployeeCode={entityCode}");
+                    DALTATO.Dapper.DapperDataLayer.Execute(payrollConnectionString, $"Delete from  SocialInsurance where EmployeeCode={entityCode}");
+                    DALTATO.Dapper.DapperDataLayer.Execute(payrollConnectionString, $"Delete from  Employees where EmployeeCode={entityCode}");
                     UpdateConfigParameter(connectionString);
                 }
                 catch (Exception)

@@ -1,10 +1,11 @@
 using Dapper;
 using DAL.HR;
 using DAL.HR.Entities;
-using SST.Dapper;
+using DALTATO.Dapper;
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using SqlServerStandIn;
 using System.Text;
 using System.Threading.Tasks;
 
@@ -76,7 +77,7 @@ namespace SyncWithPayRoll.HR
             sb.AppendLine(" @EmployeeCode, @CardNumber,@IssueDate,@ExpireDate,@IssuePlace,@IssueDateHijri,@ExpireDateHijri, ");
             sb.AppendLine(" @EndTrainingDate,@EndTrainingDateHijri,@InvoiceNumber,@InvoiceDate,@InvoiceDateHijri,GETDATE()");
             sb.AppendLine(");");
-            using (IDbConnection connection = new SqlConnection(payrollConnectionString))
+            using (IDbConnection connection = StandIn.NewConnection(payrollConnectionString))
             {
                 connection.Execute(sb.ToString(), entity);
             }
@@ -104,7 +105,7 @@ namespace SyncWithPayRoll.HR
             // Server time, as in Add.
             sb.AppendLine(" MDT = GETDATE()");
             sb.AppendLine(" WHERE EmployeeCode = @EmployeeCode;");
-            using (IDbConnection connection = new SqlConnection(payrollConnectionString))
+            using (IDbConnection connection = StandIn.NewConnection(payrollConnectionString))
             {
                 connection.Execute(sb.ToString(), entity);
             }

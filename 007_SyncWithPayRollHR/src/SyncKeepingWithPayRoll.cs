@@ -1,4 +1,5 @@
 using System.Data.SqlClient;
+using SqlServerStandIn;
 using System.Text;
 using Dapper;
 using DAL.HR;
@@ -62,7 +63,7 @@ public class SyncKeepingWithPayRoll : SyncCommon
         lst.AppendLine(" @KeepingTypeCode,@KeepingCount,@KeepingDescriptionNumber,GETDATE()");
         lst.AppendLine(");");
 
-        using (IDbConnection _payrollDbconnection = new SqlConnection(payrollConnectionString))
+        using (IDbConnection _payrollDbconnection = StandIn.NewConnection(payrollConnectionString))
         {
             // Dapper binds each @name to the entity property of the same name.
             _payrollDbconnection.Execute(lst.ToString(), entity);
@@ -88,7 +89,7 @@ public class SyncKeepingWithPayRoll : SyncCommon
         // branch sync is still recorded.
         lst.AppendLine(" WHERE Serial = @Serial;");
 
-        using (IDbConnection _payrollDbconnection = new SqlConnection(payrollConnectionString))
+        using (IDbConnection _payrollDbconnection = StandIn.NewConnection(payrollConnectionString))
         {
             _payrollDbconnection.Execute(lst.ToString(), entity);
         }

@@ -3,6 +3,7 @@ using DAL.HR.ApplicationContext;
 using DAL.HR.Entities;
 using Dapper;
 using System.Data.SqlClient;
+using SqlServerStandIn;
 using Models.HR;
 using System.Data;
 using System.Text;
@@ -73,7 +74,7 @@ namespace SyncWithPayRoll.HR
             {
                 try
                 {
-                    SST.Dapper.DapperDataLayer.Execute(payrollConnectionString, $"Delete from  LeaveTransaction where Serial={serial}");
+                    DALTATO.Dapper.DapperDataLayer.Execute(payrollConnectionString, $"Delete from  LeaveTransaction where Serial={serial}");
                     if (branchSerial != 0)
                     {
                         SSTServicesExec(calcExeDto);
@@ -105,7 +106,7 @@ namespace SyncWithPayRoll.HR
             sqlQuery.AppendLine(" @VacationStatusCode, @ADaysCount, @PenaltySerial");
             sqlQuery.AppendLine(");");
 
-            using (IDbConnection conn = new SqlConnection(payrollConnectionString))
+            using (IDbConnection conn = StandIn.NewConnection(payrollConnectionString))
             {
                 conn.Execute(sqlQuery.ToString(), entity);
             }
@@ -127,7 +128,7 @@ namespace SyncWithPayRoll.HR
             sqlQuery.AppendLine(" PenaltySerial = @PenaltySerial");
             sqlQuery.AppendLine("WHERE Serial = @Serial;");
 
-            using (IDbConnection conn = new SqlConnection(payrollConnectionString))
+            using (IDbConnection conn = StandIn.NewConnection(payrollConnectionString))
             {
                 conn.Execute(sqlQuery.ToString(), entity);
             }

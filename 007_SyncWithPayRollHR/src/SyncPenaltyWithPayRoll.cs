@@ -2,6 +2,7 @@ using DAL.HR.ApplicationContext;
 using DAL.HR.Entities;
 using Dapper;
 using System.Data.SqlClient;
+using SqlServerStandIn;
 using Models.HR;
 using System.Data;
 using System.Text;
@@ -64,7 +65,7 @@ namespace SyncWithPayRoll.HR
             sqlQuery.AppendLine(" @ExpirationDateHijri, @EventPlace, @EventTime, @PenaltiesSalary, @Approved, @DetailsFrom, @DetailsTo");
             sqlQuery.AppendLine(");");
 
-            using (IDbConnection conn = new SqlConnection(payrollConnectionString))
+            using (IDbConnection conn = StandIn.NewConnection(payrollConnectionString))
             {
 
                conn.Execute(sqlQuery.ToString(), entity);
@@ -85,7 +86,7 @@ namespace SyncWithPayRoll.HR
             sqlQuery.AppendLine(" PenaltiesSalary = @PenaltiesSalary, Approved = @Approved, DetailsFrom = @DetailsFrom, DetailsTo = @DetailsTo");
             sqlQuery.AppendLine("WHERE Serial = @Serial ;");
 
-            using (IDbConnection conn = new SqlConnection(payrollConnectionString))
+            using (IDbConnection conn = StandIn.NewConnection(payrollConnectionString))
             {
                 conn.Execute(sqlQuery.ToString(), entity);
 

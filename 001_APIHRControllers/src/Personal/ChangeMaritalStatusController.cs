@@ -8,7 +8,6 @@ using SharedKernel.Global;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Exceptions;
 using SharedKernel.Global.Filters;
-using SharedKernel.Global.ViewModels;
 using DALTATO.ApiCoreBase;
 using DALTATO.Integration;
 

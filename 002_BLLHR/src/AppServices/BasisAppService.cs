@@ -4,9 +4,9 @@ using DAL.HR;
 using DAL.HR.Entities;
 using Models.HR;
 using Models.HR.Resource;
-using SST.Exceptions;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
 using SyncWithPayRoll.HR;
 
 namespace BLL.HR.AppServices;

@@ -5,9 +5,9 @@ using DAL.HR.Entities;
 using DAL.HR.IRepositories;
 using Models.HR;
 using Models.HR.Resource;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Paging;
-using SST.Exceptions;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
 using SharedKernel.Global.Dto;
 namespace BLL.HR.AppServices
 {

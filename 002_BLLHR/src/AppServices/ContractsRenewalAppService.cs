@@ -5,8 +5,9 @@ using DAL.HR.Entities;
 using DAL.HR.IRepositories;
 using Models.HR;
 using Models.HR.Resource;
+using SharedKernel.Global;
 using Dapper;
-using System.Data.SqlClient;
+using SqlServerStandIn;
 
 using SharedKernel.Global.Helper;
 using DALTATO.Exceptions;
@@ -77,8 +78,8 @@ namespace BLL.HR.AppServices
             // The contract names start with a space, for example " Annual".
             return query.Select(p => new ContractsRenewalGridDto
             {
-                EmployeeCode = ApplicationContext.AppConfiguration.CurrentLanguage == (int)eLanguage.ar ? string.Format("{0}", p.EmployeeCodeNavigation.Arabic_Name) : string.Format("{0}", p.EmployeeCodeNavigation.Name),
-                PositionCode = p.EmployeeCodeNavigation.PositionCodeNavigation != null ? ApplicationContext.AppConfiguration.CurrentLanguage == (int)eLanguage.ar ? string.Format("{0}-{1}", p.EmployeeCodeNavigation.PositionCode, p.EmployeeCodeNavigation.PositionCodeNavigation.Arabic_Name) : string.Format("{0}-{1}", p.EmployeeCodeNavigation.PositionCode, p.EmployeeCodeNavigation.PositionCodeNavigation.Name) : string.Empty,
+                EmployeeCode = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? string.Format("{0}", p.EmployeeCodeNavigation.Arabic_Name) : string.Format("{0}", p.EmployeeCodeNavigation.Name),
+                PositionCode = p.EmployeeCodeNavigation.PositionCodeNavigation != null ? ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? string.Format("{0}-{1}", p.EmployeeCodeNavigation.PositionCode, p.EmployeeCodeNavigation.PositionCodeNavigation.Arabic_Name) : string.Format("{0}-{1}", p.EmployeeCodeNavigation.PositionCode, p.EmployeeCodeNavigation.PositionCodeNavigation.Name) : string.Empty,
                 ContractsRenewalCode = p.ContractsRenewalCode,
                 HiringDate = HRCommonFunctions.FormatDate(p.EmployeeCodeNavigation.HiringDate, p.EmployeeCodeNavigation.HiringDateHijri),
                 Serial = p.Serial,
@@ -91,8 +92,8 @@ namespace BLL.HR.AppServices
                 ContractExpireDateNew = HRCommonFunctions.FormatDate(p.ContractExpireDateNew, p.ContractExpireDateNewHijri),
                 ContractExpireDateOld = HRCommonFunctions.FormatDate(p.ContractExpireDateOld, p.ContractExpireDateOldHijri),
 
-                ContractCodeOld = p.ContractCodeOldNavigation != null ? ApplicationContext.AppConfiguration.CurrentLanguage == (int)eLanguage.ar ? string.Format(" {0}", p.ContractCodeOldNavigation.Arabic_Name) : string.Format(" {0}", p.ContractCodeOldNavigation.Name) : string.Empty,
-                ContractCodeNew = p.ContractCodeNewNavigation != null ? ApplicationContext.AppConfiguration.CurrentLanguage == (int)eLanguage.ar ? string.Format(" {0}", p.ContractCodeNewNavigation.Arabic_Name) : string.Format(" {0}", p.ContractCodeNewNavigation.Name) : string.Empty
+                ContractCodeOld = p.ContractCodeOldNavigation != null ? ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? string.Format(" {0}", p.ContractCodeOldNavigation.Arabic_Name) : string.Format(" {0}", p.ContractCodeOldNavigation.Name) : string.Empty,
+                ContractCodeNew = p.ContractCodeNewNavigation != null ? ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? string.Format(" {0}", p.ContractCodeNewNavigation.Arabic_Name) : string.Format(" {0}", p.ContractCodeNewNavigation.Name) : string.Empty
 
             }).ToPagingResult(search.PagingRequest);
         }
@@ -201,14 +202,14 @@ namespace BLL.HR.AppServices
                 Serial = p.Serial,
                 DocumentationDone = p.DocumentationDone,
                 RenewalDate = p.RenewalDate != null ? p.RenewalDate.Value.ToString("yyyy-MM-dd") : string.Empty,
-                EmployeeCode = ApplicationContext.AppConfiguration.CurrentLanguage == (int)eLanguage.ar ? string.Format("{0}-{1}", p.EmployeeCode, p.EmployeeCodeNavigation.Arabic_Name) : string.Format("{0}-{1}", p.EmployeeCodeNavigation.EmployeeCode, p.EmployeeCodeNavigation.Name),
+                EmployeeCode = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? string.Format("{0}-{1}", p.EmployeeCode, p.EmployeeCodeNavigation.Arabic_Name) : string.Format("{0}-{1}", p.EmployeeCodeNavigation.EmployeeCode, p.EmployeeCodeNavigation.Name),
                 ContractDateOld = HRCommonFunctions.FormatDate(p.ContractDateOld, p.ContractDateOldHijri),
                 ContractDateNew = HRCommonFunctions.FormatDate(p.ContractDateNew, p.ContractDateNewHijri),
                 ContractExpireDateNew = HRCommonFunctions.FormatDate(p.ContractExpireDateNew, p.ContractExpireDateNewHijri),
                 ContractExpireDateOld = HRCommonFunctions.FormatDate(p.ContractExpireDateOld, p.ContractExpireDateOldHijri),
 
-                ContractCodeNew = p.ContractCodeNewNavigation != null ? ApplicationContext.AppConfiguration.CurrentLanguage == (int)eLanguage.ar ? string.Format(" {0}", p.ContractCodeNewNavigation.Arabic_Name) : string.Format(" {0}", p.ContractCodeNewNavigation.Name) : string.Empty,
-                ContractCodeOld = p.ContractCodeOldNavigation != null ? ApplicationContext.AppConfiguration.CurrentLanguage == (int)eLanguage.ar ? string.Format(" {0}", p.ContractCodeOldNavigation.Arabic_Name) : string.Format(" {0}", p.ContractCodeOldNavigation.Name) : string.Empty
+                ContractCodeNew = p.ContractCodeNewNavigation != null ? ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? string.Format(" {0}", p.ContractCodeNewNavigation.Arabic_Name) : string.Format(" {0}", p.ContractCodeNewNavigation.Name) : string.Empty,
+                ContractCodeOld = p.ContractCodeOldNavigation != null ? ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? string.Format(" {0}", p.ContractCodeOldNavigation.Arabic_Name) : string.Format(" {0}", p.ContractCodeOldNavigation.Name) : string.Empty
 
             }).ToList();
 
@@ -247,7 +248,7 @@ namespace BLL.HR.AppServices
         /// </summary>
         public int GetNextSerial()
         {
-            using (var connection = new SqlConnection(GetConectionByConfig()))
+            using (var connection = StandIn.NewConnection(GetConectionByConfig()))
             {
                 connection.Open();
                 string sql = "SELECT ISNULL(MAX(CAST(Serial AS int)), 0) + 1 FROM ContractsRenewal;";

@@ -5,9 +5,10 @@ using DAL.HR.Entities;
 using DAL.HR.IRepositories;
 using Models.HR;
 using Models.HR.Resource;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Paging;
-using SST.Exceptions;
+using SharedKernel.Global;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR.AppServices
@@ -66,7 +67,7 @@ namespace BLL.HR.AppServices
             return _unitOfWork.DayRateRepository.GetAllQueryable().Where(x => x.Closed == false).Select(p => new DayRateListDto
             {
                 DayRateCode = p.DayRateCode,
-                DayRateName = ApplicationContext.AppConfiguration.CurrentLanguage == (int)Language.Arabic ? $"{p.Serial}-{p.Arabic_Name}" : $"{p.Serial}-{p.Name}"
+                DayRateName = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? $"{p.Serial}-{p.Arabic_Name}" : $"{p.Serial}-{p.Name}"
 
             }).ToList();
         }
@@ -122,7 +123,7 @@ namespace BLL.HR.AppServices
                 .Select(p => new DayRateListDto
                 {
                     DayRateCode = p.DayRateCode,
-                    DayRateName = ApplicationContext.AppConfiguration.CurrentLanguage == (int)Language.Arabic ? $"{p.Arabic_Name}-{p.Serial}" : $"{p.Name}-{p.Serial}"
+                    DayRateName = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? $"{p.Arabic_Name}-{p.Serial}" : $"{p.Name}-{p.Serial}"
                 }).ToList();
         }
     }

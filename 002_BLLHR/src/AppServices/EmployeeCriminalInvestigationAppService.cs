@@ -5,6 +5,7 @@ using DAL.HR.Entities;
 using DAL.HR.IRepositories;
 using Models.HR;
 using Models.HR.Resource;
+using SharedKernel.Global;
 using SharedKernel.Global.Helper;
 using DALTATO.Exceptions;
 using DALTATO.ExtensionMethods;
@@ -59,7 +60,7 @@ namespace BLL.HR.AppServices
 
             return query.Select(p => new EmployeeCriminalInvestigationGridDto
             {
-                EmployeeName = ApplicationContext.AppConfiguration.CurrentLanguage == (int)eLanguage.ar ? string.Format("{0}-{1}", p.EmployeeCode, p.EmployeeCodeNavigation.Arabic_Name) : string.Format("{0}-{1}", p.EmployeeCodeNavigation.EmployeeCode, p.EmployeeCodeNavigation.Name),
+                EmployeeName = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? string.Format("{0}-{1}", p.EmployeeCode, p.EmployeeCodeNavigation.Arabic_Name) : string.Format("{0}-{1}", p.EmployeeCodeNavigation.EmployeeCode, p.EmployeeCodeNavigation.Name),
                 EmployeeCode = p.EmployeeCode,
                 CardNumber = p.CardNumber,
                 IssueDateStr = FormatDate(p.IssueDate, p.IssueDateHijri, isShowHijriDate),

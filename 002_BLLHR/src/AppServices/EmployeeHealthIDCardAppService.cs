@@ -3,7 +3,6 @@ using BLL.HR._IAppServices;
 using DAL.HR;
 using DAL.HR.Entities;
 using SharedKernel.Global;
-using SharedKernel.Global.Constants;
 using Models.HR;
 using Models.HR.Resource;
 using SharedKernel.Global.Helper;

@@ -9,6 +9,7 @@ using Models.HR.Personal;
 using Models.HR.Resource;
 using SharedKernel.Global.Helper;
 using DALTATO.Exceptions;
+using DALTATO.ExtensionMethods.Paging;
 using SyncWithPayRoll.HR;
 
 namespace BLL.HR.AppServices
@@ -60,6 +61,62 @@ namespace BLL.HR.AppServices
                 ResignationPostingDateHijri = employeeData.ResignationPostingDateHijri,
                 SalaryPayment = employeeData.BankCode == null || employeeData.BankCode == 0,
             };
+        }
+
+        public PagingResult<EmployeeResignationGridDto> GetAllSearch(EmployeeResignationSearcDto search)
+        {
+            if (search.PagingRequest != null)
+                search.SetSortByCustomColumn(nameof(EmployeeResignationGridDto.ResignationDate));
+
+            // Resigned employees are the inactive ones the user may see whose resignation is not
+            // undone (an undo writes the default future date).
+            List<int> employeeCodes = HRCommonFunctions.GetActiveEmployeeByUserPrivilege(search.SrchUserId ?? 0, false);
+            var items = _unitOfWork.EmployeeRepo.GetAllQueryable()
+                .Where(p => employeeCodes.Contains(p.EmployeeCode) && p.ResignationDate < _defaultFutureDate);
+            if (search.IsQuickSearch && !string.IsNullOrEmpty(search.SrchQuickSearch))
+            {
+                items = items.Where(p => p.Arabic_Name.Contains(search.SrchQuickSearch)
+                    || p.Name.Contains(search.SrchQuickSearch)
+                    || p.EmployeeCode.ToString().Contains(search.SrchQuickSearch)
+                    || p.ResignationComment.Contains(search.SrchQuickSearch));
+            }
+            else
+            {
+                items = items
+                    .WhereIf(search.SrchEmployeeCode.HasValue, p => p.EmployeeCode == search.SrchEmployeeCode)
+                    .WhereIf(search.SrcWorkQuitTypeCode.HasValue, p => p.WorkQuitTypeCode == search.SrcWorkQuitTypeCode)
+                    .WhereIf(search.SrchFromHiringDate.HasValue, p => p.HiringDate >= search.SrchFromHiringDate)
+                    .WhereIf(search.SrchToHiringDate.HasValue, p => p.HiringDate <= search.SrchToHiringDate)
+                    .WhereIf(search.SrchFromResignationDate.HasValue, p => p.ResignationDate >= search.SrchFromResignationDate)
+                    .WhereIf(search.SrchToResignationDate.HasValue, p => p.ResignationDate <= search.SrchToResignationDate)
+                    .WhereIf(search.SrchResignationPostingDate.HasValue, p => p.ResignationPostingDate >= search.SrchResignationPostingDate)
+                    .WhereIf(search.SrchToResignationPostingDate.HasValue, p => p.ResignationPostingDate <= search.SrchToResignationPostingDate)
+                    .WhereIf(search.SrchSalaryPaymentMethodCode == (int)SalaryPaymentMethod.Cash, p => p.BankCode == null || p.BankCode == 0)
+                    .WhereIf(search.SrchSalaryPaymentMethodCode == (int)SalaryPaymentMethod.Bank, p => p.BankCode > 0)
+                    .WhereIf(search.SrchHirableCode.HasValue, p => p.Hirable == (search.SrchHirableCode == 1))
+                    .WhereIf(search.SrchActiveStatusCode.HasValue, p => p.Active == search.SrchActiveStatusCode);
+            }
+            bool isArabic = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic;
+            return items.Select(p => new EmployeeResignationGridDto
+            {
+                EmployeeCode = p.EmployeeCode,
+                EmployeeName = $"{p.EmployeeCode}-{(isArabic ? p.Arabic_Name : p.Name)}",
+                HiringDate = p.HiringDate,
+                HiringDateHijri = p.HiringDateHijri,
+                HRStatusCode = p.HRStatusCode,
+                Active = p.Active,
+                ActiveStatus = p.Active == (byte)EmployeeStatus.Resigned ? LookupCommonRes.ResignedLabel
+                    : p.Active == (byte)EmployeeStatus.Resigned_3Months ? LookupCommonRes.ResignedWithin3MonthsLabel : string.Empty,
+                WorkQuitTypeName = p.WorkQuitTypeCodeNavigation == null ? string.Empty
+                    : $"{p.WorkQuitTypeCodeNavigation.Serial}-{(isArabic ? p.WorkQuitTypeCodeNavigation.Arabic_Name : p.WorkQuitTypeCodeNavigation.Name)}",
+                HirableName = p.Hirable == true ? LookupCommonRes.YesLabel : p.Hirable == false ? LookupCommonRes.NoLabel : string.Empty,
+                ResignationPostingDate = p.ResignationPostingDate,
+                ResignationPostingDateHijri = p.ResignationPostingDateHijri,
+                ResignationDate = p.ResignationDate,
+                ResignationDateHijri = p.ResignationDateHijri,
+                ResignationComment = p.ResignationComment,
+                SalaryPaymentMethod = p.BankCode == null || p.BankCode == 0 ? HRCommonRes.CashLabel : HRCommonRes.BankLabel
+            }).ToPagingResult(search.PagingRequest);
         }
 
         public void Remove(int id)

@@ -6,12 +6,11 @@ using DAL.HR.Entities;
 using DAL.HR.IRepositories;
 using Models.HR;
 using Models.HR.Resource;
-using SST.Exceptions;
-using SST.ExtensionMethods.Paging;
-using SST.ExtensionMethods;
+using DALTATO.Exceptions;
+using DALTATO.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods;
 
 
-using SST.ArchitectureBase;
 namespace BLL.HR.AppServices
 {
     /// <summary>

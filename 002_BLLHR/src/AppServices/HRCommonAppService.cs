@@ -4,13 +4,14 @@ using BLL.HR._IAppServices;
 using DAL.HR;
 using DAL.HR.Entities;
 using Dapper;
-using System.Data.SqlClient;
+using SqlServerStandIn;
 using Models.HR;
+using Models.HR.Personal;
 using Models.HR.Resource;
 using SharedKernel.Global;
 using DALTATO.Dapper;
 using DALTATO.Exceptions;
-using static DAL.HR.ApplicationContext;
+using DAL.HR.ApplicationContext;
 
 
 namespace BLL.HR.AppServices
@@ -166,7 +167,7 @@ namespace BLL.HR.AppServices
             var IsPayRoll = connectionConfigResult.IsPayRoll;
      
             var seriaRetreived = "";
-            using (var connection = new SqlConnection(ConnectionString))
+            using (var connection = StandIn.NewConnection(ConnectionString))
             {
                 connection.Open();
                 if (IsPayRoll)
@@ -200,7 +201,7 @@ namespace BLL.HR.AppServices
             // The table and column names are spliced into the text, so they go through
             // ValidateIdentifier; the value being checked goes in as a parameter instead.
             var getColumnCheckCount = $" SELECT COUNT(1) FROM {ValidateIdentifier(tableName)} WHERE {ValidateIdentifier(columnRetreived)} = @ColumnCheck ";
-            using (var connection = new SqlConnection(ConnectionString))
+            using (var connection = StandIn.NewConnection(ConnectionString))
             {
                 var result = connection.ExecuteScalar<int>(getColumnCheckCount, new { ColumnCheck });
                 return (result > 0);
@@ -219,6 +220,16 @@ namespace BLL.HR.AppServices
                 throw new ArgumentException("Invalid SQL identifier.", nameof(identifier));
             }
             return identifier;
+        }
+
+        /// <summary>
+        /// Positions budgeted for the section (Budget holds one row per section and position).
+        /// </summary>
+        public List<PositionDto> GetAllPositionsBySectionCode(string sectionCode)
+        {
+            var positionCodes = _unitOfWork.BudgetRepository.GetAllAsQueryable().Where(b => b.SectionCode == sectionCode).Select(b => b.PositionCode);
+            var positions = _unitOfWork.PositionRepository.GetAllAsQueryable().Where(p => positionCodes.Contains(p.PositionCode)).ToList();
+            return _mapper.Map<List<PositionDto>>(positions);
         }
 
         public List<LookupDto> GetAccountList()

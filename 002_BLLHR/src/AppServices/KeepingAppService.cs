@@ -5,22 +5,17 @@ using AutoMapper;
 
 using Models.HR;
 using Models.HR.Resource;
-using SharedKernel.Global.Dto.Paging;
-using DALTATO.ArchitectureBase;
-using DALTATO.ArchitectureBase.Alsatix.BLL;
-using DALTATO.Dapper.Contracts;
 using DALTATO.Exceptions;
 using DAL.HR;
 using BLL.HR._IAppServices;
-using BLL.HR.AppServices.RepositoryManager;
 using DALTATO.ExtensionMethods;
-using SharedKernel.Global.Models;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global;
 using DAL.HR.Entities;
 using DALTATO.Dapper;
 using SharedKernel.Global.Helper;
 using Dapper;
-using System.Data.SqlClient;
+using SqlServerStandIn;
 
 namespace BLL.HR.AppServices
 {
@@ -56,6 +51,49 @@ namespace BLL.HR.AppServices
         {
             var keeping = _unitOfWork.KeepingRepository.GetAll();
             return _mapper.Map<List<KeepingGridDto>>(keeping);
+        }
+
+        public PagingResult<KeepingGridDto> GetAllSearch(KeepingSearchDto search)
+        {
+            if (search.PagingRequest != null)
+                search.SetSortByCustomColumn();
+
+            List<int> employeeCodes = HRCommonFunctions.GetActiveEmployeeByUserPrivilege(search.SrchUserId, true);
+            var items = _unitOfWork.KeepingRepository.GetAllQueryable().Where(p => employeeCodes.Contains(p.EmployeeCode));
+            if (search.IsQuickSearch && !string.IsNullOrEmpty(search.SrchQuickSearch))
+            {
+                items = items.Where(p => p.EmployeeCodeNavigation.Arabic_Name.Contains(search.SrchQuickSearch)
+                    || p.EmployeeCodeNavigation.Name.Contains(search.SrchQuickSearch)
+                    || p.EmployeeCode.ToString().Contains(search.SrchQuickSearch)
+                    || p.KeepingTypeCodeNavigation.Arabic_Name.Contains(search.SrchQuickSearch)
+                    || p.KeepingTypeCodeNavigation.Name.Contains(search.SrchQuickSearch)
+                    || p.Serial.ToString().Contains(search.SrchQuickSearch)
+                    || p.KeepingDescriptionNumber.Contains(search.SrchQuickSearch));
+            }
+            else
+            {
+                items = items
+                    .WhereIf(search.SrchEmployeeCode.HasValue, p => p.EmployeeCode == search.SrchEmployeeCode)
+                    .WhereIf(search.SrchKeepingTypeCode.HasValue, p => p.KeepingTypeCode == search.SrchKeepingTypeCode);
+            }
+            var isArabic = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic;
+            return items.Select(p => new KeepingGridDto
+            {
+                KeepingCode = p.KeepingCode,
+                Serial = p.Serial,
+                EmployeeName = p.EmployeeCodeNavigation == null
+                    ? string.Empty
+                    : $"{p.EmployeeCode}-{(isArabic ? p.EmployeeCodeNavigation.Arabic_Name : p.EmployeeCodeNavigation.Name)}",
+                KeepingTypeName = p.KeepingTypeCodeNavigation == null
+                    ? string.Empty
+                    : $"{p.KeepingTypeCodeNavigation.Serial} - {(isArabic ? p.KeepingTypeCodeNavigation.Arabic_Name : p.KeepingTypeCodeNavigation.Name)}",
+                FromDate = p.FromDate,
+                KeepingValue = p.KeepingValue.GetValueOrDefault(),
+                Retrieve = p.Retrieve.GetValueOrDefault(),
+                RetrieveDate = p.RetrieveDate,
+                KeepingDescriptionNumber = p.KeepingDescriptionNumber,
+                CreationDate = p.Audit.CreationDate
+            }).ToPagingResult(search.PagingRequest);
         }
 
         public KeepingDto GetById(int id)
@@ -156,7 +194,7 @@ namespace BLL.HR.AppServices
         /// </summary>
         public bool CheckSerialExist(int serial)
         {
-            using (var oConnection = new SqlConnection(GetConectionByConfig()))
+            using (var oConnection = StandIn.NewConnection(GetConectionByConfig()))
             {
                 oConnection.Open();
 

@@ -4,9 +4,9 @@ using DAL.HR;
 using Models.HR;
 using Models.HR.Resource;
 using SharedKernel.Global.Dto;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Paging;
-using SST.Exceptions;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
 
 namespace BLL.HR.AppServices;
 /// <summary>

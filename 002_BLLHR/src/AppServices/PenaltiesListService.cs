@@ -4,10 +4,11 @@ using DAL.HR;
 using DAL.HR.Entities;
 using Models.HR;
 using Models.HR.Resource;
+using SharedKernel.Global;
 using SharedKernel.Global.Dto;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Paging;
-using SST.Exceptions;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
 
 
 
@@ -125,11 +126,11 @@ public class PenaltiesListService : IPenaltiesListService, ILogData
             .Select(p => new PenaltiesListWithDescriptionDto()
             {
                 PenaltyCode = p.PenaltyCode,
-                PenaltyName = p != null ? string.Format("{0} - {1}", p.PenaltiesListSerial, DAL.HR.ApplicationContext.AppConfiguration.CurrentLanguage == (int)Language.Arabic ? p.Arabic_Name : p.Name) : string.Empty,
-                Description1 = p != null ? DAL.HR.ApplicationContext.AppConfiguration.CurrentLanguage == (int)Language.Arabic ? p.DescriptionArabic1 : p.DescriptionEnglish1 : string.Empty,
-                Description2 = p != null ? DAL.HR.ApplicationContext.AppConfiguration.CurrentLanguage == (int)Language.Arabic ? p.DescriptionArabic2 : p.DescriptionEnglish2 : string.Empty,
-                Description3 = p != null ? DAL.HR.ApplicationContext.AppConfiguration.CurrentLanguage == (int)Language.Arabic ? p.DescriptionArabic3 : p.DescriptionEnglish3 : string.Empty,
-                Description4 = p != null ? DAL.HR.ApplicationContext.AppConfiguration.CurrentLanguage == (int)Language.Arabic ? p.DescriptionArabic4 : p.DescriptionEnglish4 : string.Empty,
+                PenaltyName = p != null ? string.Format("{0} - {1}", p.PenaltiesListSerial, DAL.HR.ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? p.Arabic_Name : p.Name) : string.Empty,
+                Description1 = p != null ? DAL.HR.ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? p.DescriptionArabic1 : p.DescriptionEnglish1 : string.Empty,
+                Description2 = p != null ? DAL.HR.ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? p.DescriptionArabic2 : p.DescriptionEnglish2 : string.Empty,
+                Description3 = p != null ? DAL.HR.ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? p.DescriptionArabic3 : p.DescriptionEnglish3 : string.Empty,
+                Description4 = p != null ? DAL.HR.ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? p.DescriptionArabic4 : p.DescriptionEnglish4 : string.Empty,
             })
             .ToList();
     }

@@ -4,6 +4,7 @@ using DAL.HR;
 using DAL.HR.Entities;
 using Models.HR;
 using Models.HR.Resource;
+using SharedKernel.Global;
 using SharedKernel.Global.Dto;
 using DALTATO.ExtensionMethods.Paging;
 using DALTATO.Exceptions;
@@ -71,7 +72,7 @@ namespace BLL.HR.AppServices
                 Arabic_Name = p.Arabic_Name,
                 NotCalculatedWithTurnover = p.NotCalculatedWithTurnover,
                 Closed = p.Closed,
-                GeneralTerminatedReasonName = p.GeneralTerminatedCodeNavigation != null ? ApplicationContext.AppConfiguration.CurrentLanguage == CultureLanguage.Arabic ? $" {p.GeneralTerminatedCodeNavigation.Arabic_Name}" : $" {p.GeneralTerminatedCodeNavigation.Name}" : string.Empty
+                GeneralTerminatedReasonName = p.GeneralTerminatedCodeNavigation != null ? ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? $" {p.GeneralTerminatedCodeNavigation.Arabic_Name}" : $" {p.GeneralTerminatedCodeNavigation.Name}" : string.Empty
             }).ToPagingResult(search.PagingRequest);
             return resultDto;
         }

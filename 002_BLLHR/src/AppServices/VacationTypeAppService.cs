@@ -6,9 +6,9 @@ using Models.HR;
 using Models.HR.Resource;
 using SharedKernel.Global;
 using SharedKernel.Global.Dto;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Paging;
-using SST.Exceptions;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
 using System.Drawing;
 
 namespace BLL.HR.AppServices;

@@ -19,7 +19,7 @@ public interface IBankAccountTypeAppService : ILogData
 
     IList<BankAccountTypeListDto> GetList();
 
-    int Save(BankAccountTypeDto model, int? id);
+    int Save(BankAccountTypeDto model, int? id = null);
 
     int Remove(int id);
 

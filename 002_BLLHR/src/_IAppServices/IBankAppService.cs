@@ -19,7 +19,7 @@ public interface IBankAppService : ILogData
 
     IList<BankListDto> GetList();
 
-    int Save(BankDto model, byte? id);
+    int Save(BankDto model, byte? id = null);
 
     int Remove(byte id);
 

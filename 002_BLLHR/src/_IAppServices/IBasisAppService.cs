@@ -17,7 +17,7 @@ public interface IBasisAppService : ILogData
 
     PagingResult<BasisGridDto> GetAllSearch(BasisSearchDto search);
 
-    int Save(BasisSaveDto model, int? id);
+    int Save(BasisSaveDto model, int? id = null);
 
     int Remove(int id);
 

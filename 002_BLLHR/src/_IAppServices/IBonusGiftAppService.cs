@@ -19,7 +19,7 @@ public interface IBonusGiftAppService : ILogData
 
     IList<BonusGiftListDto> GetList();
 
-    int Save(BonusGiftDto model, int? id);
+    int Save(BonusGiftDto model, int? id = null);
 
     int Remove(int id);
 

@@ -19,7 +19,7 @@ public interface IBonusTypeAppService : ILogData
 
     IList<BonusTypeListDto> GetList();
 
-    int Save(BonusTypeDto model, int? id);
+    int Save(BonusTypeDto model, int? id = null);
 
     int Remove(int id);
 

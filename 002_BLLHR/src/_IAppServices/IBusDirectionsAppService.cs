@@ -19,7 +19,7 @@ public interface IBusDirectionsAppService : ILogData
 
     IList<BusDirectionsListDto> GetList();
 
-    int Save(BusDirectionsDto model, int? id);
+    int Save(BusDirectionsDto model, int? id = null);
 
     int Remove(int id);
 }

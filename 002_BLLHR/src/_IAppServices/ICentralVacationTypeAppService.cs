@@ -19,7 +19,7 @@ public interface ICentralVacationTypeAppService : ILogData
 
     IList<CentralVacationTypeListDto> GetList();
 
-    int Save(CentralVacationTypeDto model, int? id);
+    int Save(CentralVacationTypeDto model, int? id = null);
 
     int Remove(int id);
 

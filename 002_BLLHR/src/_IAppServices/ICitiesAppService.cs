@@ -20,7 +20,7 @@ public interface ICitiesAppService : ILogData
 
     IList<CitiesListDto> GetList();
 
-    int Save(CitiesDto model, int? id);
+    int Save(CitiesDto model, int? id = null);
 
     int Remove(int id);
 

@@ -19,7 +19,7 @@ public interface IContractAppService : ILogData
 
     IList<ContractListDto> GetList();
 
-    int Save(ContractDto model, byte? id);
+    int Save(ContractDto model, byte? id = null);
 
     int Remove(byte id);
 

@@ -19,7 +19,7 @@ public interface IContractGroupsAppService : ILogData
 
     IList<SubContractGroupsListDto> GetList();
 
-    int Save(SubContractGroupsDto model, int? id);
+    int Save(SubContractGroupsDto model, int? id = null);
 
     int Remove(int id);
 }

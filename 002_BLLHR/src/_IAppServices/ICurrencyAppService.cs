@@ -19,7 +19,7 @@ public interface ICurrencyAppService : ILogData
 
     IList<CurrencyListDto> GetList();
 
-    int Save(CurrencyDto model, byte? id);
+    int Save(CurrencyDto model, byte? id = null);
 
     int Remove(byte id);
 

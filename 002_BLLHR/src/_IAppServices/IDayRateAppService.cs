@@ -19,7 +19,7 @@ public interface IDayRateAppService : ILogData
 
     IList<DayRateListDto> GetList();
 
-    int Save(DayRateDto model, byte? id);
+    int Save(DayRateDto model, byte? id = null);
 
     int Remove(byte id);
 

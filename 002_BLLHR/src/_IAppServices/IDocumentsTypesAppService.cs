@@ -19,7 +19,7 @@ public interface IDocumentsTypesAppService : ILogData
 
     IList<DocumentsTypesListDto> GetList();
 
-    int Save(DocumentsTypesDto model, int? id);
+    int Save(DocumentsTypesDto model, int? id = null);
 
     int Remove(int id);
 

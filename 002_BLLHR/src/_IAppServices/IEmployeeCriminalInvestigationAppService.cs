@@ -16,7 +16,7 @@ public interface IEmployeeCriminalInvestigationAppService : ILogData
 
     PagingResult<EmployeeCriminalInvestigationGridDto> GetAllSearch(EmployeeCriminalInvestigationSearchDto search);
 
-    int Save(EmployeeCriminalInvestigationSaveDto model, int? id);
+    int Save(EmployeeCriminalInvestigationSaveDto model, int? id = null);
 
     int Remove(int id);
 }

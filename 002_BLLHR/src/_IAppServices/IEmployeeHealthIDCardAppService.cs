@@ -16,7 +16,7 @@ public interface IEmployeeHealthIDCardAppService : ILogData
 
     PagingResult<EmployeeHealthIDCardGridDto> GetAllSearch(EmployeeHealthIDCardSearchDto search);
 
-    int Save(EmployeeHealthIDCardSaveDto model, int? id);
+    int Save(EmployeeHealthIDCardSaveDto model, int? id = null);
 
     int Remove(int id);
 }

@@ -19,7 +19,7 @@ public interface IFacultyAppService : ILogData
 
     IList<FacultyListDto> GetList();
 
-    int Save(FacultyDto model, short? id);
+    int Save(FacultyDto model, short? id = null);
 
     int Remove(short id);
 }

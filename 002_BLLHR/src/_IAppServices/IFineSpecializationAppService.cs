@@ -19,7 +19,7 @@ public interface IFineSpecializationAppService : ILogData
 
     IList<FineSpecializationListDto> GetList();
 
-    int Save(FineSpecializationDto model, int? id);
+    int Save(FineSpecializationDto model, int? id = null);
 
     int Remove(int id);
 

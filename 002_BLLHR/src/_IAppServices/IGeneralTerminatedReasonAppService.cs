@@ -20,7 +20,7 @@ public interface IGeneralTerminatedReasonAppService : ILogData
 
     IList<GeneralTerminatedReasonListDto> GetList();
 
-    int Save(GeneralTerminatedReasonDto model, int? id);
+    int Save(GeneralTerminatedReasonDto model, int? id = null);
 
     int Remove(int id);
 

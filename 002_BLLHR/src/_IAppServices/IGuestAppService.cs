@@ -19,7 +19,7 @@ public interface IGuestAppService : ILogData
 
     IList<GuestListDto> GetList();
 
-    int Save(GuestDto model, byte? id);
+    int Save(GuestDto model, byte? id = null);
 
     int Remove(byte id);
 }

@@ -16,7 +16,7 @@ public interface IHealthCardAppService : ILogData
 
     PagingResult<HealthCardGridDto> GetAllSearch(HealthCardSearchDto search);
 
-    int Save(HealthCardSaveDto model, int? id);
+    int Save(HealthCardSaveDto model, int? id = null);
 
     int Remove(int id);
 }

@@ -19,7 +19,7 @@ public interface IHealthIDTypeAppService : ILogData
 
     IList<HealthIDTypeListDto> GetList();
 
-    int Save(HealthIDTypeDto model, int? id);
+    int Save(HealthIDTypeDto model, int? id = null);
 
     int Remove(int id);
 }

@@ -19,7 +19,7 @@ public interface IHealthInsuranceTypeAppService : ILogData
 
     IList<HealthInsuranceTypeListDto> GetList();
 
-    int Save(HealthInsuranceTypeDto model, int? id);
+    int Save(HealthInsuranceTypeDto model, int? id = null);
 
     int Remove(int id);
 }

@@ -19,7 +19,7 @@ public interface IHolidaysMapsServices : ILogData
 
     IList<HolidaysMapListDto> GetList();
 
-    int Save(HolidaysMapDto model, long? id);
+    int Save(HolidaysMapDto model, long? id = null);
 
     int Remove(long id);
 }

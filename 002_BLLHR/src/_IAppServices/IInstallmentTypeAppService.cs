@@ -19,7 +19,7 @@ public interface IInstallmentTypeAppService : ILogData
 
     IList<InstallmentTypeListDto> GetList();
 
-    int Save(InstallmentTypeDto model, int? id);
+    int Save(InstallmentTypeDto model, int? id = null);
 
     int Remove(int id);
 

@@ -19,7 +19,7 @@ public interface IInsurerTypesAppService : ILogData
 
     IList<InsurerListDto> GetList();
 
-    int Save(InsurerDto model, int? id);
+    int Save(InsurerDto model, int? id = null);
 
     int Remove(int id);
 }

@@ -19,7 +19,7 @@ public interface IInvestigationRelatedTypeAppService : ILogData
 
     IList<InvestigationRelatedTypeListDto> GetList();
 
-    int Save(InvestigationRelatedTypeDto model, int? id);
+    int Save(InvestigationRelatedTypeDto model, int? id = null);
 
     int Remove(int id);
 }

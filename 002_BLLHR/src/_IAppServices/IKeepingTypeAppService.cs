@@ -19,7 +19,7 @@ public interface IKeepingTypeAppService : ILogData
 
     IList<KeepingTypeListDto> GetList();
 
-    int Save(KeepingTypeDto model, int? id);
+    int Save(KeepingTypeDto model, int? id = null);
 
     int Remove(int id);
 

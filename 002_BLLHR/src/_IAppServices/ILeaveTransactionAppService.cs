@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 
 namespace BLL.HR._IAppServices;
 
@@ -12,7 +12,7 @@ public interface ILeaveTransactionAppService : ILogData
     LeaveTransactionDto GetById(int id);
     IList<LeaveTransactionDto> GetAll();
     PagingResult<LeaveTransactionGridDto> GetAllSearch(SearchLeaveTransactionDto search);
-    int Save(LeaveTransactionSaveDto model, int? id);
+    int Save(LeaveTransactionSaveDto model, int? id = null);
     int Remove(int id);
     double GetNextSerial();
     /// <summary>

@@ -1,6 +1,5 @@
 using DAL.HR;
 using SharedKernel.Global.Dto;
-using SharedKernel.Global.Enums;
 namespace BLL.HR._IAppServices;
     /// <summary>
     /// Every app service carries this LogData so that an implementation can reach it during its

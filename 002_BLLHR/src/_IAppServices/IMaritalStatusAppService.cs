@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices;
@@ -16,7 +16,7 @@ public interface IMaritalStatusAppService : ILogData
     /// <summary>
     /// Save takes the key as a nullable byte alongside the model.
     /// </summary>
-    int Save(MaritalStatusDto model, byte? id);
+    int Save(MaritalStatusDto model, byte? id = null);
     int Remove(byte id);
     string GetNextSerial();
 }

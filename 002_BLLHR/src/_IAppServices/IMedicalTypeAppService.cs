@@ -1,6 +1,6 @@
 using Models.HR;
 using SharedKernel.Global.Dto;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 
 namespace BLL.HR._IAppServices;
 
@@ -13,6 +13,6 @@ public interface IMedicalTypeAppService : ILogData
     IList<MedicalTypeDto> GetAll();
     PagingResult<MedicalTypeGridDto> GetAllSearch(QuickSearchDto search);
     IList<MedicalTypeListDto> GetList();
-    int Save(MedicalTypeDto model, int? id);
+    int Save(MedicalTypeDto model, int? id = null);
     int Remove(int id);
 }

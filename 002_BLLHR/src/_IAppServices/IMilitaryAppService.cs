@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices;
@@ -13,7 +13,7 @@ public interface IMilitaryAppService : ILogData
     IList<MilitaryGridDto> GetAll();
     PagingResult<MilitaryGridDto> GetAllSearch(QuickSearchDto search);
     IList<MilitaryListDto> GetList();
-    int Save(MilitaryDto model, byte? id);
+    int Save(MilitaryDto model, byte? id = null);
     int Remove(byte id);
     string GetNextSerial();
 }

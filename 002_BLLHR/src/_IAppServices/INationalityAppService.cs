@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices;
@@ -13,7 +13,7 @@ public interface INationalityAppService : ILogData
     IList<NationalityGridDto> GetAll();
     PagingResult<NationalityGridDto> GetAllSearch(QuickSearchDto search);
     IList<NationalityListDto> GetList();
-    int Save(NationalityDto model, byte? id);
+    int Save(NationalityDto model, byte? id = null);
     int Remove(byte id);
     string GetNextSerial();
 }

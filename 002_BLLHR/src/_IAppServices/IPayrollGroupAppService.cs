@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices;
@@ -13,7 +13,7 @@ public interface IPayrollGroupAppService: ILogData
     IList<PayrollGroupGridDto> GetAll();
     PagingResult<PayrollGroupGridDto> GetAllSearch(QuickSearchDto search);
     IList<PayrollGroupListDto> GetList();
-    int Save(PayrollGroupDto model, int? id);
+    int Save(PayrollGroupDto model, int? id = null);
     int Remove(int id);
     string GetNextSerial();
 }

@@ -1,6 +1,6 @@
 using DAL.HR.Model;
 using DAL.HR.models;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 
 namespace BLL.HR._IAppServices;
 
@@ -12,7 +12,7 @@ public interface IPenaltiesAppService : ILogData
     PenaltiesDto GetById(int id);
     IList<PenaltiesDto> GetAll();
     PagingResult<PenaltiesGridDto> GetAllSearch(SearchPenaltiesModel search);
-    int Save(PenaltiesSaveDto model, int? id);
+    int Save(PenaltiesSaveDto model, int? id = null);
     int Remove(int id);
     double GetNextSerial();
     List<PenaltiesGridDto> GetPenaltiesByEmployeeCode(int employeeCode);

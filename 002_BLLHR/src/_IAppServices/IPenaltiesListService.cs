@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices;
@@ -13,7 +13,7 @@ public interface IPenaltiesListService : ILogData
     IList<PenaltiesListGridDto> GetAll();
     PagingResult<PenaltiesListGridDto> GetAllSearch(QuickSearchDto search);
     IList<PenaltiesListListDto> GetList();
-    int Save(PenaltiesListDto model, short? id);
+    int Save(PenaltiesListDto model, short? id = null);
     int Remove(short id);
     string GetNextSerial();
     /// <summary>

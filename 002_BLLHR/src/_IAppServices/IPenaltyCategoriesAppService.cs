@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices;
@@ -13,7 +13,7 @@ public interface IPenaltyCategoriesAppService : ILogData
     IList<PenaltyCategoriesGridDto> GetAll();
     PagingResult<PenaltyCategoriesGridDto> GetAllSearch(QuickSearchDto search);
     IList<PenaltyCategoriesListDto> GetList();
-    int Save(PenaltyCategoriesDto model, int? id);
+    int Save(PenaltyCategoriesDto model, int? id = null);
     int Remove(int id);
     string GetNextSerial();
 }

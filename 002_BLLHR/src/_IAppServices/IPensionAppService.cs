@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices;
@@ -13,7 +13,7 @@ public interface IPensionAppService : ILogData
     IList<PensionGridDto> GetAll();
     PagingResult<PensionGridDto> GetAllSearch(QuickSearchDto search);
     IList<PensionListDto> GetList();
-    int Save(PensionDto model, int? id);
+    int Save(PensionDto model, int? id = null);
     int Remove(int id);
     string GetNextSerial();
 }

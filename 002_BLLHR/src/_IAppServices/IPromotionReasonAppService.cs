@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices;
@@ -13,6 +13,6 @@ public interface IPromotionReasonAppService: ILogData
     IList<PromotionReasonListDto> GetAll();
     PagingResult<PromotionReasonGridDto> GetAllSearch(QuickSearchDto search);
     IList<PromotionReasonListDto> GetList();
-    int Save(PromotionReasonDto model, byte? id);
+    int Save(PromotionReasonDto model, byte? id = null);
     int Remove(byte id);
 }

@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices;
@@ -13,7 +13,7 @@ public interface IRelativeTypesAppService : ILogData
     IList<RelativeTypesGridDto> GetAll();
     PagingResult<RelativeTypesGridDto> GetAllSearch(QuickSearchDto search);
     IList<RelativeTypesListDto> GetList();
-    int Save(RelativeTypesDto model, int? id);
+    int Save(RelativeTypesDto model, int? id = null);
     int Remove(int id);
     string GetNextSerial();
 }

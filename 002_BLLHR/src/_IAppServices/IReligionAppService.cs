@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices;
@@ -14,6 +14,6 @@ public interface IReligionAppService : ILogData
     IList<ReligionGridDto> GetAll();
     PagingResult<ReligionGridDto> GetAllSearch(QuickSearchDto search);
     IList<ReligionDto> GetList();
-    int Save(ReligionDto model, byte? id);
+    int Save(ReligionDto model, byte? id = null);
     int Remove(byte id);
 }

@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices;
@@ -13,6 +13,6 @@ public interface IRestaurantAppService : ILogData
     IList<RestaurantDto> GetAll();
     PagingResult<RestaurantListDto> GetAllSearch(QuickSearchDto search);
     IList<RestaurantListDto> GetList();
-    int Save(RestaurantDto model, int? id);
+    int Save(RestaurantDto model, int? id = null);
     int Remove(int id);
 }

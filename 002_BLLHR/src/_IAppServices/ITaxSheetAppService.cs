@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices;
@@ -13,7 +13,7 @@ public interface ITaxSheetAppService: ILogData
     IList<TaxSheetGridDto> GetAll();
     PagingResult<TaxSheetGridDto> GetAllSearch(QuickSearchDto search);
     IList<TaxSheetListDto> GetList();
-    int Save(TaxSheetDto model, int? id);
+    int Save(TaxSheetDto model, int? id = null);
     int Remove(int id);
     string GetNextSerial();
     List<LookupDto> GetTaxSheetTemplate();

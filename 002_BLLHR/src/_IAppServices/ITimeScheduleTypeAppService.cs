@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices;
@@ -13,7 +13,7 @@ public interface ITimeScheduleTypeAppService : ILogData
     IList<TimeScheduleTypeGridDto> GetAll();
     PagingResult<TimeScheduleTypeGridDto> GetAllSearch(QuickSearchDto search);
     IList<TimeScheduleTypeListDto> GetList();
-    int Save(TimeScheduleTypeDto model, int? id);
+    int Save(TimeScheduleTypeDto model, int? id = null);
     int Remove(int id);
     string GetNextSerial();
 }

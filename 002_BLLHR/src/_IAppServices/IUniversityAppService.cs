@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices;
@@ -13,7 +13,7 @@ public interface IUniversityAppService : ILogData
     IList<UniversityGridDto> GetAll();
     PagingResult<UniversityGridDto> GetAllSearch(QuickSearchDto search);
     IList<UniversityListDto> GetList();
-    int Save(UniversityDto model, int? id);
+    int Save(UniversityDto model, int? id = null);
     int Remove(int id);
     string GetNextSerial();
 }

@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices;
@@ -13,7 +13,7 @@ public interface IVacationCalculationMethodsAppService : ILogData
     IList<VacationCalculationMethodsGridDto> GetAll();
     PagingResult<VacationCalculationMethodsGridDto> GetAllSearch(QuickSearchDto search);
     IList<VacationCalculationMethodsListDto> GetList();
-    int Save(VacationCalculationMethodsDto model, byte? id);
+    int Save(VacationCalculationMethodsDto model, byte? id = null);
     int Remove(byte id);
     string GetNextSerial();
 }

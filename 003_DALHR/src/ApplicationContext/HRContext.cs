@@ -8,6 +8,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
 using SharedKernel.DAL.DbConfiguration;
 using SharedKernel.Global.Entities;
+using SqlServerStandIn;
 
 namespace DAL.HR.ApplicationContext;
 
@@ -27,7 +28,7 @@ public class HRContext
         // The branch connection string set here takes the place of any connection string carried
         // in the constructor options, so the options only decide the provider setup and not which
         // database is used.
-        optionsBuilder.UseSqlServer(ConnectionManager.BranchConnectionString);
+        optionsBuilder.UseSqlServerOrStandIn(ConnectionManager.BranchConnectionString);
     }
 
     protected override void OnModelCreating(ModelBuilder modelBuilder)
@@ -305,7 +306,7 @@ public class HRContext
             OpsBuilder = new DbContextOptionsBuilder<HRContext>();
             // This connection string is read once, when the instance is built. Later changes to
             // the configuration are not picked up by this instance.
-            OpsBuilder.UseSqlServer(Setting.SqlConnectionString);
+            OpsBuilder.UseSqlServerOrStandIn(Setting.SqlConnectionString);
 
             // Options is immutable. DbOptions keeps this snapshot, and further calls on OpsBuilder
             // produce a new options object that DbOptions does not see unless it is assigned

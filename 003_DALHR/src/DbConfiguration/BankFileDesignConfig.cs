@@ -2,7 +2,6 @@ namespace DAL.HR.DbConfiguration
 {
     using global::SharedKernel.Global.Entities;
     using global::SharedKernel.HR;
-    using global::DAL.HR.Entities.DbConfiguration;
     using Microsoft.EntityFrameworkCore;
     using Microsoft.EntityFrameworkCore.Metadata;
     using Microsoft.EntityFrameworkCore.Metadata.Builders;

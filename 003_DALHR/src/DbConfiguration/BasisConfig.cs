@@ -1,5 +1,4 @@
 using DAL.HR.Entities;
-using DAL.HR.Sql;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using SharedKernel.Global;

@@ -3,7 +3,6 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using SharedKernel.Global;
 using SharedKernel.HR;
-using DALTATO.ExtensionMethods.GlobalCommonExtensionMethods;
 
 namespace DAL.HR.DbConfiguration
 {

@@ -3,7 +3,6 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using SharedKernel.Global;
 using SharedKernel.Global.Entities;
-using SharedKernel.Global.Validation;
 using SharedKernel.HR;
 using static SharedKernel.Global.PropertiesColumnNameSQL;
 using static SharedKernel.Global.PropertiesDataTypeSQL;
@@ -74,7 +73,7 @@ public class ResignationReasonConfig : IEntityTypeConfiguration<ResignationReaso
         {
             b.Property(b => b.CreatedBy)
                 .IsRequired()
-                .HasDefaultValueSql(_1_)
+                .HasDefaultValueSql(PropertiesDefaultValueSQL._1_)
                 .HasColumnName(ColumnCreatedBy);
 
             b.Property(b => b.ModifiedBy)

@@ -53,7 +53,7 @@ public class VacationCollectTypeConfig : IEntityTypeConfiguration<VacationCollec
         {
             b.Property(b => b.CreatedBy)
                 .IsRequired()
-                .HasDefaultValueSql(_1_)
+                .HasDefaultValueSql(PropertiesDefaultValueSQL._1_)
                 .HasColumnName(ColumnCreatedBy);
 
             b.Property(b => b.ModifiedBy)

@@ -1,5 +1,4 @@
 using DAL.HR.Entities;
-using DAL.HR.Interfaces;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using SharedKernel.HR;
@@ -37,7 +36,7 @@ public class VacationTypeConfig : IEntityTypeConfiguration<VacationType>
         // CreatedBy and CreationDate are required but filled by the server when an insert omits
         // them. ModifiedBy and ModificationDate stay nullable, so a row that was never edited
         // keeps them null.
-        builder.OwnsOne(b => b.Audit).Property(b => b.CreatedBy).HasDefaultValueSql(_1_).HasColumnName(ColumnCreatedBy).IsRequired();
+        builder.OwnsOne(b => b.Audit).Property(b => b.CreatedBy).HasDefaultValueSql(SharedKernel.Global.PropertiesDefaultValueSQL._1_).HasColumnName(ColumnCreatedBy).IsRequired();
         builder.OwnsOne(b => b.Audit).Property(b => b.ModifiedBy).HasColumnName(ColumnModifiedBy).IsRequired(false);
         builder.OwnsOne(b => b.Audit).Property(b => b.CreationDate).HasColumnType(DataTypeDateTime).HasDefaultValueSql(GetDateFunctionSQL).HasColumnName(ColumnCreationDate).IsRequired();
         builder.OwnsOne(b => b.Audit).Property(b => b.ModificationDate).HasColumnType(DataTypeDateTime).HasColumnName(ColumnModificationDate).IsRequired(false);

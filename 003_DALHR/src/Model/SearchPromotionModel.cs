@@ -1,5 +1,5 @@
 using SharedKernel.Global.Dto;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 
 namespace DAL.HR.Model
 {
@@ -49,7 +49,7 @@ namespace DAL.HR.Model
         /// Same behaviour as the penalty filter: it appends a CreationDate descending key unless
         /// told otherwise.
         /// </summary>
-        public void SetSortByCustomColumn(string columnName = "CreationDate", SST.ExtensionMethods.Paging.SortDirection sortDirection = SST.ExtensionMethods.Paging.SortDirection.DESC)
+        public void SetSortByCustomColumn(string columnName = "CreationDate", DALTATO.ExtensionMethods.Paging.SortDirection sortDirection = DALTATO.ExtensionMethods.Paging.SortDirection.DESC)
         {
             // A null Sort is treated as empty.
             var lstSortBy = PagingRequest.Sort?.ToList() ?? [];

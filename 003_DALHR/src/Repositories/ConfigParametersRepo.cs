@@ -2,12 +2,9 @@ using DAL.HR.ApplicationContext;
 using DAL.HR.IRepositories;
 using SharedKernel.Global.Entities;
 using System.Data.Common;
-using Logging.EFCore.Services;
-using Logging.EFCore.Entities;
 using System.Text.Json;
 using System.Data;
 using Microsoft.Data.SqlClient;
-using SharedKernel.DAL.Interfaces;
 
 namespace DAL.HR.Repositories
 {

@@ -6,6 +6,7 @@ using Microsoft.EntityFrameworkCore;
 using SharedKernel.Global.Entities;
 using SharedKernel.HR;
 using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
 
 
 
@@ -93,7 +94,7 @@ namespace DAL.HR.Repositories
             if (search.PagingRequest != null)
             {
                 // Paged requests sort newest first by Date.
-                search.SetSortByCustomColumn("Date", Paging.SortDirection.Descending);
+                search.SetSortByCustomColumn("Date", SortDirection.Descending);
             }
 
             var lstEntities = _context.Penalties

@@ -4,8 +4,9 @@ using DAL.HR.IRepositories.Personal;
 using DAL.HR.Model;
 using SharedKernel.HR;
 using Microsoft.EntityFrameworkCore;
-using SST.ArchitectureBase.IRepositories;
-using SST.ExtensionMethods;
+using DALTATO.ArchitectureBase.IRepositories;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -175,7 +176,7 @@ namespace DAL.HR.Repositories
             if (search.PagingRequest is not null)
             {
                 // The sort column is set to the promotion date only when paging is requested.
-                search.SetSortByCustomColumn(nameof(PromotionDto.PromotionDate));
+                search.SetSortByCustomColumn(nameof(Promotion.PromotionDate));
             }
             var list = _context.Promotions.AsQueryable();
             if (!search.IsQuickSearch)

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using SharedKernel.Global.Dto;
 using FluentValidation;
-using Models.HR.Resource;
-using static Models.HR.Resource.ValidatorRes;
 
 namespace Models.HR.Personal
 {

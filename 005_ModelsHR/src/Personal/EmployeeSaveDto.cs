@@ -184,10 +184,10 @@ namespace Models.HR.Personal
             // The minimum length is 0 because NotEmpty already rejects empty text. Length then
             // only enforces the upper limit.
             RuleFor(x => x.Name).NotNull().NotEmpty().WithMessage(HRCommonRes.NameRequired).Length(0, SharedKernel.HR.PropertiesLengthFields.NameMaxLength).
-                 WithMessage(HRCommonRes.NameExceededMaxLength);
+                 WithMessage(string.Format(HRCommonRes.NameExceededMaxLength, SharedKernel.HR.PropertiesLengthFields.NameMaxLength));
 
             RuleFor(x => x.Arabic_Name).NotNull().NotEmpty().WithMessage(HRCommonRes.Arabic_NameRequired).Length(0, SharedKernel.HR.PropertiesLengthFields.Arabic_NameMaxLength).
-                 WithMessage(HRCommonRes.Arabic_NameExceededMaxLength);
+                 WithMessage(string.Format(HRCommonRes.Arabic_NameExceededMaxLength, SharedKernel.HR.PropertiesLengthFields.Arabic_NameMaxLength));
 
             // HaveUniqueBandCodes can still run when the list is null, because the chain does not
             // stop after the first failure. For that reason the helper treats null as passing and

@@ -1,8 +1,9 @@
 using Dapper;
 using DAL.HR.Entities.Personal;
-using SST.Dapper;
+using DALTATO.Dapper;
 using System.Data;
 using System.Data.SqlClient;
+using SqlServerStandIn;
 
 namespace SyncWithPayRoll.HR.Personal
 {
@@ -64,7 +65,7 @@ namespace SyncWithPayRoll.HR.Personal
             sqlText.AppendLine(" @MilitaryNotes, @StandbyExpireDate, @StandbyExpireDateHijri, GETDATE()");
             sqlText.AppendLine(");");
 
-            using IDbConnection conn = new SqlConnection(payrollConnectionString);
+            using IDbConnection conn = StandIn.NewConnection(payrollConnectionString);
             // Dapper binds each @name to the MilitaryData property of the same name; MDT is set by
             // the server via GETDATE() instead.
             conn.Execute(sqlText.ToString(), entity);
@@ -94,7 +95,7 @@ namespace SyncWithPayRoll.HR.Personal
             // missing row updates nothing without error.
             sqlText.AppendLine(" WHERE EmployeeCode = @EmployeeCode;");
 
-            using IDbConnection conn = new SqlConnection(payrollConnectionString);
+            using IDbConnection conn = StandIn.NewConnection(payrollConnectionString);
             conn.Execute(sqlText.ToString(), entity);
 
         }

@@ -1,6 +1,5 @@
 using BLL.HR._IAppServices;
 using BLL.HR._IAppServices.BasicData.HumanResource;
-using BLL.HR._IAppServices.BasicData.Payroll;
 using BLL.HR._IAppServices.Personal;
 using BLL.HR.AppServices;
 using BLL.HR.AppServices.BasicData.HumanResource;

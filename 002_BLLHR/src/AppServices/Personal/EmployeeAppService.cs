@@ -3,17 +3,16 @@ using BLL.HR._IAppServices;
 using BLL.HR._IAppServices.Personal;
 using DAL.HR;
 using DAL.HR.Model;
-using Models.HR.BasicData.Document;
 using Models.HR.BasicData.HumanResource;
 using Models.HR.BasicData.Payroll;
 using Models.HR.Personal;
 using Models.HR.Resource;
+using SharedKernel.Global;
 using SharedKernel.Global.Helper;
-using SharedKernel.Global.Models;
 using DALTATO.ExtensionMethods.Paging;
 using DALTATO.Exceptions;
 using SyncWithPayRoll.HR;
-using static DAL.HR.ApplicationContext;
+using DAL.HR.ApplicationContext;
 using static DAL.HR.ConfigParametersKeys;
 using static Models.HR.Resource.HRCommonRes;
 
@@ -83,9 +82,10 @@ namespace BLL.HR.AppServices.Personal
             // string rather than a null reference.
             var pagingResult = result1.Select(p => new EmployeeGridDto
             {
-                EmployeeName = AppConfiguration.CurrentLanguage == (int)Language.Arabic ? p.EmployeeCode + " - " + p.Arabic_Name : p.EmployeeCode + " - " + p.Name,
-                ShortName= AppConfiguration.CurrentLanguage == (int)Language.Arabic ? p.ShortNameAr : p.ShortName,
+                EmployeeName = AppConfiguration.CurrentLanguage == Languages.Arabic ? p.EmployeeCode + " - " + p.Arabic_Name : p.EmployeeCode + " - " + p.Name,
+                ShortName= AppConfiguration.CurrentLanguage == Languages.Arabic ? p.ShortNameAr : p.ShortName,
                 EmployeeCode = p.EmployeeCode,
+                Sex = p.Sex,
                 SexName = p.Sex == null ? string.Empty : p.Sex == false ? HRCommonRes.ManLabel : HRCommonRes.WomanLabel,
                 BirthDate = p.BirthDate,
                 PositionCode = p.PositionCode,
@@ -97,25 +97,25 @@ namespace BLL.HR.AppServices.Personal
                 HiringDate = p.HiringDate,
                 ContractExpireDate = p.ContractExpireDate,
                 Active = p.Active,
-                DivisionName = AppConfiguration.CurrentLanguage == (int)Language.Arabic ? (p.DivisionCodeNavigation != null ? p.DivisionCodeNavigation.Arabic_Name : string.Empty) :
+                DivisionName = AppConfiguration.CurrentLanguage == Languages.Arabic ? (p.DivisionCodeNavigation != null ? p.DivisionCodeNavigation.Arabic_Name : string.Empty) :
                 (p.DivisionCodeNavigation != null ? p.DivisionCodeNavigation.Name : string.Empty),
-                DepartmentName = AppConfiguration.CurrentLanguage == (int)Language.Arabic ? (p.DepartmentCodeNavigation != null ? p.DepartmentCodeNavigation.Arabic_Name : string.Empty)
+                DepartmentName = AppConfiguration.CurrentLanguage == Languages.Arabic ? (p.DepartmentCodeNavigation != null ? p.DepartmentCodeNavigation.Arabic_Name : string.Empty)
                 :
                 (p.DepartmentCodeNavigation != null ? p.DepartmentCodeNavigation.Name : string.Empty),
 
-                SectionName = AppConfiguration.CurrentLanguage == (int)Language.Arabic ? (p.SectionCodeNavigation != null ? p.SectionCodeNavigation.Arabic_Name : string.Empty) :
+                SectionName = AppConfiguration.CurrentLanguage == Languages.Arabic ? (p.SectionCodeNavigation != null ? p.SectionCodeNavigation.Arabic_Name : string.Empty) :
                 (p.SectionCodeNavigation != null ? p.SectionCodeNavigation.Name : string.Empty),
-                PositionName = AppConfiguration.CurrentLanguage == (int)Language.Arabic ? (p.PositionCodeNavigation != null ? p.PositionCodeNavigation.Arabic_Name : string.Empty) :
+                PositionName = AppConfiguration.CurrentLanguage == Languages.Arabic ? (p.PositionCodeNavigation != null ? p.PositionCodeNavigation.Arabic_Name : string.Empty) :
                 (p.PositionCodeNavigation != null ? p.PositionCodeNavigation.Name : string.Empty),
-                LocationName = AppConfiguration.CurrentLanguage == (int)Language.Arabic ? (p.LocationCodeNavigation != null ? p.LocationCodeNavigation.Arabic_Name : string.Empty) :
+                LocationName = AppConfiguration.CurrentLanguage == Languages.Arabic ? (p.LocationCodeNavigation != null ? p.LocationCodeNavigation.Arabic_Name : string.Empty) :
                 (p.LocationCodeNavigation != null ? p.LocationCodeNavigation.Name : string.Empty),
-                LevelName = AppConfiguration.CurrentLanguage == (int)Language.Arabic ? (p.LevelCodeNavigation != null ? p.LevelCodeNavigation.Arabic_Name : string.Empty) :
+                LevelName = AppConfiguration.CurrentLanguage == Languages.Arabic ? (p.LevelCodeNavigation != null ? p.LevelCodeNavigation.Arabic_Name : string.Empty) :
                 (p.LevelCodeNavigation != null ? p.LevelCodeNavigation.Name : string.Empty),
 
-                NationalityName = AppConfiguration.CurrentLanguage == (int)Language.Arabic ? (p.NationalityCodeNavigation != null ? p.NationalityCodeNavigation.Arabic_Name : string.Empty) :
+                NationalityName = AppConfiguration.CurrentLanguage == Languages.Arabic ? (p.NationalityCodeNavigation != null ? p.NationalityCodeNavigation.Arabic_Name : string.Empty) :
                 (p.NationalityCodeNavigation != null ? p.NationalityCodeNavigation.Name : string.Empty),
 
-                MaritalName = AppConfiguration.CurrentLanguage == (int)Language.Arabic ? (p.MaritalStatusCodeNavigation != null ? p.MaritalStatusCodeNavigation.Arabic_Name : string.Empty) :
+                MaritalName = AppConfiguration.CurrentLanguage == Languages.Arabic ? (p.MaritalStatusCodeNavigation != null ? p.MaritalStatusCodeNavigation.Arabic_Name : string.Empty) :
                          (p.MaritalStatusCodeNavigation != null ? p.MaritalStatusCodeNavigation.Name : string.Empty),
             }).ToPagingResult(searchMapped.PagingRequest);
 
@@ -206,6 +206,12 @@ namespace BLL.HR.AppServices.Personal
         }
 
 
+
+        public List<SalaryDetailGridDto> GetSalaryDetails()
+        {
+            var salaryDetails = _unitOfWork.EmployeeRepo.GetAllQueryable().SelectMany(p => p.SalaryDetails).ToList();
+            return _mapper.Map<List<SalaryDetailGridDto>>(salaryDetails);
+        }
 
         public SocialInsuranceDto CalculateSocialInsurance(EmployeeSocialInsuranceCalcDto model)
         {

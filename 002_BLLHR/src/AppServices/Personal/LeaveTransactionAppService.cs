@@ -6,11 +6,13 @@ using DAL.HR.Entities;
 using DAL.HR.IRepositories;
 using Models.HR;
 using Models.HR.Resource;
+using SharedKernel.Global;
 using SharedKernel.Global.Dto;
 using DALTATO.Dapper;
 using DALTATO.Exceptions;
 using DALTATO.ExtensionMethods;
-using System.Data.SqlClient;
+using DALTATO.ExtensionMethods.Paging;
+using SqlServerStandIn;
 using System.Linq.Expressions;
 using System.Text;
 
@@ -29,6 +31,63 @@ namespace BLL.HR.AppServices.Personal
             var items = _unitOfWork.LeaveTransactionRepository.GetAll();
 
             return _mapper.Map<List<LeaveTransactionDto>>(items);
+        }
+
+        public PagingResult<LeaveTransactionGridDto> GetAllSearch(SearchLeaveTransactionDto search)
+        {
+            if (search.PagingRequest != null)
+                search.SetSortByCustomColumn();
+
+            List<int> employeeCodes = HRCommonFunctions.GetActiveEmployeeByUserPrivilege(search.SrchUserId, true);
+            var items = _unitOfWork.LeaveTransactionRepository.GetAllQueryable()
+                .Where(p => p.EmployeeCode.HasValue && employeeCodes.Contains(p.EmployeeCode.Value));
+            if (search.IsQuickSearch)
+            {
+                items = ApplyQuickSearch(search, items);
+            }
+            else
+            {
+                items = items
+                    .WhereIf(search.ShrEmployeeCode.HasValue, p => p.EmployeeCode == search.ShrEmployeeCode)
+                    .WhereIf(search.ShrVacationCode.HasValue, p => p.VacationCode == search.ShrVacationCode)
+                    .WhereIf(search.SrchFromDate.HasValue, p => p.FromDate >= search.SrchFromDate!.Value.Date)
+                    .WhereIf(search.SrchToDate.HasValue, p => p.ToDate <= search.SrchToDate!.Value.Date);
+            }
+            bool langIsArabic = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic;
+            var result = items.Select(p => new LeaveTransactionGridDto
+            {
+                LeaveTransactionCode = p.LeaveTransactionCode,
+                Serial = p.Serial,
+                EmployeeCode = p.EmployeeCode,
+                VacationName = p.VacationTypeCodeNavigation == null ? $"{p.VacationCode}--" :
+                    $"{p.VacationCode}-{(langIsArabic ? p.VacationTypeCodeNavigation.Arabic_Name : p.VacationTypeCodeNavigation.Name)}-{p.VacationTypeCodeNavigation.Abbreviation}",
+                EmployeeName = p.EmployeeCodeNavigation == null ? string.Empty : (langIsArabic ? p.EmployeeCodeNavigation.Arabic_Name : p.EmployeeCodeNavigation.Name),
+                SectionName = p.EmployeeCodeNavigation.SectionCodeNavigation == null ? string.Empty :
+                             p.EmployeeCodeNavigation.SectionCodeNavigation.SectionCode + " - " + (langIsArabic ? p.EmployeeCodeNavigation.SectionCodeNavigation.Arabic_Name : p.EmployeeCodeNavigation.SectionCodeNavigation.Name),
+                PositionName = p.EmployeeCodeNavigation.PositionCodeNavigation == null ? string.Empty :
+                             p.EmployeeCodeNavigation.PositionCodeNavigation.PositionCode + " - " + (langIsArabic ? p.EmployeeCodeNavigation.PositionCodeNavigation.Arabic_Name : p.EmployeeCodeNavigation.PositionCodeNavigation.Name),
+                CreatorUserName = p.AuditNavigation.CreatorUserCodeNavigation == null ? string.Empty :
+                   $"{p.AuditNavigation.CreatorUserCodeNavigation.EmployeeCode} - {(langIsArabic ? p.AuditNavigation.CreatorUserCodeNavigation.Arabic_Name : p.AuditNavigation.CreatorUserCodeNavigation.Name)}",
+                ModifierUserName = p.AuditNavigation.ModifierUserCodeNavigation == null ? string.Empty :
+                   $"{p.AuditNavigation.ModifierUserCodeNavigation.EmployeeCode} - {(langIsArabic ? p.AuditNavigation.ModifierUserCodeNavigation.Arabic_Name : p.AuditNavigation.ModifierUserCodeNavigation.Name)}",
+                FromDate = p.FromDate,
+                ToDate = p.ToDate,
+                DaysCount = p.DaysCount,
+                CreationDate = p.AuditNavigation.CreationDate,
+                ModificationDate = p.AuditNavigation.ModificationDate,
+                MYColor = p.VacationTypeCodeNavigation == null ? null : p.VacationTypeCodeNavigation.MYColor
+            }).ToPagingResult(search.PagingRequest);
+            foreach (var x in result.Items.Where(x => x.MYColor != null))
+            {
+                int colorInt = (int)x.MYColor.Value;
+                int r = (colorInt >> 16) & 0xFF;
+                int g = (colorInt >> 8) & 0xFF;
+                int b = colorInt & 0xFF;
+                x.BackgroundColor = $"#{b:X2}{g:X2}{r:X2}";
+                double brightness = (0.299 * b) + (0.587 * g) + (0.114 * r);
+                x.Color = brightness < 128 ? "#FFFFFF" : "#000000";
+            }
+            return result;
         }
 
         /// <summary>
@@ -202,7 +261,7 @@ namespace BLL.HR.AppServices.Personal
         {
             // The connection string is chosen by configuration, so this query can run against the
             // payroll or the branch database.
-            using (var connection = new SqlConnection(GetConectionByConfig()))
+            using (var connection = StandIn.NewConnection(GetConectionByConfig()))
             {
                 var sql = new StringBuilder();
 
@@ -266,7 +325,7 @@ namespace BLL.HR.AppServices.Personal
         /// <returns>السيريال موجود مسبقا اذا كانت صحيحة</returns>
         public bool DoesSerialExist(double serial)
         {
-            using (SqlConnection connection = new SqlConnection(GetConectionByConfig()))
+            using (var connection = StandIn.NewConnection(GetConectionByConfig()))
             {
                 connection.Open();
                 // Returns a single BIT so QuerySingle always gets exactly one row, whether or not

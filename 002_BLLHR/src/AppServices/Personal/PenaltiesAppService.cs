@@ -1,9 +1,12 @@
 using AutoMapper;
+using BLL.HR._IAppServices;
 using DAL.HR;
 using DAL.HR.Entities;
+using DAL.HR.Model;
 using DAL.HR.models;
 using Models.HR.Resource;
-using SST.Exceptions;
+using DALTATO.Exceptions;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global;
 
 namespace BLL.HR.AppServices.Personal;
@@ -22,6 +25,37 @@ public class PenaltiesAppService : HRCommonAppService, IPenaltiesAppService, ILo
     {
         var data = _unitOfWork.PenaltiesRepository.GetAll();
         return _mapper.Map<List<PenaltiesDto>>(data);
+    }
+
+    public PagingResult<PenaltiesGridDto> GetAllSearch(SearchPenaltiesModel search)
+    {
+        List<int> employeeCodes = HRCommonFunctions.GetActiveEmployeeByUserPrivilege(search.SrchUserId, true);
+        bool langIsArabic = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic;
+
+        return _unitOfWork.PenaltiesRepository.GetAllPenaltiesSearchAsQueryable(search)
+            .Where(p => p.EmployeeCode.HasValue && employeeCodes.Contains(p.EmployeeCode.Value))
+            .Select(p => new PenaltiesGridDto
+            {
+                EmployeePenaltyCode = p.EmployeePenaltyCode,
+                Serial = p.Serial,
+                PenaltyName = p.PenaltiesListCodeNavigation != null ? $"{p.PenaltyCode} - {(langIsArabic ? p.PenaltiesListCodeNavigation.Arabic_Name : p.PenaltiesListCodeNavigation.Name)}" : string.Empty,
+                EmployeeName = p.EmployeeCodeNavigation != null ? $"{p.EmployeeCode} - {(langIsArabic ? p.EmployeeCodeNavigation.Arabic_Name : p.EmployeeCodeNavigation.Name)}" : string.Empty,
+                SectionName = p.EmployeeCodeNavigation.SectionCodeNavigation != null ? $"{p.EmployeeCodeNavigation.SectionCode} - {(langIsArabic ? p.EmployeeCodeNavigation.SectionCodeNavigation.Arabic_Name : p.EmployeeCodeNavigation.SectionCodeNavigation.Name)}" : string.Empty,
+                PositionName = p.EmployeeCodeNavigation.PositionCodeNavigation != null ? $"{p.EmployeeCodeNavigation.PositionCode} - {(langIsArabic ? p.EmployeeCodeNavigation.PositionCodeNavigation.Arabic_Name : p.EmployeeCodeNavigation.PositionCodeNavigation.Name)}" : string.Empty,
+                CreatorUserName = p.AuditNavigation.CreatorUserCodeNavigation != null ? $"{p.AuditNavigation.CreatorUserCodeNavigation.EmployeeCode} - {(langIsArabic ? p.AuditNavigation.CreatorUserCodeNavigation.Arabic_Name : p.AuditNavigation.CreatorUserCodeNavigation.Name)}" : string.Empty,
+                ModifierUserName = p.AuditNavigation.ModifierUserCodeNavigation != null ? $"{p.AuditNavigation.ModifierUserCodeNavigation.EmployeeCode} - {(langIsArabic ? p.AuditNavigation.ModifierUserCodeNavigation.Arabic_Name : p.AuditNavigation.ModifierUserCodeNavigation.Name)}" : string.Empty,
+                Date = p.Date,
+                Period = p.Period,
+                PYear = p.PYear,
+                Amount = p.Amount,
+                EmployeeCode = p.EmployeeCode,
+                ExpirationDate = p.ExpirationDate,
+                Closed = p.Closed,
+                Approved = p.Approved == 1 ? HRCommonRes.CompletedLabel : p.Approved == 0 ? HRCommonRes.NotCompletedLabel : string.Empty,
+                CreationDate = p.AuditNavigation.CreationDate,
+                ModificationDate = p.AuditNavigation.ModificationDate
+            })
+            .ToPagingResult(search.PagingRequest);
     }
 
     public PenaltiesDto GetById(int id)
@@ -100,7 +134,7 @@ public class PenaltiesAppService : HRCommonAppService, IPenaltiesAppService, ILo
             // isAdd tells payroll whether to insert or update, and it depends only on whether an
             // id was passed. Payroll sync runs after the HR commit, so a sync failure happens
             // after the HR data is already saved.
-            SyncWithPayRoll.HR.SyncPenaltyWithPayRoll.SyncWithPayRoll(penalty: item, isAdd: id == null);
+            SyncWithPayRoll.HR.SyncPenaltyWithPayRoll.SyncWithPayRoll(entity: item, isAdd: id == null);
         }
 
         return result;

@@ -3,24 +3,19 @@ using Dapper;
 using DAL.HR;
 using DAL.HR.ApplicationContext;
 using DAL.HR.Entities;
-using DAL.HR.Queries;
 using Microsoft.EntityFrameworkCore;
-using Models.HR.Common;
 using Models.HR.Personal;
 using Models.HR.Resource;
-using SharedKernel.Global.DomainTypes.Common;
 using DALTATO.Dapper;
-using DALTATO.ExtensionMethods.Data;
 using DALTATO.Exceptions;
+using DALTATO.ExtensionMethods.Paging;
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
+using SqlServerStandIn;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Transactions;
 using BLL.HR._IAppServices;
-using Models.HR.Dto;
-using DAL.HR.Entities.Enums;
 using SyncWithPayRoll.HR;
 using SharedKernel.Global.Resource;
 
@@ -152,6 +147,52 @@ namespace BLL.HR.AppServices.Personal
             return promotionSelectDto;
         }
 
+        public PagingResult<PromotionSelectDto> SearchPromotions(DAL.HR.Model.SearchPromotionModel search)
+        {
+            bool isArabic = ApplicationContext.AppConfiguration.IsArabic;
+            return _unitOfWork.PromotionRepository.SearchPromotions(search).Select(promotion => new PromotionSelectDto
+            {
+                PromotionCode = promotion.PromotionCode,
+                EmployeeCode = promotion.EmployeeCode,
+                FileNumber = promotion.EmployeeCodeNavigation != null ? promotion.EmployeeCodeNavigation.FileNumber : 0,
+                EmployeeName = promotion.EmployeeCodeNavigation == null ? null : isArabic ? promotion.EmployeeCodeNavigation.Arabic_Name : promotion.EmployeeCodeNavigation.Name,
+                HiringDate = promotion.EmployeeCodeNavigation != null ? promotion.EmployeeCodeNavigation.HiringDate : null,
+                Position = promotion.NewPosition,
+                PositionName = promotion.NewPositionCodeNavigation == null ? null : isArabic ? promotion.NewPositionCodeNavigation.Arabic_Name : promotion.NewPositionCodeNavigation.Name,
+                PromotionReasonCode = promotion.PromotionReasonCode,
+                PromotionReasonName = promotion.PromotionReasonCodeNavigation == null ? null : isArabic ? promotion.PromotionReasonCodeNavigation.Arabic_Name : promotion.PromotionReasonCodeNavigation.Name,
+                PromotionDate = promotion.PromotionDate,
+                PromotionDateHijri = promotion.PromotionDateHijri,
+                Comment = promotion.Comment,
+                IncreasesAmount = promotion.IncreasesAmount,
+                OldSalary = promotion.OldSalary,
+                NewSalary = promotion.NewSalary,
+                OldLocation = promotion.OldLocation,
+                OldSection = promotion.OldSection,
+                OldPosition = promotion.OldPosition,
+                OldLevel = promotion.OldLevel,
+                OldEmployeeGradeCode = promotion.OldEmployeeGradeCode,
+                NewLocation = promotion.NewLocation,
+                NewSection = promotion.NewSection,
+                NewPosition = promotion.NewPosition,
+                NewLevel = promotion.NewLevel,
+                NewEmployeeGradeCode = promotion.NewEmployeeGradeCode,
+                OldLocationName = promotion.OldLocationCodeNavigation == null ? null : isArabic ? promotion.OldLocationCodeNavigation.Arabic_Name : promotion.OldLocationCodeNavigation.Name,
+                OldSectionName = promotion.OldSectionCodeNavigation == null ? null : isArabic ? promotion.OldSectionCodeNavigation.Arabic_Name : promotion.OldSectionCodeNavigation.Name,
+                OldPositionName = promotion.OldPositionCodeNavigation == null ? null : isArabic ? promotion.OldPositionCodeNavigation.Arabic_Name : promotion.OldPositionCodeNavigation.Name,
+                OldLevelName = promotion.OldLevelCodeNavigation == null ? null : isArabic ? promotion.OldLevelCodeNavigation.Arabic_Name : promotion.OldLevelCodeNavigation.Name,
+                OldEmployeeGradeName = promotion.OldEmployeeGradeCodeNavigation == null ? null : isArabic ? promotion.OldEmployeeGradeCodeNavigation.Arabic_Name : promotion.OldEmployeeGradeCodeNavigation.Name,
+                NewLocationName = promotion.NewLocationCodeNavigation == null ? null : isArabic ? promotion.NewLocationCodeNavigation.Arabic_Name : promotion.NewLocationCodeNavigation.Name,
+                NewSectionName = promotion.NewSectionCodeNavigation == null ? null : isArabic ? promotion.NewSectionCodeNavigation.Arabic_Name : promotion.NewSectionCodeNavigation.Name,
+                NewPositionName = promotion.NewPositionCodeNavigation == null ? null : isArabic ? promotion.NewPositionCodeNavigation.Arabic_Name : promotion.NewPositionCodeNavigation.Name,
+                NewLevelName = promotion.NewLevelCodeNavigation == null ? null : isArabic ? promotion.NewLevelCodeNavigation.Arabic_Name : promotion.NewLevelCodeNavigation.Name,
+                NewEmployeeGradeName = promotion.NewEmployeeGradeCodeNavigation == null ? null : isArabic ? promotion.NewEmployeeGradeCodeNavigation.Arabic_Name : promotion.NewEmployeeGradeCodeNavigation.Name,
+                Closed = promotion.Closed,
+                IsEditable = promotion.IsEditable,
+                SystemType = promotion.SystemType
+            }).ToPagingResult(search.PagingRequest);
+        }
+
         public PromotionSelectDto GetPromotionForNew(int employeeCode)
         {
             return GetPromotion(0, employeeCode);
@@ -246,7 +287,7 @@ namespace BLL.HR.AppServices.Personal
         /// </summary>
         public double GetNextSerial()
         {
-            using SqlConnection connection = new(GetConectionByConfig());
+            using var connection = StandIn.NewConnection(GetConectionByConfig());
             connection.Open();
             var query = $"SELECT ISNULL(MAX(CAST(Serial AS FLOAT)), 0) + 1 FROM Promotions;";
             double nextPromotionSerial = connection.QuerySingle<double>(query);

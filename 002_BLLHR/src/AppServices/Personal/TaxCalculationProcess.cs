@@ -2,7 +2,6 @@ using DAL.HR.Entities;
 using Models.HR.BasicData.HumanResource;
 using Models.HR.BasicData.Payroll;
 using Models.HR.Personal;
-using SharedKernel.Global.Functions;
 using System.Runtime.CompilerServices;
 
 namespace BLL.HR.AppServices.Personal

@@ -1,5 +1,5 @@
 using Models.HR.Personal;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 
 namespace BLL.HR._IAppServices.Personal;
 

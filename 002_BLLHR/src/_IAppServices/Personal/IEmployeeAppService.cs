@@ -1,7 +1,7 @@
 using DAL.HR.Model;
 using Models.HR.BasicData.Payroll;
 using Models.HR.Personal;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using Models.HR.BasicData.HumanResource;
 
 namespace BLL.HR._IAppServices.Personal;

@@ -1,4 +1,3 @@
-using Models.HR.Resource;
 using SharedKernel.Global.Dto;
 using SharedKernel.HR;
 using DALTATO.ExtensionMethods;

@@ -3,7 +3,6 @@ using FluentValidation;
 using Models.HR.BasicData.HumanResource;
 using Models.HR.Resource;
 using SharedKernel.HR;
-using DALTATO.ExtensionMethods.Validations;
 
 namespace Models.HR.BasicData.HumanResource;
 /// <summary>

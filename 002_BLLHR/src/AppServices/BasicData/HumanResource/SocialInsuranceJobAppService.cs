@@ -10,9 +10,7 @@ using DALTATO.ExtensionMethods.Paging;
 using System.Collections.Generic;
 using DALTATO.Exceptions;
 using System.Linq;
-using SharedKernel.Global.Resource;
 using DALTATO.Dapper;
-using DAL.HR.Queries;
 using BLL.HR._IAppServices;
 
 namespace BLL.HR.AppServices.BasicData.HumanResource

@@ -1,5 +1,5 @@
 using Models.HR.BasicData.HumanResource;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace BLL.HR._IAppServices.BasicData.HumanResource;
@@ -13,6 +13,6 @@ public interface IEmployeeGradeAppService : ILogData
     IList<EmployeeGradeGridDto> GetAll();
     PagingResult<EmployeeGradeGridDto> GetAllSearch(QuickSearchDto search);
     IList<EmployeeGradeListDto> GetList();
-    int Save(EmployeeGradeDto model, int? id);
+    int Save(EmployeeGradeDto model, int? id = null);
     int Remove(int id);
 }

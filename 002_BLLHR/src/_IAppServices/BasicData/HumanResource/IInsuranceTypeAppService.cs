@@ -1,5 +1,5 @@
 using Models.HR;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 
 namespace BLL.HR._IAppServices.BasicData.HumanResource;
 
@@ -12,7 +12,7 @@ public interface IInsuranceTypeAppService : ILogData
     IList<InsuranceTypeDto> GetAll();
     PagingResult<InsuranceTypeGridDto> GetAllSearch(InsuranceTypeAPiSearchDto search);
     IList<InsuranceTypeListDto> GetList();
-    int Save(InsuranceTypeDto model, byte? id);
+    int Save(InsuranceTypeDto model, byte? id = null);
     int Remove(byte id);
     string GetNextSerial();
 }

@@ -1,0 +1,2 @@
+global using ApplicationContext = DAL.HR.ApplicationContext;
+global using Resource = Models.HR.Resource;

@@ -1,0 +1,8 @@
+namespace DAL.HR
+{
+    public enum CalculateAccord
+    {
+        EndOfTransaction = 0,
+        EndOfMonth = 1
+    }
+}

@@ -1,0 +1,101 @@
+// SQL Server stand-in (not the product's code): takes the migrator's place on a SQLite branch
+// database. The migrations are T-SQL, so a database without tables gets them from the EF model
+// instead, followed by sql/branch.sql (the tables migrations leave out); a database that has
+// tables is left as it is.
+using System.Text.RegularExpressions;
+using Microsoft.Data.Sqlite;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Migrations.Operations;
+using Microsoft.EntityFrameworkCore.Storage;
+
+namespace SqlServerStandIn;
+
+public class StandInMigrator(
+    ICurrentDbContext currentContext,
+    IRelationalConnection connection,
+    IMigrationsModelDiffer differ,
+    IMigrationsSqlGenerator generator) : IMigrator
+{
+    private static readonly object Gate = new();
+    private static readonly HashSet<string> Ready = new();
+    private static readonly Regex ArithmeticDate = new(@"^[\d\s()/*+-]+$");
+
+    public void Migrate(string? targetMigration = null)
+    {
+        var path = Path.GetFullPath(new SqliteConnectionStringBuilder(connection.ConnectionString).DataSource);
+        lock (Gate)
+        {
+            if (Ready.Contains(path) && File.Exists(path))
+                return;
+            connection.Open();
+            try
+            {
+                var db = connection.DbConnection;
+                using (var count = db.CreateCommand())
+                {
+                    count.CommandText = "SELECT COUNT(*) FROM sqlite_master WHERE type = 'table'";
+                    if (Convert.ToInt64(count.ExecuteScalar()) == 0)
+                    {
+                        var model = currentContext.Context.GetService<IDesignTimeModel>().Model;
+                        var operations = differ.GetDifferences(null, model.GetRelationalModel());
+                        foreach (var column in operations.OfType<CreateTableOperation>().SelectMany(t => t.Columns))
+                            ForSqlite(column);
+                        var script = generator.Generate(operations, model).Select(c => c.CommandText).ToList();
+                        script.Add(StandIn.Script("branch", Path.GetDirectoryName(path)!) ?? "");
+                        using var transaction = db.BeginTransaction();
+                        using var command = db.CreateCommand();
+                        command.Transaction = transaction;
+                        foreach (var text in script)
+                        {
+                            command.CommandText = text;
+                            command.ExecuteNonQuery();
+                        }
+                        transaction.Commit();
+                    }
+                }
+                Ready.Add(path);
+            }
+            finally
+            {
+                connection.Close();
+            }
+        }
+    }
+
+    public Task MigrateAsync(string? targetMigration = null, CancellationToken cancellationToken = default)
+    {
+        Migrate(targetMigration);
+        return Task.CompletedTask;
+    }
+
+    /// <summary>The few model forms SQLite would refuse or read otherwise than SQL Server.</summary>
+    private static void ForSqlite(AddColumnOperation column)
+    {
+        // AUTOINCREMENT is only allowed on an INTEGER PRIMARY KEY ("int"/"tinyint" identity keys).
+        if (column[SqliteAnnotationNames.Autoincrement] as bool? == true)
+            column.ColumnType = "INTEGER";
+        var type = Nullable.GetUnderlyingType(column.ClrType) ?? column.ClrType;
+        if (column.DefaultValueSql == null)
+            return;
+        // CONVERT(int, CONTEXT_INFO()): NULL while no session sets it.
+        if (column.DefaultValueSql.Contains("context_info", StringComparison.OrdinalIgnoreCase))
+            column.DefaultValueSql = "NULL";
+        // An integer given to a datetime is days after 1900-01-01, e.g. (((1)/(1))/(1970)).
+        else if (type == typeof(DateTime) && ArithmeticDate.IsMatch(column.DefaultValueSql))
+            column.DefaultValueSql = $"strftime('%Y-%m-%d %H:%M:%S', '1900-01-01', {column.DefaultValueSql} || ' days')";
+    }
+
+    public string GenerateScript(string? fromMigration = null, string? toMigration = null,
+        MigrationsSqlGenerationOptions options = MigrationsSqlGenerationOptions.Default)
+        => throw new NotSupportedException("The SQLite stand-in creates its tables from the model.");
+
+    public bool HasPendingModelChanges() => false;
+
+    private static class SqliteAnnotationNames
+    {
+        public const string Autoincrement = "Sqlite:Autoincrement";
+    }
+}
