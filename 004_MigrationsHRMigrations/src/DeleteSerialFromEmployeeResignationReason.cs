@@ -14,6 +14,7 @@ namespace Migrations.HR.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            // Index is the per-employee serial that addEmployeeResignationReasonAndGeneralTerminatedReasons created.
             migrationBuilder.DropColumn(
                 name: "Index",
                 schema: "dbo",

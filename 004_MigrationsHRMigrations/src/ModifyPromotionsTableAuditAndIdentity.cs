@@ -12,6 +12,8 @@ namespace Migrations.HR.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            // PromotionCode becomes the identity key in the model only: SQL Server cannot add
+            // IDENTITY to an existing column in place, so the schema change is the audit columns.
             migrationBuilder.AddColumn<int>(
                 name: "CreatedBy",
                 table: "Promotions",

@@ -87,7 +87,7 @@ namespace Migrations.HR.Migrations
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {
-            // Keeping goes first because it likely holds a foreign key to KeepingTypes; dropping
+            // Keeping goes first because it holds a foreign key to KeepingTypes; dropping
             // the lookup table first would fail.
             migrationBuilder.DropTable(
                 name: "Keeping",

@@ -6,8 +6,8 @@ namespace SharedKernel.Global.Dto
     public class QuickSearchDto
     {
         public bool IsQuickSearch { get; set; }
-        public string SrchQuickSearch { get; set; }
-        public PagingRequest PagingRequest { get; set; } = new PagingRequest();
+        public string? SrchQuickSearch { get; set; }
+        public PagingRequest? PagingRequest { get; set; } = new PagingRequest();
     }
 
     public class CreateModifyDto

@@ -14,7 +14,7 @@ namespace DALTATO.ExtensionMethods.Paging
 
     public class SortObject
     {
-        public string ColumnName { get; set; }
+        public string? ColumnName { get; set; }
         public SortDirection SortDirection { get; set; }
     }
 
@@ -24,7 +24,7 @@ namespace DALTATO.ExtensionMethods.Paging
         public int PageNumber { get; set; } = 1;
         /// <summary>0 = all rows.</summary>
         public int PageSize { get; set; }
-        public SortObject[] Sort { get; set; }
+        public SortObject[]? Sort { get; set; }
     }
 
     public class PagingResult<T>

@@ -44,7 +44,9 @@ public class StandInMigrator(
                         foreach (var column in operations.OfType<CreateTableOperation>().SelectMany(t => t.Columns))
                             ForSqlite(column);
                         var script = generator.Generate(operations, model).Select(c => c.CommandText).ToList();
-                        script.Add(StandIn.Script("branch", Path.GetDirectoryName(path)!) ?? "");
+                        var outside = StandIn.Script("branch", Path.GetDirectoryName(path)!);
+                        if (outside != null)
+                            script.Add(outside);
                         using var transaction = db.BeginTransaction();
                         using var command = db.CreateCommand();
                         command.Transaction = transaction;
@@ -75,7 +77,7 @@ public class StandInMigrator(
     private static void ForSqlite(AddColumnOperation column)
     {
         // AUTOINCREMENT is only allowed on an INTEGER PRIMARY KEY ("int"/"tinyint" identity keys).
-        if (column[SqliteAnnotationNames.Autoincrement] as bool? == true)
+        if (column["Sqlite:Autoincrement"] as bool? == true)
             column.ColumnType = "INTEGER";
         var type = Nullable.GetUnderlyingType(column.ClrType) ?? column.ClrType;
         if (column.DefaultValueSql == null)
@@ -93,9 +95,4 @@ public class StandInMigrator(
         => throw new NotSupportedException("The SQLite stand-in creates its tables from the model.");
 
     public bool HasPendingModelChanges() => false;
-
-    private static class SqliteAnnotationNames
-    {
-        public const string Autoincrement = "Sqlite:Autoincrement";
-    }
 }

@@ -1,6 +1,7 @@
 using System.Net.Http.Json;
 using System.Text.Json;
 using Dapper;
+using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Data.Sqlite;
 using Xunit;
@@ -13,20 +14,32 @@ namespace HR.Tests;
 /// Starts the real program once for all tests, on the SQL Server stand-in in a fresh temp folder.
 /// The program keeps its connection state in static fields, so tests run one at a time.
 /// </summary>
-public sealed class AppFactory : WebApplicationFactory<Program>
+public sealed class AppFactory : IDisposable
 {
+    // Program is internal to API.HR (visible to this assembly), so the factory stays private.
+    private readonly WebApplicationFactory<Program> factory;
+
     public string Folder { get; } = Path.Combine(Path.GetTempPath(), "hr-tests-" + Guid.NewGuid().ToString("N"));
 
-    public AppFactory()
+    public AppFactory() : this(null) { }
+
+    private AppFactory(WebApplicationFactory<Program>? factory)
     {
         Environment.SetEnvironmentVariable("ConnectionData__ServerName", "sqlite:" + Folder);
         Environment.SetEnvironmentVariable("ConnectionData__dbClientServer", "sqlite:" + Folder);
+        this.factory = factory ?? new WebApplicationFactory<Program>();
     }
 
+    public HttpClient CreateClient() => factory.CreateClient();
+
+    /// <summary>The same program with one configuration value changed (e.g. IsAuditingDataEnabled).</summary>
+    public HttpClient CreateClientWithSetting(string key, string value) =>
+        factory.WithWebHostBuilder(b => b.UseSetting(key, value)).CreateClient();
+
     /// <summary>A client with the headers the front end sends; BranchId 1 is the stand-in branch.</summary>
-    public HttpClient Client(int branchId = 1, bool syncWithPayroll = true, int menuCode = 1)
+    public HttpClient Client(int branchId = 1, bool syncWithPayroll = true, int menuCode = 1, bool auditing = false)
     {
-        var client = CreateClient();
+        var client = auditing ? CreateClientWithSetting("IsAuditingDataEnabled", "true") : CreateClient();
         client.DefaultRequestHeaders.Add("actionBy", "1");
         client.DefaultRequestHeaders.Add("MenuCode", menuCode.ToString());
         client.DefaultRequestHeaders.Add("BranchId", branchId.ToString());
@@ -53,9 +66,9 @@ public sealed class AppFactory : WebApplicationFactory<Program>
         return Rows(database, sql, param);
     }
 
-    protected override void Dispose(bool disposing)
+    public void Dispose()
     {
-        base.Dispose(disposing);
+        factory.Dispose();
         SqliteConnection.ClearAllPools();
         try { Directory.Delete(Folder, true); } catch (IOException) { }
     }

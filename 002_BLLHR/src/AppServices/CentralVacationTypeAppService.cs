@@ -103,9 +103,8 @@ namespace BLL.HR.AppServices
 
         public string GetNextSerial()
         {
-            // The highest serial is read from the vacation type repository, not the central one,
-            // and the next serial is one above it.
-            return (_unitOfWork.VacationTypeRepository.GetMaxSerialNumber(x => x.Serial) + 1).ToString();
+            // The next serial is one above the highest central vacation type serial.
+            return (_unitOfWork.CentralVacationTypeRepository.GetMaxSerialNumber(x => x.Serial) + 1).ToString();
         }
     }
 }

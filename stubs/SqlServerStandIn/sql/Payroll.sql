@@ -140,3 +140,20 @@ CREATE TABLE Penalties (
     AccApproved INTEGER, DateHijri TEXT, ExpirationDate DATETIME, ExpirationDateHijri TEXT, EventPlace TEXT,
     EventTime TEXT, PenaltiesSalary REAL, Approved INTEGER, DetailsFrom REAL, DetailsTo REAL
 );
+
+CREATE TABLE Promotions (
+    Serial REAL PRIMARY KEY, EmployeeCode INTEGER, PromotionReasonCode INTEGER, PromotionDate DATETIME,
+    PromotionDateHijri TEXT, OldSalary REAL, NewSalary REAL, OldGuest INTEGER, OldSection TEXT,
+    OldPosition TEXT, OldLevel INTEGER, NewGuest INTEGER, NewSection TEXT, NewPosition TEXT, NewLevel INTEGER,
+    Closed INTEGER, OldLocation INTEGER, NewLocation INTEGER, OldBasicSalary REAL, NewBasicSalary REAL,
+    PositingDate DATETIME, PositingDateHijri TEXT, IncreasesAmount REAL, Fixedinsurance REAL, OldExSalary REAL,
+    NewExSalary REAL, CurrencyCode INTEGER, IncreasesCurrencyAmount REAL, OldBasicCurrency REAL,
+    NewBasicCurrency REAL, SystemType INTEGER, Comment TEXT, OldProjectCode INTEGER, NewProjectCode INTEGER,
+    OldEmployeeGradeCode INTEGER, NewEmployeeGradeCode INTEGER, ChangeTypeCode INTEGER,
+    LocationApprovedProgressNumber INTEGER, LocationApproved INTEGER, DepartmentalProgressNumber INTEGER,
+    DepartmentalApproved INTEGER, SalaryApproved INTEGER, IndemnityAmount REAL, VacationsAmount REAL
+);
+
+CREATE TABLE EmployeeResignationReasons (
+    EmployeeResignationReasonCode INTEGER PRIMARY KEY AUTOINCREMENT, EmployeeCode INTEGER, ResignationCode INTEGER
+);

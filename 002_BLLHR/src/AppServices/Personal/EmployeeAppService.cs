@@ -71,10 +71,6 @@ namespace BLL.HR.AppServices.Personal
         public PagingResult<EmployeeGridDto> GetAll(SearchEmployeeModel search)
         {
 
-            // Only the paging request is taken from this copy; the repository query uses the
-            // original search model.
-            SearchEmployeeModel searchMapped = _mapper.Map<SearchEmployeeModel>(search);
-
             var result1 = _unitOfWork.EmployeeRepo.GetEmployeeSearch(search);
             var ImagePath = string.Empty;
 
@@ -117,7 +113,7 @@ namespace BLL.HR.AppServices.Personal
 
                 MaritalName = AppConfiguration.CurrentLanguage == Languages.Arabic ? (p.MaritalStatusCodeNavigation != null ? p.MaritalStatusCodeNavigation.Arabic_Name : string.Empty) :
                          (p.MaritalStatusCodeNavigation != null ? p.MaritalStatusCodeNavigation.Name : string.Empty),
-            }).ToPagingResult(searchMapped.PagingRequest);
+            }).ToPagingResult(search.PagingRequest);
 
             // Image paths are resolved only for the returned page, after paging has been applied.
             foreach (var item in pagingResult.Items)
