@@ -1,0 +1,54 @@
+using DAL.HR.ApplicationContext;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Xunit;
+
+namespace HR.Tests;
+
+/// <summary>
+/// The EF model and the SQL Server migrations, checked without a server: HRContext reads the
+/// branch connection string from ConnectionManager, so it is pointed at SQL Server for the test.
+/// </summary>
+[Collection("App")]
+public class ModelAndMigrationsTests
+{
+    private static T OnSqlServer<T>(Func<HRContext, T> use)
+    {
+        var saved = ConnectionManager.BranchConnectionString;
+        ConnectionManager.BranchConnectionString = "Data Source=.;Initial Catalog=HR;Integrated Security=True;TrustServerCertificate=True";
+        try
+        {
+            var options = new DbContextOptionsBuilder<HRContext>()
+                .UseSqlServer(ConnectionManager.BranchConnectionString, x => x.MigrationsAssembly("Migrations.HR")).Options;
+            using var context = new HRContext(options);
+            return use(context);
+        }
+        finally
+        {
+            ConnectionManager.BranchConnectionString = saved;
+        }
+    }
+
+    [Fact]
+    public void The_model_maps_every_entity_to_a_table()
+    {
+        var tables = OnSqlServer(c => c.Model.GetEntityTypes().Where(t => !t.IsOwned()).Select(t => t.GetTableName()).ToList());
+        Assert.True(tables.Count >= 99, $"{tables.Count} entity types");
+        Assert.DoesNotContain(null, tables);
+        Assert.Contains("Employees", tables);
+        Assert.Contains("SecurityUser", tables);
+    }
+
+    [Fact]
+    public void The_migrations_script_creates_the_tables_and_seeds_of_named_migrations()
+    {
+        var script = OnSqlServer(c => c.GetService<IMigrator>().GenerateScript());
+
+        Assert.Contains("CREATE TABLE [dbo].[ContractsRenewal]", script);
+        Assert.Contains("CREATE TABLE [dbo].[EmployeeHealthIDCard]", script);
+        Assert.Contains("N'Better Salary'", script);
+        Assert.Contains("ALTER TABLE [dbo].[Employees] ADD [FileNumber] int NOT NULL", script);
+        Assert.Contains("20260208144142_EmployeeGrade_Query", script);
+    }
+}
