@@ -201,7 +201,7 @@ namespace API.HR.Controllers
         }
         [HttpGet]
         [Route("GetEmployeesBySectionAndFilter")]
-        public async Task<IActionResult> GetEmployeesBySectionAndFilter(byte locationCode, string sectionCode, string filter = "")
+        public async Task<IActionResult> GetEmployeesBySectionAndFilter(byte locationCode, string? sectionCode, string filter = "")
         {
             try
             {

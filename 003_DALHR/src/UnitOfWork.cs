@@ -149,7 +149,7 @@ namespace DAL.HR
                 repository.CopyObject(LogData, ref log);
 
                 // The snapshot is taken before saving, so any store-generated key of an Added
-                // entry still holds its temporary value here.
+                // entry still holds its temporary value here; Log takes the real one after the save.
                 return repository.GetLogEntries(auditedEntities, log);
 
             }

@@ -5253,7 +5253,6 @@ namespace Migrations.HR.Migrations
                         .HasDefaultValue(false, "DF_Promotions_Closed");
 
                     b.Property<string>("Comment")
-                        .IsRequired()
                         .HasMaxLength(255)
                         .HasColumnType("nvarchar(255)");
 
@@ -5322,7 +5321,6 @@ namespace Migrations.HR.Migrations
                         .HasDefaultValue((byte)0, "DF_Promotions_NewLocation");
 
                     b.Property<string>("NewPosition")
-                        .IsRequired()
                         .HasMaxLength(30)
                         .HasColumnType("nvarchar(30)");
 
@@ -5335,7 +5333,6 @@ namespace Migrations.HR.Migrations
                         .HasDefaultValue(0.0, "DF_Promotions_NewSalary");
 
                     b.Property<string>("NewSection")
-                        .IsRequired()
                         .HasMaxLength(20)
                         .HasColumnType("nvarchar(20)");
 
@@ -5367,7 +5364,6 @@ namespace Migrations.HR.Migrations
                         .HasDefaultValue((byte)0, "DF_Promotions_OldLocation");
 
                     b.Property<string>("OldPosition")
-                        .IsRequired()
                         .HasMaxLength(30)
                         .HasColumnType("nvarchar(30)");
 
@@ -5378,7 +5374,6 @@ namespace Migrations.HR.Migrations
                         .HasColumnType("float");
 
                     b.Property<string>("OldSection")
-                        .IsRequired()
                         .HasMaxLength(20)
                         .HasColumnType("nvarchar(20)");
 
@@ -5386,7 +5381,6 @@ namespace Migrations.HR.Migrations
                         .HasColumnType("datetime");
 
                     b.Property<string>("PositingDateHijri")
-                        .IsRequired()
                         .HasMaxLength(10)
                         .HasColumnType("nvarchar(10)");
 
@@ -5394,7 +5388,6 @@ namespace Migrations.HR.Migrations
                         .HasColumnType("datetime");
 
                     b.Property<string>("PromotionDateHijri")
-                        .IsRequired()
                         .HasMaxLength(10)
                         .HasColumnType("nvarchar(10)");
 
@@ -5980,12 +5973,10 @@ namespace Migrations.HR.Migrations
                         .HasColumnType("datetime");
 
                     b.Property<string>("HireFormDateHijri")
-                        .IsRequired()
                         .HasMaxLength(10)
                         .HasColumnType("nvarchar(10)");
 
                     b.Property<string>("HireFormNumber")
-                        .IsRequired()
                         .HasMaxLength(100)
                         .HasColumnType("nvarchar(100)");
 
@@ -5996,7 +5987,6 @@ namespace Migrations.HR.Migrations
                         .HasColumnType("datetime");
 
                     b.Property<string>("InsuranceDateHijri")
-                        .IsRequired()
                         .HasMaxLength(10)
                         .HasColumnType("nvarchar(10)");
 
@@ -6004,7 +5994,6 @@ namespace Migrations.HR.Migrations
                         .HasColumnType("datetime");
 
                     b.Property<string>("InsuranceSeparationDateHijri")
-                        .IsRequired()
                         .HasMaxLength(10)
                         .HasColumnType("nvarchar(10)");
 
@@ -6061,7 +6050,6 @@ namespace Migrations.HR.Migrations
                         .HasColumnType("float");
 
                     b.Property<string>("SocialInsuranceComment")
-                        .IsRequired()
                         .HasMaxLength(255)
                         .HasColumnType("nvarchar(255)");
 
@@ -6078,12 +6066,10 @@ namespace Migrations.HR.Migrations
                         .HasColumnType("datetime");
 
                     b.Property<string>("TerminatedFormDateHijri")
-                        .IsRequired()
                         .HasMaxLength(10)
                         .HasColumnType("nvarchar(10)");
 
                     b.Property<string>("TerminatedFormNumber")
-                        .IsRequired()
                         .HasMaxLength(100)
                         .HasColumnType("nvarchar(100)");
 

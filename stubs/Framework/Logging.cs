@@ -39,6 +39,8 @@ namespace Logging.Model
         public string IPAddress { get; set; }
         public string WinUserName { get; set; }
         public DateTime ActionDate { get; set; }
+        /// <summary>The entity the row is about; its store-generated key is known only after the save.</summary>
+        internal EntityEntry Entry { get; set; }
     }
 }
 
@@ -67,66 +69,89 @@ namespace Logging
             }
         }
 
-        /// <summary>One audit row per Added, Modified or Deleted entry.</summary>
+        /// <summary>
+        /// One audit row per Added, Modified or Deleted entity: an owned entry (the Audit block) is
+        /// folded into its owner's row.
+        /// </summary>
         public List<AuditDataModel> GetLogEntries(List<EntityEntry> entries, LogDataModel log)
         {
             var result = new List<AuditDataModel>();
+            var values = new Dictionary<object, (AuditDataModel Row, Dictionary<string, object?> Old, Dictionary<string, object?> New)>(ReferenceEqualityComparer.Instance);
             DateTime actionDate = DateTime.Now;
             foreach (var entry in entries)
             {
                 if (entry.State != EntityState.Added && entry.State != EntityState.Modified && entry.State != EntityState.Deleted)
                     continue;
-                var keyValues = new Dictionary<string, object?>();
-                var oldValues = new Dictionary<string, object?>();
-                var newValues = new Dictionary<string, object?>();
+                var owner = entry;
+                while (owner.Metadata.FindOwnership() is { } ownership)
+                    owner = owner.Context.ChangeTracker.Entries().First(e => e.Metadata == ownership.PrincipalEntityType
+                        && ReferenceEquals(e.Navigation(ownership.PrincipalToDependent!.Name).CurrentValue, owner.Entity));
+                if (!values.TryGetValue(owner.Entity, out var row))
+                {
+                    row = (new AuditDataModel
+                    {
+                        Entry = owner,
+                        TableName = owner.Metadata.GetTableName() ?? owner.Metadata.ClrType.Name,
+                        KeyValues = KeyValues(owner),
+                        Action = (owner.State is EntityState.Added or EntityState.Modified or EntityState.Deleted ? owner.State : entry.State).ToString(),
+                        UserCode = log.UserCode,
+                        UserDescription = log.UserDescription,
+                        UserDescriptionAr = log.UserDescriptionAr,
+                        MenuCode = log.MenuCode,
+                        MenuDescription = log.MenuDescription,
+                        MenuDescriptionAr = log.MenuDescriptionAr,
+                        IPAddress = log.IPAddress,
+                        WinUserName = log.WinUserName,
+                        ActionDate = actionDate
+                    }, new Dictionary<string, object?>(), new Dictionary<string, object?>());
+                    values[owner.Entity] = row;
+                    result.Add(row.Row);
+                }
                 foreach (var property in entry.Properties)
                 {
                     string name = property.Metadata.Name;
-                    if (property.Metadata.IsPrimaryKey())
-                        keyValues[name] = property.CurrentValue;
+                    // An owned entry's key is its owner's.
+                    if (entry != owner && property.Metadata.IsPrimaryKey())
+                        continue;
                     switch (entry.State)
                     {
                         case EntityState.Added:
-                            newValues[name] = property.CurrentValue;
+                            // EF's temporary values are none of the row's; the real key is in KeyValues.
+                            if (!property.IsTemporary)
+                                row.New[name] = property.CurrentValue;
                             break;
                         case EntityState.Deleted:
-                            oldValues[name] = property.OriginalValue;
+                            row.Old[name] = property.OriginalValue;
                             break;
                         case EntityState.Modified:
                             if (property.IsModified)
                             {
-                                oldValues[name] = property.OriginalValue;
-                                newValues[name] = property.CurrentValue;
+                                row.Old[name] = property.OriginalValue;
+                                row.New[name] = property.CurrentValue;
                             }
                             break;
                     }
                 }
-                result.Add(new AuditDataModel
-                {
-                    TableName = entry.Metadata.GetTableName() ?? entry.Metadata.ClrType.Name,
-                    KeyValues = JsonSerializer.Serialize(keyValues),
-                    Action = entry.State.ToString(),
-                    OldValues = oldValues.Count == 0 ? null : JsonSerializer.Serialize(oldValues),
-                    NewValues = newValues.Count == 0 ? null : JsonSerializer.Serialize(newValues),
-                    UserCode = log.UserCode,
-                    UserDescription = log.UserDescription,
-                    UserDescriptionAr = log.UserDescriptionAr,
-                    MenuCode = log.MenuCode,
-                    MenuDescription = log.MenuDescription,
-                    MenuDescriptionAr = log.MenuDescriptionAr,
-                    IPAddress = log.IPAddress,
-                    WinUserName = log.WinUserName,
-                    ActionDate = actionDate
-                });
+            }
+            foreach (var (row, oldValues, newValues) in values.Values)
+            {
+                row.OldValues = oldValues.Count == 0 ? null : JsonSerializer.Serialize(oldValues);
+                row.NewValues = newValues.Count == 0 ? null : JsonSerializer.Serialize(newValues);
             }
             return result;
         }
+
+        private static string KeyValues(EntityEntry entry) =>
+            JsonSerializer.Serialize(entry.Properties.Where(p => p.Metadata.IsPrimaryKey()).ToDictionary(p => p.Metadata.Name, p => p.CurrentValue));
 
         /// <summary>Inserts the rows into the log database's AuditData table.</summary>
         public void Log(List<AuditDataModel> entries)
         {
             if (entries == null || entries.Count == 0)
                 return;
+            // Rows gathered before the save hold EF's temporary key for an Added entity: take the real one.
+            foreach (var entry in entries.Where(e => e.Action == nameof(EntityState.Added) && e.Entry != null))
+                entry.KeyValues = KeyValues(entry.Entry);
             DapperDataLayer.Execute(_connectionString,
                 "INSERT INTO AuditData (TableName, KeyValues, Action, OldValues, NewValues, UserCode, UserDescription, UserDescriptionAr, MenuCode, MenuDescription, MenuDescriptionAr, IPAddress, WinUserName, ActionDate) " +
                 "VALUES (@TableName, @KeyValues, @Action, @OldValues, @NewValues, @UserCode, @UserDescription, @UserDescriptionAr, @MenuCode, @MenuDescription, @MenuDescriptionAr, @IPAddress, @WinUserName, @ActionDate)",

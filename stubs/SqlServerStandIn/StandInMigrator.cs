@@ -41,8 +41,10 @@ public class StandInMigrator(
                     {
                         var model = currentContext.Context.GetService<IDesignTimeModel>().Model;
                         var operations = differ.GetDifferences(null, model.GetRelationalModel());
-                        foreach (var column in operations.OfType<CreateTableOperation>().SelectMany(t => t.Columns))
-                            ForSqlite(column);
+                        var tables = model.GetRelationalModel();
+                        foreach (var table in operations.OfType<CreateTableOperation>())
+                            foreach (var column in table.Columns)
+                                ForSqlite(column, tables.Tables.FirstOrDefault(t => t.Name == table.Name)?.FindColumn(column.Name));
                         var script = generator.Generate(operations, model).Select(c => c.CommandText).ToList();
                         var outside = StandIn.Script("branch", Path.GetDirectoryName(path)!);
                         if (outside != null)
@@ -74,12 +76,17 @@ public class StandInMigrator(
     }
 
     /// <summary>The few model forms SQLite would refuse or read otherwise than SQL Server.</summary>
-    private static void ForSqlite(AddColumnOperation column)
+    private static void ForSqlite(AddColumnOperation column, IColumn? modelColumn)
     {
         // AUTOINCREMENT is only allowed on an INTEGER PRIMARY KEY ("int"/"tinyint" identity keys).
         if (column["Sqlite:Autoincrement"] as bool? == true)
             column.ColumnType = "INTEGER";
         var type = Nullable.GetUnderlyingType(column.ClrType) ?? column.ClrType;
+        // An identity column outside the key (Salary_Details.SerialAuto): SQLite numbers only an
+        // INTEGER PRIMARY KEY, so such a column takes a random positive number instead.
+        if (type == typeof(int) && column["Sqlite:Autoincrement"] as bool? != true && column.DefaultValue == null && column.DefaultValueSql == null
+            && modelColumn?.PropertyMappings.Any(m => m.Property.ValueGenerated == ValueGenerated.OnAdd) == true)
+            column.DefaultValueSql = "abs(random()) % 2147483647";
         if (column.DefaultValueSql == null)
             return;
         // CONVERT(int, CONTEXT_INFO()): NULL while no session sets it.

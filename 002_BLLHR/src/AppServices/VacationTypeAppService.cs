@@ -165,7 +165,7 @@ public class VacationTypeAppService : IVacationTypeAppService, ILogData
             // The encoding is the mirror of GetById: red goes in the low byte and blue in the high
             // byte. For example, "#FF8000" gives 0*65536 + 128*256 + 255 = 33023.
             double color = (B * 65536) + (G * 256) + R;
-            model.MYColor = color;
+            details.MYColor = model.MYColor = color;
         }
         if (!id.HasValue)
         {

@@ -25,12 +25,12 @@ namespace DAL.HR.Entities
         /// OldGuest and NewGuest are byte codes that navigate to Guest.
         /// </summary>
         public byte? OldGuest { get; set; }
-        public string OldSection { get; set; }
-        public string OldPosition { get; set; }
+        public string? OldSection { get; set; }
+        public string? OldPosition { get; set; }
         public byte? OldLevel { get; set; }
         public byte? NewGuest { get; set; }
-        public string NewSection { get; set; }
-        public string NewPosition { get; set; }
+        public string? NewSection { get; set; }
+        public string? NewPosition { get; set; }
         public byte? NewLevel { get; set; }
         public bool? Closed { get; set; }
         public bool IsEditable { get; set; }
@@ -52,9 +52,9 @@ namespace DAL.HR.Entities
         public double? OldBasicCurrency { get; set; }
         public double? NewBasicCurrency { get; set; }
         public int? SystemType { get; set; }
-        public string PositingDateHijri { get; set; }
-        public string PromotionDateHijri { get; set; }
-        public string Comment { get; set; }
+        public string? PositingDateHijri { get; set; }
+        public string? PromotionDateHijri { get; set; }
+        public string? Comment { get; set; }
         public int? OldProjectCode { get; set; }
         public int? NewProjectCode { get; set; }
         public int? OldEmployeeGradeCode { get; set; }

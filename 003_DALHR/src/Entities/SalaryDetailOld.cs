@@ -19,12 +19,13 @@ namespace DAL.HR.Entities
         public double? CurrencyAmount { get; set; }
         public double? NewCurrencyAmount { get; set; }
         /// <summary>
-        /// Amounts written out in words in two languages, stored as text alongside the numbers.
+        /// Amounts written out in words in two languages, stored as text alongside the numbers;
+        /// empty when none are given, since the columns take no NULL.
         /// </summary>
-        public string EnglishAmount { get; set; }
-        public string ArabicAmount { get; set; }
-        public string EnglishNewAmount { get; set; }
-        public string ArabicNewAmount { get; set; }
+        public string EnglishAmount { get; set; } = string.Empty;
+        public string ArabicAmount { get; set; } = string.Empty;
+        public string EnglishNewAmount { get; set; } = string.Empty;
+        public string ArabicNewAmount { get; set; } = string.Empty;
 
         /// <summary>
         /// Each row must belong to a promotion; PromotionCode is the non-nullable foreign key.

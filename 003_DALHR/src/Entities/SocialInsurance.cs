@@ -21,7 +21,7 @@ namespace DAL.HR.Entities
         /// Hijri dates are stored as free text beside the DateTime column, so nothing here keeps
         /// the two in step; update both together.
         /// </summary>
-        public string InsuranceDateHijri { get; set; }
+        public string? InsuranceDateHijri { get; set; }
         public Double? Pension { get; set; }
         public Double? Saving { get; set; }
         public Double? Medical { get; set; }
@@ -36,22 +36,22 @@ namespace DAL.HR.Entities
         public Double? MedicalBasicCompanyAmount { get; set; }
         public Double? MedicalVariableEmployeeAmount { get; set; }
         public Double? MedicalVariableCompanyAmount { get; set; }
-        public string SocialInsuranceComment { get; set; }
+        public string? SocialInsuranceComment { get; set; }
         public Double? MaxBasicAcc { get; set; }
         public Double? MaxVariableAcc { get; set; }
         public DateTime? SocialInsuranceLastChangeDate { get; set; }
         public DateTime? InsuranceSeparationDate { get; set; }
-        public string InsuranceSeparationDateHijri { get; set; }
+        public string? InsuranceSeparationDateHijri { get; set; }
         /// <summary>
         /// Nullable, so an employee may have an insurance record without an insurer assigned.
         /// </summary>
         public int? InsurerCode { get; set; }
-        public string HireFormNumber { get; set; }
+        public string? HireFormNumber { get; set; }
         public DateTime? HireFormDate { get; set; }
-        public string HireFormDateHijri { get; set; }
-        public string TerminatedFormNumber { get; set; }
+        public string? HireFormDateHijri { get; set; }
+        public string? TerminatedFormNumber { get; set; }
         public DateTime? TerminatedFormDate { get; set; }
-        public string TerminatedFormDateHijri { get; set; }
+        public string? TerminatedFormDateHijri { get; set; }
         public Double? SupportEmployee { get; set; }
         public Double? SupportCompany { get; set; }
         public Double? PensionEmployee { get; set; }

@@ -6,13 +6,13 @@ namespace DAL.HR.Model
     /// </summary>
     public class SearchEmployeeModel : QuickSearchDto
     {
-        public string SrchSectionCode { get; set; }
-        public string SrchDepartmentCode { get; set; }
+        public string? SrchSectionCode { get; set; }
+        public string? SrchDepartmentCode { get; set; }
         /// <summary>
         /// A location code fits in a byte, 0 to 255.
         /// </summary>
         public byte? SrchLocationCode { get; set; }
-        public string SrchEmployeeName { get; set; }
+        public string? SrchEmployeeName { get; set; }
         public int? SrchEmployeeCode { get; set; }
         public int? SrchFileNumber { get; set; }
     }

@@ -59,10 +59,22 @@ namespace DAL.HR.Repositories.Personal
                 _context.Entry(dbDetail).CurrentValues.SetValues(detail);
             }
             _context.SalaryDetails.RemoveRange(dbEntity.SalaryDetails.Where(p => !entity.SalaryDetails.Any(s => s.BandCode == p.BandCode)).ToList());
+            // The recalculated social insurance replaces the stored one.
+            if (entity.SocialInsurance != null && dbEntity.SocialInsurance != null)
+            {
+                entity.SocialInsurance.EmployeeCode = dbEntity.EmployeeCode;
+                _context.Entry(dbEntity.SocialInsurance).CurrentValues.SetValues(entity.SocialInsurance);
+            }
         }
 
+        /// <summary>
+        /// Removes the employee with its salary lines and social insurance, which restrict its delete.
+        /// </summary>
         public void Remove(Employee entity)
         {
+            _context.SalaryDetails.RemoveRange(entity.SalaryDetails);
+            if (entity.SocialInsurance != null)
+                _context.Remove(entity.SocialInsurance);
             _context.Employees.Remove(entity);
         }
 
