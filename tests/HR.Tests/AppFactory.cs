@@ -37,10 +37,10 @@ public sealed class AppFactory : IDisposable
         factory.WithWebHostBuilder(b => b.UseSetting(key, value)).CreateClient();
 
     /// <summary>A client with the headers the front end sends; BranchId 1 is the stand-in branch.</summary>
-    public HttpClient Client(int branchId = 1, bool syncWithPayroll = true, int menuCode = 1, bool auditing = false)
+    public HttpClient Client(int branchId = 1, bool syncWithPayroll = true, int menuCode = 1, bool auditing = false, int actionBy = 1)
     {
         var client = auditing ? CreateClientWithSetting("IsAuditingDataEnabled", "true") : CreateClient();
-        client.DefaultRequestHeaders.Add("actionBy", "1");
+        client.DefaultRequestHeaders.Add("actionBy", actionBy.ToString());
         client.DefaultRequestHeaders.Add("MenuCode", menuCode.ToString());
         client.DefaultRequestHeaders.Add("BranchId", branchId.ToString());
         client.DefaultRequestHeaders.Add("SyncWithPayroll", syncWithPayroll.ToString());

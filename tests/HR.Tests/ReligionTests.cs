@@ -18,11 +18,18 @@ public class ReligionTests(AppFactory app)
         var grid = await client.GetJson("/api/Religion");
         Assert.Equal(2, grid.GetArrayLength());
 
-        await client.PutJson($"/api/Religion/{id}", new { Name = "Faith renamed", Arabic_Name = "ديانة 1" });
+        await app.Client(branchId: 0, actionBy: 2).PutJson($"/api/Religion/{id}", new { Name = "Faith renamed", Arabic_Name = "ديانة 1" });
         Assert.Equal("Faith renamed", (await client.GetJson($"/api/Religion/{id}")).GetProperty("name").GetString());
+        // An edit stamps who changed the row and keeps who created it.
+        var row = app.Rows("HR", "SELECT CreatedBy, ModifiedBy FROM Religion WHERE ReligionCode = @id", new { id }).Single();
+        Assert.Equal((1L, 2L), ((long)row.CreatedBy, (long)row.ModifiedBy));
 
         var found = await client.PostJson("/api/Religion/GetReligionsSearch", Http.Search("renamed"));
         Assert.Equal(1, found.GetProperty("totalCount").GetInt32());
+        // Paging reads one page of the sorted rows and counts them all.
+        var page = await client.PostJson("/api/Religion/GetReligionsSearch", Http.Search(pageSize: 1, sortColumn: "Name", sortDirection: 1));
+        Assert.Equal(2, page.GetProperty("totalCount").GetInt32());
+        Assert.Equal("Faith two", page.GetProperty("items")[0].GetProperty("name").GetString());
 
         await client.DeleteAsync($"/api/Religion/{second.GetProperty("religionCode").GetInt32()}").ContinueWith(t => t.Result.Json()).Unwrap();
         Assert.Single(app.Rows("HR", "SELECT * FROM Religion"));
