@@ -30,9 +30,6 @@ namespace API.HR.Controllers
         }
         #endregion
         #region Service Methods
-        /// <summary>
-        /// These permissions use Policy names, yet they guard the penalty category endpoints.
-        /// </summary>
         [DALTATOPermissionAction(new[] { (int)HRPrivileges.PenaltyCategoriesView })]
         [HttpGet]
         public async Task<IActionResult> GetPenaltyCategories()

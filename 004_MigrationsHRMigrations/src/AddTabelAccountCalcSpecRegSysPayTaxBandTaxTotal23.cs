@@ -119,7 +119,7 @@ namespace Migrations.HR.Migrations
                 schema: "dbo",
                 columns: table => new
                 {
-                    TaxTotal2023Code = table.Column<string>(type: "nvarchar(100)", maxLength: 100, nullable: false),
+                    TaxTotal2023Code = table.Column<string>(type: "nvarchar(450)", nullable: false),
                     Name = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: false),
                     Arabic_Name = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: false),
                     Closed = table.Column<bool>(type: "bit", nullable: true, defaultValueSql: "((0))"),

@@ -1,6 +1,7 @@
 using SharedKernel.HR;
 using SharedKernel.Global.Dto;
 using FluentValidation;
+using Models.HR.Resource;
 
 
 namespace Models.HR

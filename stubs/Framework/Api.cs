@@ -11,9 +11,6 @@ namespace DALTATO.Integration
 
     public class IntegrationManagerForCore : IIntegrationManagerForCore
     {
-        public IntegrationManagerForCore()
-        {
-        }
     }
 }
 
@@ -45,20 +42,20 @@ namespace DALTATO.ApiCoreBase
         protected DateTime ActionDate => _actionDate ??= DateTime.Now;
 
         /// <summary>The client's IP address as text.</summary>
-        protected string IPAddress => HttpContext?.Connection?.RemoteIpAddress?.ToString() ?? string.Empty;
+        protected string IPAddress => HttpContext.Connection.RemoteIpAddress?.ToString() ?? string.Empty;
 
         /// <summary>The current menu, from the "MenuCode" header (0 if absent).</summary>
         protected int MenuCode => ReadIntHeader("MenuCode");
 
         /// <summary>The client's Windows user name, from the "WinUserName" header.</summary>
-        protected string WinUserName => HttpContext?.Request?.Headers["WinUserName"].FirstOrDefault() ?? string.Empty;
+        protected string WinUserName => Request.Headers["WinUserName"].FirstOrDefault() ?? string.Empty;
 
         /// <summary>The configuration switch "IsAuditingDataEnabled".</summary>
-        protected bool IsAuditingDataEnabled => _configuration?.GetValue<bool>("IsAuditingDataEnabled") ?? false;
+        protected bool IsAuditingDataEnabled => _configuration.GetValue<bool>("IsAuditingDataEnabled");
 
         private int ReadIntHeader(string name)
         {
-            string? value = HttpContext?.Request?.Headers[name].FirstOrDefault();
+            string? value = Request.Headers[name].FirstOrDefault();
             return int.TryParse(value, out int result) ? result : 0;
         }
     }

@@ -19,7 +19,11 @@ namespace SharedKernel.Global.Dto
 
         public static CreateModifyDto CreateFactory(int actionBy, DateTime actionDate, FillOptions fillOptions = FillOptions.Create)
         {
-            var dto = new CreateModifyDto();
+            return Fill(new CreateModifyDto(), actionBy, actionDate, fillOptions);
+        }
+
+        protected static T Fill<T>(T dto, int actionBy, DateTime actionDate, FillOptions fillOptions) where T : CreateModifyDto
+        {
             if (fillOptions == FillOptions.Modify)
             {
                 dto.ModifiedBy = actionBy;
@@ -34,27 +38,11 @@ namespace SharedKernel.Global.Dto
         }
     }
 
-    public class CreateModifyNavigationDto
+    public class CreateModifyNavigationDto : CreateModifyDto
     {
-        public int? CreatedBy { get; set; }
-        public DateTime? CreationDate { get; set; }
-        public int? ModifiedBy { get; set; }
-        public DateTime? ModificationDate { get; set; }
-
-        public static CreateModifyNavigationDto CreateFactory(int actionBy, DateTime actionDate, FillOptions fillOptions = FillOptions.Create)
+        public static new CreateModifyNavigationDto CreateFactory(int actionBy, DateTime actionDate, FillOptions fillOptions = FillOptions.Create)
         {
-            var dto = new CreateModifyNavigationDto();
-            if (fillOptions == FillOptions.Modify)
-            {
-                dto.ModifiedBy = actionBy;
-                dto.ModificationDate = actionDate;
-            }
-            else
-            {
-                dto.CreatedBy = actionBy;
-                dto.CreationDate = actionDate;
-            }
-            return dto;
+            return Fill(new CreateModifyNavigationDto(), actionBy, actionDate, fillOptions);
         }
     }
 

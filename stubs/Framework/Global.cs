@@ -104,8 +104,6 @@ namespace SharedKernel.Global.Helper
         /// </summary>
         public static string ConvertDateToHijri(this DateTime date, int adjustment = 0)
         {
-            if ((adjustment < 0 && date < DateTime.MinValue.AddDays(-adjustment)) || (adjustment > 0 && date > DateTime.MaxValue.AddDays(-adjustment)))
-                return string.Empty;
             DateTime day = date.AddDays(adjustment);
             Calendar calendar = new UmAlQuraCalendar();
             if (day < calendar.MinSupportedDateTime || day > calendar.MaxSupportedDateTime)
@@ -139,8 +137,5 @@ namespace SharedKernel.BLL
 {
     public class LocalStorageManagement
     {
-        public LocalStorageManagement()
-        {
-        }
     }
 }

@@ -15,7 +15,6 @@ namespace Logging.Model
         public int UserCode { get; set; }
         public int MenuCode { get; set; }
         public string WinUserName { get; set; }
-        public bool IsAuditingDataEnabled { get; set; }
         public string UserDescription { get; set; }
         public string UserDescriptionAr { get; set; }
         public string MenuDescription { get; set; }
@@ -55,18 +54,11 @@ namespace Logging
             _connectionString = connectionString;
         }
 
-        /// <summary>Copies the same-named readable/writable properties of source into target.</summary>
+        /// <summary>Copies the properties of source that target has by the same name into target.</summary>
         public void CopyObject<TSrc, TDst>(TSrc source, ref TDst target)
         {
-            if (source == null || target == null)
-                return;
             foreach (var sourceProperty in source.GetType().GetProperties())
-            {
-                var targetProperty = target.GetType().GetProperty(sourceProperty.Name);
-                if (sourceProperty.CanRead && targetProperty != null && targetProperty.CanWrite && sourceProperty.GetIndexParameters().Length == 0
-                    && targetProperty.PropertyType.IsAssignableFrom(sourceProperty.PropertyType))
-                    targetProperty.SetValue(target, sourceProperty.GetValue(source));
-            }
+                target.GetType().GetProperty(sourceProperty.Name)?.SetValue(target, sourceProperty.GetValue(source));
         }
 
         /// <summary>

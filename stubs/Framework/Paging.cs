@@ -78,7 +78,7 @@ namespace DALTATO.ExtensionMethods.Paging
                 string method = first
                     ? (descending ? nameof(Queryable.OrderByDescending) : nameof(Queryable.OrderBy))
                     : (descending ? nameof(Queryable.ThenByDescending) : nameof(Queryable.ThenBy));
-                query = (IQueryable<T>)query.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), method,
+                query = query.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), method,
                     new[] { typeof(T), property.PropertyType }, query.Expression, Expression.Quote(keySelector)));
                 first = false;
             }

@@ -21,6 +21,13 @@ public class StandInConnection : SqliteConnection
         CreateFunction("getdate", () => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture));
         CreateFunction("tsql_left", (string? text, int length) => text?.Substring(0, Math.Min(length, text.Length)), true);
         CreateCollation("Arabic_CI_AS", (x, y) => string.Compare(x, y, StringComparison.OrdinalIgnoreCase));
+        // The default of an identity column outside the key (StandInMigrator): its next number.
+        CreateFunction("tsql_identity", (string table, string column) =>
+        {
+            using var command = CreateCommand();
+            command.CommandText = $"SELECT IFNULL(MAX(\"{column}\"), 0) + 1 FROM \"{table}\"";
+            return (long)command.ExecuteScalar()!;
+        });
     }
 
     public override void Open()
@@ -76,7 +83,7 @@ public class StandInConnectionInterceptor : DbConnectionInterceptor
 internal static class TSql
 {
     private static readonly Regex Literal = new("('(?:[^']|'')*')");
-    private static readonly Regex TableHint = new(@"\s+WITH\s*\(\s*(?:NOLOCK|UPDLOCK|HOLDLOCK|ROWLOCK)(?:\s*,\s*(?:NOLOCK|UPDLOCK|HOLDLOCK|ROWLOCK))*\s*\)", RegexOptions.IgnoreCase);
+    private static readonly Regex TableHint = new(@"\s+WITH\s*\(\s*UPDLOCK\s*,\s*HOLDLOCK\s*\)", RegexOptions.IgnoreCase);
     private static readonly Regex IsNull = new(@"\bISNULL\s*\(", RegexOptions.IgnoreCase);
     private static readonly Regex Left = new(@"\bLEFT\s*\(", RegexOptions.IgnoreCase);
     private static readonly Regex PlusAfterLiteral = new(@"^\s*\+");

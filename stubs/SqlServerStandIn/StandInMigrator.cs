@@ -40,8 +40,8 @@ public class StandInMigrator(
                     if (Convert.ToInt64(count.ExecuteScalar()) == 0)
                     {
                         var model = currentContext.Context.GetService<IDesignTimeModel>().Model;
-                        var operations = differ.GetDifferences(null, model.GetRelationalModel());
                         var tables = model.GetRelationalModel();
+                        var operations = differ.GetDifferences(null, tables);
                         foreach (var table in operations.OfType<CreateTableOperation>())
                             foreach (var column in table.Columns)
                                 ForSqlite(column, tables.Tables.FirstOrDefault(t => t.Name == table.Name)?.FindColumn(column.Name));
@@ -83,10 +83,10 @@ public class StandInMigrator(
             column.ColumnType = "INTEGER";
         var type = Nullable.GetUnderlyingType(column.ClrType) ?? column.ClrType;
         // An identity column outside the key (Salary_Details.SerialAuto): SQLite numbers only an
-        // INTEGER PRIMARY KEY, so such a column takes a random positive number instead.
+        // INTEGER PRIMARY KEY, so such a column's default is MAX + 1 (StandInConnection's tsql_identity).
         if (type == typeof(int) && column["Sqlite:Autoincrement"] as bool? != true && column.DefaultValue == null && column.DefaultValueSql == null
             && modelColumn?.PropertyMappings.Any(m => m.Property.ValueGenerated == ValueGenerated.OnAdd) == true)
-            column.DefaultValueSql = "abs(random()) % 2147483647";
+            column.DefaultValueSql = $"tsql_identity('{column.Table}', '{column.Name}')";
         if (column.DefaultValueSql == null)
             return;
         // CONVERT(int, CONTEXT_INFO()): NULL while no session sets it.

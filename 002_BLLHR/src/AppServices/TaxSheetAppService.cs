@@ -6,7 +6,6 @@ using DAL.HR.Entities;
 using DAL.HR.IRepositories;
 using Models.HR;
 using Models.HR.Resource;
-using SharedKernel.Global;
 using DALTATO.Exceptions;
 using DALTATO.ExtensionMethods.Paging;
 using DALTATO.ExtensionMethods;
@@ -139,13 +138,13 @@ namespace BLL.HR.AppServices
         public IList<TaxSheetListDto> GetTaxSheetTemplateByTemplate(int taxSheetTemplateCode)
         {
             // Only open sheets of the given template are listed, and only name and code are read.
-            // Arabic shows the Arabic name and any other language shows the Latin
+            // A current language of 1 shows the Arabic name and any other value shows the Latin
             // name. Serial 12 gives "12-" followed by the name.
             var result = _unitOfWork.TaxSheetRepository.GetAllQueryable()
                 .Where(x => x.Closed == false && x.TaxSheetTemplateCode==taxSheetTemplateCode)
                 .Select(p => new TaxSheetListDto
                 {
-                    TaxSheetName = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ?
+                    TaxSheetName = (int)ApplicationContext.AppConfiguration.CurrentLanguage == 1 ?
                     $"{p.Serial}-{p.Arabic_Name}" : $"{p.Serial}-{p.Name}",
                     TaxSheetCode = p.TaxSheetCode
                 })

@@ -1,7 +1,7 @@
 namespace Models.HR.Personal
 {
     /// <summary>
-    /// Grid form of DepartmentDto without the Employees list.
+    /// Grid form of DepartmentDto: the code and the two names.
     /// </summary>
     public class DepartmentGridDto
     {
@@ -10,13 +10,5 @@ namespace Models.HR.Personal
         public string? Name { get; set; }
 
         public string? Arabic_Name { get; set; }
-
-        public string? DivisionCode { get; set; }
-
-        public bool? Closed { get; set; }
-
-        public string? TempSort { get; set; }
-
-        public int? ManagerCode { get; set; }
     }
 }

@@ -1,7 +1,7 @@
 namespace Models.HR.Personal
 {
     /// <summary>
-    /// List form with the same members as the grid form, kept as a separate type for drop-downs.
+    /// List form for drop-downs and navigations: the code and the two names.
     /// </summary>
     public class DepartmentListDto
     {
@@ -10,13 +10,5 @@ namespace Models.HR.Personal
         public string? Name { get; set; }
 
         public string? Arabic_Name { get; set; }
-
-        public string? DivisionCode { get; set; }
-
-        public bool? Closed { get; set; }
-
-        public string? TempSort { get; set; }
-
-        public int? ManagerCode { get; set; }
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using SharedKernel.Global.Dto;
 using FluentValidation;
+using Models.HR.Resource;
+using static Models.HR.Resource.ValidatorRes;
 
 namespace Models.HR.Personal
 {

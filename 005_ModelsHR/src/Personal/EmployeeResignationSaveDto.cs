@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using SharedKernel.Global.Dto;
 using FluentValidation;
+using Models.HR.Resource;
+using static Models.HR.Resource.ValidatorRes;
 using FluentValidation.Validators;
+using CommonRes = Models.HR.Resource.ValidatorRes;
 
 namespace Models.HR.Personal
 {

@@ -155,5 +155,5 @@ CREATE TABLE Promotions (
 );
 
 CREATE TABLE EmployeeResignationReasons (
-    EmployeeResignationReasonCode INTEGER PRIMARY KEY AUTOINCREMENT, EmployeeCode INTEGER, ResignationCode INTEGER
+    EmployeeCode INTEGER, ResignationCode INTEGER
 );

@@ -59,5 +59,3 @@ VALUES (1, 'Administrator', 'مدير النظام', 'admin', 1, 1, 1, 0, 1, 1);
 
 INSERT INTO SystemMenu (SystemMenuCode, Name, Arabic_Name, IsVisible, ShowInPrivilegePage)
 VALUES (1, 'Human Resources', 'الموارد البشرية', 1, 1);
-
-INSERT INTO CostCenter (CostCenter, Name, Arabic_Name, Closed) VALUES ('100', 'Head Office', 'المركز الرئيسي', 0);

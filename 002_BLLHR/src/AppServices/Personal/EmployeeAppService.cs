@@ -71,6 +71,10 @@ namespace BLL.HR.AppServices.Personal
         public PagingResult<EmployeeGridDto> GetAll(SearchEmployeeModel search)
         {
 
+            // Only the paging request is taken from this copy; the repository query uses the
+            // original search model.
+            SearchEmployeeModel searchMapped = _mapper.Map<SearchEmployeeModel>(search);
+
             var result1 = _unitOfWork.EmployeeRepo.GetEmployeeSearch(search);
             var ImagePath = string.Empty;
 
@@ -81,7 +85,6 @@ namespace BLL.HR.AppServices.Personal
                 EmployeeName = AppConfiguration.CurrentLanguage == Languages.Arabic ? p.EmployeeCode + " - " + p.Arabic_Name : p.EmployeeCode + " - " + p.Name,
                 ShortName= AppConfiguration.CurrentLanguage == Languages.Arabic ? p.ShortNameAr : p.ShortName,
                 EmployeeCode = p.EmployeeCode,
-                Sex = p.Sex,
                 SexName = p.Sex == null ? string.Empty : p.Sex == false ? HRCommonRes.ManLabel : HRCommonRes.WomanLabel,
                 BirthDate = p.BirthDate,
                 PositionCode = p.PositionCode,
@@ -113,7 +116,7 @@ namespace BLL.HR.AppServices.Personal
 
                 MaritalName = AppConfiguration.CurrentLanguage == Languages.Arabic ? (p.MaritalStatusCodeNavigation != null ? p.MaritalStatusCodeNavigation.Arabic_Name : string.Empty) :
                          (p.MaritalStatusCodeNavigation != null ? p.MaritalStatusCodeNavigation.Name : string.Empty),
-            }).ToPagingResult(search.PagingRequest);
+            }).ToPagingResult(searchMapped.PagingRequest);
 
             // Image paths are resolved only for the returned page, after paging has been applied.
             foreach (var item in pagingResult.Items)

@@ -33,16 +33,15 @@ namespace DAL.HR.Repositories.Personal
         }
 
         /// <summary>
-        /// Copies the form's values onto the stored employee, keeping the creation stamp and the
-        /// work-quit type, which only a resignation sets. Salary lines are matched by band: lines
-        /// of the form update or add, stored lines missing from it are removed.
+        /// Copies the form's values onto the stored employee, keeping the creation stamp. Salary
+        /// lines are matched by band: lines of the form update or add, stored lines missing from it
+        /// are removed.
         /// </summary>
         public void Edit(Employee entity)
         {
             var dbEntity = _context.Employees.FirstOrDefault(e => e.EmployeeCode == entity.EmployeeCode);
             entity.Audit.CreatedBy = dbEntity.Audit.CreatedBy;
             entity.Audit.CreationDate = dbEntity.Audit.CreationDate;
-            entity.WorkQuitTypeCode = dbEntity.WorkQuitTypeCode;
             _context.Entry(dbEntity).CurrentValues.SetValues(entity);
             _context.Entry(dbEntity.Audit).CurrentValues.SetValues(entity.Audit);
 

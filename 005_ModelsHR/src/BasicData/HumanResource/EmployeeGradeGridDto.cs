@@ -1,3 +1,4 @@
+using Models.HR.Resource;
 using SharedKernel.Global.Dto;
 using SharedKernel.HR;
 using DALTATO.ExtensionMethods;
