@@ -90,6 +90,7 @@ public class PersonalPart3Tests(AppFactory app)
         {
             case "ChangeMaritalStatus":
                 Assert.Equal(picked.Single, (await client.GetJson($"{url}/GetEmployeeMaritalStatus/{employee}")).GetInt32());
+                Assert.True((await client.GetJson($"{url}/GetNextSerial")).GetInt32() > (long)row["Serial"]);
                 break;
             case "MilitaryData":
                 // Mirrored into payroll in the background, keyed by the employee.

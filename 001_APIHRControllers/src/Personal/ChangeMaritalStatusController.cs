@@ -156,4 +156,18 @@ public class ChangeMaritalStatusController(
             return await DALTATOException.GetException(e);
         }
     }
+
+    [HttpGet("GetNextSerial")]
+    public async Task<IActionResult> GetNextSerial()
+    {
+        try
+        {
+            var result = _appService.GetNextSerial();
+            return GetOk(result);
+        }
+        catch (Exception e)
+        {
+            return await DALTATOException.GetException(e);
+        }
+    }
 }
