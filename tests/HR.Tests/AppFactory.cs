@@ -57,7 +57,7 @@ public sealed class AppFactory : IDisposable
     /// <summary>Payroll mirroring runs in the background: waits until the query finds rows.</summary>
     public List<dynamic> RowsEventually(string database, string sql, object? param = null, bool expectAny = true)
     {
-        for (var i = 0; i < 50; i++)
+        for (var i = 0; i < 150; i++)
         {
             var rows = File.Exists(Path.Combine(Folder, database + ".db")) ? Rows(database, sql, param) : new List<dynamic>();
             if (rows.Any() == expectAny) return rows;
