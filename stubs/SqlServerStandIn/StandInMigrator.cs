@@ -1,7 +1,7 @@
 // SQL Server stand-in (not the product's code): takes the migrator's place on a SQLite branch
 // database. The migrations are T-SQL, so a database without tables gets them from the EF model
-// instead, followed by sql/branch.sql (the tables migrations leave out); a database that has
-// tables is left as it is.
+// instead, followed by sql/branch.sql (the tables migrations leave out, and rows other systems
+// keep there) and the rows of the project's seed code; a database that has tables is left as it is.
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
@@ -22,6 +22,10 @@ public class StandInMigrator(
     private static readonly object Gate = new();
     private static readonly HashSet<string> Ready = new();
     private static readonly Regex ArithmeticDate = new(@"^[\d\s()/*+-]+$");
+    // A seed's literal rows: INSERT [INTO] table (columns) VALUES rows, or MERGE table AS T USING (VALUES rows) AS S(columns).
+    private const string Rows = @"(?<rows>\((?:'(?:[^']|'')*'|[^'()])*\)(?:\s*,\s*\((?:'(?:[^']|'')*'|[^'()])*\))*)";
+    private static readonly Regex SeedRows = new(@"\bINSERT\s+(?:INTO\s+)?(?<table>[\w\[\].]+)\s*\((?<columns>[^)]*)\)\s*VALUES\s*" + Rows
+        + @"|\bMERGE\s+(?<table>[\w\[\].]+)\s+AS\s+\w+\s+USING\s*\(\s*VALUES\s*" + Rows + @"\s*\)\s*AS\s+\w+\s*\((?<columns>[^)]*)\)", RegexOptions.IgnoreCase);
 
     public void Migrate(string? targetMigration = null)
     {
@@ -49,6 +53,7 @@ public class StandInMigrator(
                         var outside = StandIn.Script("branch", Path.GetDirectoryName(path)!);
                         if (outside != null)
                             script.Add(outside);
+                        script.AddRange(Seeds());
                         using var transaction = db.BeginTransaction();
                         using var command = db.CreateCommand();
                         command.Transaction = transaction;
@@ -73,6 +78,22 @@ public class StandInMigrator(
     {
         Migrate(targetMigration);
         return Task.CompletedTask;
+    }
+
+    /// <summary>
+    /// The rows of the project's seed code (InsertQuery's scripts, which the migrations run on SQL Server),
+    /// each as an INSERT OR IGNORE in SQLite's form, as their existence checks and MERGE leave them in a new database.
+    /// </summary>
+    private static IEnumerable<string> Seeds()
+    {
+        var seeds = Type.GetType("Migrations.HR.InsertQuery, Migrations.HR");
+        foreach (var method in seeds?.GetMethods().Where(m => m.IsStatic && m.ReturnType == typeof(string) && m.GetParameters().Length == 0) ?? [])
+            foreach (Match seed in SeedRows.Matches((string)method.Invoke(null, null)!))
+            {
+                var table = seed.Groups["table"].Value.Replace("[", "").Replace("]", "").Split('.').Last();
+                var rows = Regex.Replace(seed.Groups["rows"].Value, @"(?<=[\s(,])N'", "'");
+                yield return $"INSERT OR IGNORE INTO \"{table}\" ({seed.Groups["columns"].Value}) VALUES {rows}";
+            }
     }
 
     /// <summary>The few model forms SQLite would refuse or read otherwise than SQL Server.</summary>

@@ -36,7 +36,7 @@ public class HRCommonLookupTests(AppFactory app)
         var en = Client("en");
         var ar = Client("ar");
         await en.GetJson(Url + "GetClosingMonthAndYear");
-        var n = Random.Shared.Next(10, 120); // some codes are bytes
+        var n = Random.Shared.Next(10, 120);
 
         // The closing month is the last closed period of the last closed year.
         var year = (int)(long)app.Rows("HR", "SELECT COALESCE(MAX(PYear), 2040) + 1 AS Y FROM Closing")[0].Y;
@@ -45,33 +45,27 @@ public class HRCommonLookupTests(AppFactory app)
         Insert("HR", "DELETE FROM Closing WHERE CloseDate = '1999-09-09'"); // a closed future would refuse other tests' records
         Assert.Equal((year, 7), (Prop(closing, "closingYear").GetInt32(), Prop(closing, "closingMonth").GetInt32()));
 
-        // Code-name lists: one open and one closed row each; only the open one is listed.
-        foreach (var (route, table, code, sep) in new[]
+        // Code-name lists over the branch database's rows: the seeded ones, and other modules' rows, whose closed row is left out.
+        foreach (var (route, english, arabic, closed) in new[]
         {
-            ("GetAccountList", "Accounts", "AccountCode", "-"), ("GetCalculateTypeList", "CalculateTypes", "CalculateType", "-"),
-            ("GetSpecialRegisterList", "SpecialRegister", "RegisterSheetCode", "-"), ("GetSystemPaymentList", "SystemPayments", "SystemPaymentCode", "-"),
-            ("GetTaxSheetBandList", "TaxSheetBands", "TaxSheetCode", "-"), ("GetTaxTotal2023List", "TaxTotal2023", "TaxTotal2023Code", "-"),
-            ("GetCostCenterList", "CostCenter", "CostCenter", " - "),
+            ("GetAccountList", "1101-Salaries", "1101-المرتبات", "Old salaries"), ("GetCalculateTypeList", "10-Amount", "10-قيمة", null),
+            ("GetSpecialRegisterList", "1-Main register", "1-السجل الرئيسي", "Old register"), ("GetSystemPaymentList", "1-Basic Salary", "1-المرتب الاساسى", null),
+            ("GetTaxSheetBandList", "0-Out of Tax Sheet", "0-لايظهر فى الكشف", null), ("GetTaxTotal2023List", "BAS_SAL-Basic Salary", "BAS_SAL-المرتب الاساسى", null),
+            ("GetCostCenterList", "100 - Administration", "100 - الإدارة", "Old branch"),
         })
         {
-            Insert("HR", $"INSERT INTO {table} ({code}, Name, Arabic_Name, Closed) VALUES (@open, 'Open {n}', 'مفتوح {n}', 0), (@closed, 'Closed {n}', 'مغلق {n}', 1)",
-                new { open = n, closed = n + 120 });
-            var english = Names(await en.GetJson(Url + route));
-            Assert.Contains($"{n}{sep}Open {n}", english);
-            Assert.DoesNotContain(english, name => name.Contains($"Closed {n}"));
-            Assert.Contains($"{n}{sep}مفتوح {n}", Names(await ar.GetJson(Url + route)));
+            var names = Names(await en.GetJson(Url + route));
+            Assert.Contains(english, names);
+            Assert.DoesNotContain(names, name => closed != null && name.Contains(closed));
+            Assert.Contains(arabic, Names(await ar.GetJson(Url + route)));
         }
 
-        Insert("HR", "INSERT INTO EducationType (EducationTypeCode, Name, Arabic_Name) VALUES (@n, 'Technical', 'فني')", new { n });
-        Assert.Contains((await en.GetJson(Url + "GetEducationTypeList")).EnumerateArray(), row => Text(row, "educationTypeCode") == n.ToString());
+        Assert.Contains((await en.GetJson(Url + "GetEducationTypeList")).EnumerateArray(), row => Text(row, "name") == "Higher University");
 
         // Positions of a section are the ones its budget lines name.
-        Insert("HR", "INSERT INTO Positions (PositionCode, Name, Arabic_Name) VALUES (@a, 'Clerk', 'كاتب'), (@b, 'Driver', 'سائق'), (@c, 'Guard', 'حارس')",
-            new { a = $"P{n}a", b = $"P{n}b", c = $"P{n}c" });
-        Insert("HR", "INSERT INTO Budget (SectionCode, PositionCode, SerialAuto) VALUES (@s, @a, 1), (@s, @b, 2), (@t, @c, 3)",
-            new { s = $"S{n}", t = $"T{n}", a = $"P{n}a", b = $"P{n}b", c = $"P{n}c" });
-        var positions = await en.GetJson($"{Url}GetAllPositionsBySectionCode/S{n}");
-        Assert.Equal([$"P{n}a", $"P{n}b"], positions.EnumerateArray().Select(p => Text(p, "positionCode")).Order());
+        var positions = await en.GetJson($"{Url}GetAllPositionsBySectionCode/1");
+        Assert.Equal(["1", "2"], positions.EnumerateArray().Select(p => Text(p, "positionCode")).Order());
+        Assert.Empty((await en.GetJson($"{Url}GetAllPositionsBySectionCode/2")).EnumerateArray());
 
         // The document's expiry duration is read from the payroll database.
         await en.GetAsync($"{Url}GetExpirationDurationDocument?docCode={n}");

@@ -15,9 +15,6 @@ public class PersonalPart1Tests(AppFactory app)
     /// <summary>A Closing row for June 2000: dates up to then are inside a closed period.</summary>
     void CloseJune2000() => app.Rows("HR", "INSERT OR IGNORE INTO Closing (PYear, period, CloseDate) VALUES (2000, 6, '2000-06-30')");
 
-    /// <summary>The searches list only employees linked to the user (actionBy 1).</summary>
-    void LinkToUser(int code) => app.Rows("HR", "INSERT INTO SecurityUserEmployee (SecurityUserCode, EmployeeCode, LocationCode, FullOption) VALUES (1, @code, 1, 1)", new { code });
-
     [Fact]
     public async Task Employee_is_added_read_searched_calculated_edited_and_deleted_with_its_payroll_mirror()
     {
@@ -73,7 +70,6 @@ public class PersonalPart1Tests(AppFactory app)
         var client = app.Client();
         var name = Tag("Resigning");
         var code = await EmployeeApi.CreateAsync(client, name);
-        LinkToUser(code);
         var serial = await client.GetJson("/api/ResignationReason/GetNextSerialResignationReason");
         var reason = (await client.PostJson("/api/ResignationReason", new { Name = name, Arabic_Name = "سبب", Serial = serial.ToString(), Closed = false }))
             .GetProperty("resignationCode").GetInt32();
@@ -155,7 +151,6 @@ public class PersonalPart1Tests(AppFactory app)
         var client = app.Client();
         var name = Tag("Renewing");
         var code = await EmployeeApi.CreateAsync(client, name, edit: b => { b["ContractCode"] = 1; b["ContractDate"] = "2088-01-01"; b["ContractExpireDate"] = "2089-12-31"; });
-        LinkToUser(code);
 
         var renewal = new { EmployeeCode = code, ContractCodeNew = 1, ContractDateNew = "2090-01-01", ContractExpireDateNew = "2091-12-31" };
         var id = (await client.PostJson("/api/ContractsRenewal", renewal)).GetProperty("contractsRenewalCode").GetInt32();

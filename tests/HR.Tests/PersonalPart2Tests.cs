@@ -20,13 +20,12 @@ public class PersonalPart2Tests(AppFactory app)
     static string Text(JsonElement e) => e.ValueKind == JsonValueKind.String ? e.GetString()! : e.GetRawText();
     static JsonElement Only(JsonElement list) => Assert.Single((list.ValueKind == JsonValueKind.Object ? list.GetProperty("items") : list).EnumerateArray());
 
-    /// <summary>A new employee whom the searching user (actionBy 1) may see, through the security system's link table.</summary>
+    /// <summary>A new employee, whom the searching user (actionBy 1, linked to every employee) may see.</summary>
     async Task<(HttpClient Client, int Code, string Tag)> Employee()
     {
         var client = app.Client();
         var tag = "P2 " + Guid.NewGuid().ToString("N")[..6];
         var code = await EmployeeApi.CreateAsync(client, tag);
-        app.Rows("HR", "INSERT INTO SecurityUserEmployee (SecurityUserCode, EmployeeCode, LocationCode, FullOption) VALUES (1, @code, 1, 1)", new { code });
         Year = (int)(long)app.Rows("HR", "SELECT MAX(IFNULL(MAX(PYear), 0), @today) + 1 AS Y FROM Closing", new { today = DateTime.Today.Year })[0].Y;
         return (client, code, tag);
     }

@@ -41,14 +41,18 @@ public class PersonalPart3Tests(AppFactory app)
 
     public static TheoryData<string> Controllers => new(Jobs.Keys);
 
-    /// <summary>Adds the list rows a client picks from; no job of this issue writes them.</summary>
-    static Picked Pick(AppFactory app, string tag)
+    /// <summary>Adds the list rows a client picks from, through their controllers.</summary>
+    static async Task<Picked> Pick(HttpClient client, string tag)
     {
-        int Add(string table, string key, string extra = "", string values = "") =>
-            (int)(long)app.Rows("HR", $"INSERT INTO {table} (Name, Arabic_Name, CreationDate{extra}) VALUES (@name, @name, '2024-01-01'{values}) RETURNING {key}",
-                new { name = table + " " + tag }).Single().Code;
-        return new(Add("MaritalStatus", "MaritalCode AS Code"), Add("MaritalStatus", "MaritalCode AS Code"), Add("Military", "MilitaryCode AS Code"),
-            Add("Cities", "CityCode AS Code", ", OutofBusSystem, Transportation2", ", 0, 0"));
+        async Task<int> Add(string controller, string next, string key, string name)
+        {
+            var serial = (await client.GetJson($"/api/{controller}/{next}")).ToString();
+            var body = new Dictionary<string, object?> { ["Name"] = $"{name} {tag}", ["Arabic_Name"] = $"{name} {tag}", ["Closed"] = false,
+                ["Serial"] = controller == "Cities" ? int.Parse(serial) : serial };
+            return (await client.PostJson($"/api/{controller}", body)).GetProperty(key).GetInt32();
+        }
+        return new(await Add("MaritalStatus", "GetNextSerialMaritalStatus", "maritalCode", "Single"), await Add("MaritalStatus", "GetNextSerialMaritalStatus", "maritalCode", "Married"),
+            await Add("Military", "GetMilitaryNextSerial", "militaryCode", "Exempted"), await Add("Cities", "GetNextSerial", "cityCode", "City"));
     }
 
     [Theory]
@@ -65,7 +69,7 @@ public class PersonalPart3Tests(AppFactory app)
         var refused = await client.PostAsJsonAsync(url, mistake);
         Assert.Equal(HttpStatusCode.BadRequest, refused.StatusCode);
         Assert.Contains(job.Mistake.Field, await refused.Content.ReadAsStringAsync());
-        var picked = Pick(app, tag);
+        var picked = await Pick(client, tag);
         var employee = await EmployeeApi.CreateAsync(client, tag, edit: body => body["MaritalCode"] = picked.Single);
 
         var body = job.Body(employee, picked);

@@ -80,8 +80,6 @@ public class ReferenceDataPart1Tests(AppFactory app)
         var first = await client.PostJson(url, job.Body(tag + " one", firstSerial));
         var second = await client.PostJson(url, job.Body(tag + " two", await NextSerial()));
         var id = Text(Prop(first, job.Key));
-        if (controller == "Cities")
-            app.Rows("HR", "INSERT INTO GroupBusDirection (Name, Arabic_Name, CreatedBy, CreationDate) VALUES ('Bus group', 'مجموعة', 1, '2024-01-01')");
         var id2 = Text(Prop(second, job.Key));
         Assert.NotEqual(id, id2);
 
@@ -101,10 +99,14 @@ public class ReferenceDataPart1Tests(AppFactory app)
         foreach (var list in job.Lists)
         {
             var rows = await client.GetJson($"{url}/{list}");
-            if (list == "GetList" || list == "GetDayRateLabelList")
+            if (list == "GetList")
                 Assert.Contains(rows.EnumerateArray(), row => Text(Prop(row, job.Key)) == id);
+            else if (list == "GetDayRateLabelList") // serials 1 to 15 only, of the seeded day rates 1 to 20 and the added ones
+                Assert.Equal(15, rows.GetArrayLength());
             else if (list == "GetListGroupBusDirection")
-                Assert.Contains(rows.EnumerateArray(), row => Text(row, "name") == "Bus group");
+                Assert.Contains(rows.EnumerateArray(), row => Text(row, "name") == "Cairo");
+            else if (list == "GetExportFileType") // the open bank file design of the branch database
+                Assert.Equal(["Bank transfer file"], rows.EnumerateArray().Select(row => Text(row, "name")));
             else
                 Assert.Equal(JsonValueKind.Array, rows.ValueKind);
         }

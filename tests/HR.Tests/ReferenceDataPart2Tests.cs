@@ -33,7 +33,7 @@ public class ReferenceDataPart2Tests(AppFactory app)
     static readonly Func<string, string, Dictionary<string, object?>> NoArabic = (_, next) => new() { ["Name"] = "No Arabic name", ["Serial"] = next };
     static readonly Func<string, string, Dictionary<string, object?>> Plain = (n, _) => Names(n);
     static readonly Func<string, string, Dictionary<string, object?>> NoName = (_, _) => Names("");
-    const int EducationType = 7;
+    const int EducationType = 7; // Other, a seeded education type
     static readonly (string, object?)[] Times = new[] { "", "1", "2", "3", "4", "5", "6", "7" }
         .SelectMany(d => new (string, object?)[] { ("TimeIn" + d, "08:00"), ("TimeOut" + d, "16:00") })
         .Concat([("LastTimeOutCalculation", "23:00"), ("TimeNightShiftStart", "22:00"), ("TimeNightShiftEnd", "06:00")]).ToArray();
@@ -87,10 +87,8 @@ public class ReferenceDataPart2Tests(AppFactory app)
         var tag = controller + " " + Guid.NewGuid().ToString("N")[..6];
         async Task<string> NextSerial() => job.Next is null ? "" : Text(await client.GetJson($"{url}/{job.Next}"));
         var firstSerial = await NextSerial();
-        // Rows the client picks from other lists: an education type (no job writes them) and a day rate.
+        // A row the client picks from another list: a day rate.
         var picked = new Dictionary<string, object?>();
-        if (controller == "Qualification")
-            app.Rows("HR", "INSERT OR IGNORE INTO EducationType (EducationTypeCode, Name, Arabic_Name) VALUES (@EducationType, 'University', 'جامعي')", new { EducationType });
         if (controller == "VacationType")
             picked["DayRateNumber"] = Prop(await client.PostJson("/api/DayRate", Names("Day rate " + tag, ("Serial", Text(await client.GetJson("/api/DayRate/GetNextSerial"))), ("Closed", false))), "dayRateCode");
         Dictionary<string, object?> Body(string name, string serial) => new(job.Body(name, serial).Concat(picked));

@@ -157,3 +157,9 @@ CREATE TABLE Promotions (
 CREATE TABLE EmployeeResignationReasons (
     EmployeeCode INTEGER, ResignationCode INTEGER
 );
+
+-- Read by the cost-center lookup when ReadTimeAttandancePayRoll is on; the second row is closed.
+CREATE TABLE CostCenter (
+    CostCenter TEXT PRIMARY KEY, Name TEXT, Arabic_Name TEXT, Closed INTEGER
+);
+INSERT INTO CostCenter (CostCenter, Name, Arabic_Name, Closed) VALUES ('100', 'Administration', 'الإدارة', 0), ('200', 'Old branch', 'فرع قديم', 1);

@@ -59,3 +59,31 @@ VALUES (1, 'Administrator', 'مدير النظام', 'admin', 1, 1, 1, 0, 1, 1);
 
 INSERT INTO SystemMenu (SystemMenuCode, Name, Arabic_Name, IsVisible, ShowInPrivilegePage)
 VALUES (1, 'Human Resources', 'الموارد البشرية', 1, 1);
+
+-- The codes that the Employees and Promotions column defaults name (the model's tables); the
+-- project's seed code adds Guest 0 and the other seeded lists after this script.
+INSERT INTO Location (LocationCode, Name, Arabic_Name) VALUES (0, 'Undefined', 'غير محدد'), (1, 'Head office', 'المركز الرئيسي');
+INSERT INTO Levels (LevelCode, Name, Arabic_Name) VALUES (0, 'Undefined', 'غير محدد');
+INSERT INTO GeneralTypes (GeneralTypeCode, Name, Arabic_Name) VALUES (1, 'General', 'عام');
+INSERT INTO VacationCalculationWays (VacationCalcCode, Name, Arabic_Name) VALUES (0, 'Default', 'افتراضي');
+INSERT INTO Currencies (CurrencyCode, Name, Arabic_Name) VALUES (0, 'Local currency', 'العملة المحلية');
+INSERT INTO Contract (ContractCode, Name, Arabic_Name) VALUES (1, 'Permanent', 'دائم');
+INSERT INTO MaritalStatus (MaritalCode, Name, Arabic_Name) VALUES (1, 'Single', 'أعزب');
+INSERT INTO Nationality (NationalityCode, Name, Arabic_Name) VALUES (1, 'Egyptian', 'مصري');
+INSERT INTO PromotionReasons (PromotionReasonCode, Name, Arabic_Name) VALUES (0, 'Undefined', 'غير محدد');
+
+-- Other modules' rows that the lookups read (the second of each closed where the lookup leaves
+-- closed rows out); positions 1 and 2 are budgeted in section 1.
+INSERT INTO BankFileDesign (BankFileNumber, Name, Arabic_Name, FileType, Closed) VALUES (1, 'Bank transfer file', 'ملف التحويل البنكي', 1, 0), (2, 'Old bank file', 'ملف بنكي قديم', 1, 1);
+INSERT INTO Accounts (AccountCode, Name, Arabic_Name, Closed) VALUES ('1101', 'Salaries', 'المرتبات', 0), ('1102', 'Old salaries', 'مرتبات قديمة', 1);
+INSERT INTO CostCenter (CostCenter, Name, Arabic_Name, Closed) VALUES ('100', 'Administration', 'الإدارة', 0), ('200', 'Old branch', 'فرع قديم', 1);
+INSERT INTO SpecialRegister (RegisterSheetCode, Name, Arabic_Name, Closed) VALUES (1, 'Main register', 'السجل الرئيسي', 0), (2, 'Old register', 'سجل قديم', 1);
+INSERT INTO Positions (PositionCode, Name, Arabic_Name) VALUES ('1', 'Accountant', 'محاسب'), ('2', 'Clerk', 'كاتب');
+INSERT INTO Budget (SectionCode, PositionCode, SerialAuto) VALUES ('1', '1', 1), ('1', '2', 2);
+
+-- The security system links its administrator, user 1, to every employee.
+CREATE TRIGGER SecurityUserEmployeeOfAdministrator AFTER INSERT ON Employees
+BEGIN
+    INSERT INTO SecurityUserEmployee (SecurityUserCode, EmployeeCode, LocationCode, FullOption)
+    VALUES (1, NEW.EmployeeCode, IFNULL(NEW.LocationCode, 1), 1);
+END;
