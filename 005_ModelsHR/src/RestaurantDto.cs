@@ -26,7 +26,7 @@ namespace Models.HR
     /// </summary>
     public class RestaurantValidator : AbstractValidator<RestaurantDto>
     {
-        private RestaurantValidator()
+        public RestaurantValidator()
         {
             // Both names must be non-null and non-empty, and the localized messages cover the
             // empty and too-long cases.

@@ -71,6 +71,9 @@ public static class StartupDependencyInjection
         services.AddTransient<IValidator<WorkCubeSaveDto>, WorkCubeValidator>();
         services.AddTransient<IValidator<MilitaryDataSaveDto>, MilitaryDataValidator>();
         services.AddTransient<IValidator<EmployeeGradeDto>, EmployeeGradeValidator>();
+        services.AddTransient<IValidator<EmployeeHealthIDCardSaveDto>, EmployeeHealthIDCardValidator>();
+        services.AddTransient<IValidator<EmployeeCriminalInvestigationSaveDto>, EmployeeCriminalInvestigationValidator>();
+        services.AddTransient<IValidator<PromotionSelectDto>, PromotionSelectValidator>();
     }
 
     /// <summary>
@@ -120,6 +123,16 @@ public static class StartupDependencyInjection
         services.AddTransient<IValidator<VacationCalculationMethodsAnnualDiscountDto>, VacationCalculationMethodsAnnualDiscountValidator>();
         services.AddTransient<IValidator<VacationCalculationMethodsDetailDto>, VacationCalculationMethodsDetailValidator>();
         services.AddTransient<IValidator<VacationCalculationMethodsDto>, VacationCalculationMethodsValidator>();
+        services.AddTransient<IValidator<FacultyDto>, FacultyValidator>();
+        services.AddTransient<IValidator<UniversityDto>, UniversityValidator>();
+        services.AddTransient<IValidator<WorkQuitTypesDto>, WorkQuitTypesValidator>();
+        services.AddTransient<IValidator<RelativeTypesDto>, RelativeTypesValidator>();
+        services.AddTransient<IValidator<RestaurantDto>, RestaurantValidator>();
+        services.AddTransient<IValidator<CentralVacationTypeDto>, CentralVacationTypeValidator>();
+        services.AddTransient<IValidator<VacationCollectTypeDto>, VacationCollectTypeValidator>();
+        services.AddTransient<IValidator<DayRateDto>, DayRateValidator>();
+        services.AddTransient<IValidator<HealthInsuranceTypeDto>, HealthInsuranceTypeValidator>();
+        services.AddTransient<IValidator<InsuranceTypeDto>, InsuranceTypeValidator>();
     }
 
     /// <summary>
