@@ -5,6 +5,7 @@ using FluentValidation.AspNetCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Primitives;
 using Microsoft.Net.Http.Headers;
+using PayrollRecalculation;
 using SharedKernel.Global;
 using SqlServerStandIn;
 using System.Globalization;
@@ -52,6 +53,7 @@ internal class Program
         builder.Services.AddSwaggerGen();
 
         var app = builder.Build();
+        RecalculationService.Logger = app.Logger;
 
         // Configure the HTTP request pipeline.
         if (app.Environment.IsDevelopment())

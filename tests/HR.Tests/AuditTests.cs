@@ -3,7 +3,7 @@ using Xunit;
 
 namespace HR.Tests;
 
-/// <summary>Audit log of saves (issue 15): with IsAuditingDataEnabled on, each save leaves one AuditData row per changed entity.</summary>
+/// <summary>Audit log of saves: with IsAuditingDataEnabled on, each save leaves one AuditData row per changed entity.</summary>
 [Collection("App")]
 public class AuditTests(AppFactory app)
 {

@@ -6,7 +6,7 @@ using static HR.Tests.ReferenceDataPart2Tests;
 
 namespace HR.Tests;
 
-/// <summary>HRCommon's lookups (issue 11): the ones read from tables and the resource lists.</summary>
+/// <summary>HRCommon's lookups: the ones read from tables and the resource lists.</summary>
 [Collection("App")]
 public class HRCommonLookupTests(AppFactory app)
 {

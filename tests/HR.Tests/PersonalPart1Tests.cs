@@ -5,7 +5,7 @@ using Xunit;
 
 namespace HR.Tests;
 
-/// <summary>Employees, resignations, promotions and department changes, contract renewals (issue 12).</summary>
+/// <summary>Employees, resignations, promotions and department changes, contract renewals.</summary>
 [Collection("App")]
 public class PersonalPart1Tests(AppFactory app)
 {

@@ -7,7 +7,7 @@ using Xunit;
 namespace HR.Tests;
 
 /// <summary>
-/// Personal records, part 2 (issue 13): penalties, leaves, custody and the one-per-employee cards, each
+/// Personal records, part 2: penalties, leaves, custody and the one-per-employee cards, each
 /// saved, read, searched and deleted on branch 1 with the payroll mirror on.
 /// </summary>
 [Collection("App")]
@@ -84,40 +84,32 @@ public class PersonalPart2Tests(AppFactory app)
             FromDateHijri = "", ToDateHijri = "", Comment = tag, DaysCount = days
         };
 
+        // Branch 1 has a serial: each change also sends a recalculation request of type "V".
+        var before = RecalculationService.LastRequests.ToHashSet();
         var id = Int(await client.PostJson("/api/LeaveTransaction", Body(3)), "leaveTransactionCode");
         Assert.Equal(serial + 1, (await client.GetJson("/api/LeaveTransaction/GetNextSerialLeaveTransaction")).GetDouble());
         Assert.Single(app.RowsEventually("Payroll", "SELECT * FROM LeaveTransaction WHERE Serial = @serial AND EmployeeCode = @code AND DaysCount = 3", new { serial, code }));
         Assert.Contains("used before", await client.PostAsJsonAsync("/api/LeaveTransaction", Body(2)).Error());
 
-        // Branch 1 now has a serial: each change also sends a recalculation request of type "V".
-        var before = RecalculationService.LastRequests.ToHashSet();
-        app.Rows("DALTATO.ERP_Client", "UPDATE Branches SET Serial = 1 WHERE BranchId = 1");
-        try
-        {
-            await client.PutJson($"/api/LeaveTransaction/{id}", Body(4));
-            Assert.Single(app.RowsEventually("Payroll", "SELECT * FROM LeaveTransaction WHERE Serial = @serial AND DaysCount = 4", new { serial }));
-            Assert.Equal(4, (await client.GetJson($"/api/LeaveTransaction/{id}")).GetProperty("daysCount").GetDouble());
+        await client.PutJson($"/api/LeaveTransaction/{id}", Body(4));
+        Assert.Single(app.RowsEventually("Payroll", "SELECT * FROM LeaveTransaction WHERE Serial = @serial AND DaysCount = 4", new { serial }));
+        Assert.Equal(4, (await client.GetJson($"/api/LeaveTransaction/{id}")).GetProperty("daysCount").GetDouble());
 
-            Assert.Equal(id, Int(Only(await client.PostJson("/api/LeaveTransaction/GetLeaveTransactionSearch", Http.Search(tag))), "leaveTransactionCode"));
-            Assert.Equal(id, Int(Only(await client.GetJson($"/api/LeaveTransaction/GetPreviousLeaveTransaction?employeeCode={code}&year={Year}&vacationCode={vacation}")), "leaveTransactionCode"));
-            app.Rows("HR", "INSERT INTO VacationSpecialBalance (Serial, EmployeeCode, PYear, Period, Balance, VacationCollectCode) " +
-                "VALUES ((SELECT IFNULL(MAX(Serial), 0) + 1 FROM VacationSpecialBalance), @code, @Year, 1, 5, 1)", new { code, Year });
-            Assert.Equal(5, Only(await client.GetJson($"/api/LeaveTransaction/GetPreviousVacationSpecialBalance?employeeCode={code}&year={Year}&vacationCode=1")).GetProperty("balance").GetDouble());
-            var summary = (await client.GetJson($"/api/LeaveTransaction/GetEmployeeLeaveTransactionComprehensiveData?employeeCode={code}")).GetProperty("summaryEmployeeInfo");
-            Assert.Equal((1, 4.0), (Int(summary, "totalLeaveTransaction"), summary.GetProperty("totalLeaveTransactionDays").GetDouble()));
+        Assert.Equal(id, Int(Only(await client.PostJson("/api/LeaveTransaction/GetLeaveTransactionSearch", Http.Search(tag))), "leaveTransactionCode"));
+        Assert.Equal(id, Int(Only(await client.GetJson($"/api/LeaveTransaction/GetPreviousLeaveTransaction?employeeCode={code}&year={Year}&vacationCode={vacation}")), "leaveTransactionCode"));
+        app.Rows("HR", "INSERT INTO VacationSpecialBalance (Serial, EmployeeCode, PYear, Period, Balance, VacationCollectCode) " +
+            "VALUES ((SELECT IFNULL(MAX(Serial), 0) + 1 FROM VacationSpecialBalance), @code, @Year, 1, 5, 1)", new { code, Year });
+        Assert.Equal(5, Only(await client.GetJson($"/api/LeaveTransaction/GetPreviousVacationSpecialBalance?employeeCode={code}&year={Year}&vacationCode=1")).GetProperty("balance").GetDouble());
+        var summary = (await client.GetJson($"/api/LeaveTransaction/GetEmployeeLeaveTransactionComprehensiveData?employeeCode={code}")).GetProperty("summaryEmployeeInfo");
+        Assert.Equal((1, 4.0), (Int(summary, "totalLeaveTransaction"), summary.GetProperty("totalLeaveTransactionDays").GetDouble()));
 
-            await (await client.DeleteAsync($"/api/LeaveTransaction/{id}")).Json();
-            Assert.Empty(app.Rows("HR", "SELECT * FROM LeaveTransaction WHERE EmployeeCode = @code", new { code }));
-            Assert.Empty(app.RowsEventually("Payroll", "SELECT * FROM LeaveTransaction WHERE Serial = @serial", new { serial }, expectAny: false));
-            IEnumerable<SSTServicesDto> Sent() => RecalculationService.LastRequests.Except(before).OfType<SSTServicesDto>();
-            for (var i = 0; i < 50 && Sent().Count() < 2; i++) Thread.Sleep(100);
-            Assert.Equal(["V", "V"], Sent().Select(r => $"{r.CalcType}"));
-            Assert.All(Sent(), r => Assert.Equal((1, 1), (r.BranchId, r.ActionBy)));
-        }
-        finally
-        {
-            app.Rows("DALTATO.ERP_Client", "UPDATE Branches SET Serial = 0 WHERE BranchId = 1");
-        }
+        await (await client.DeleteAsync($"/api/LeaveTransaction/{id}")).Json();
+        Assert.Empty(app.Rows("HR", "SELECT * FROM LeaveTransaction WHERE EmployeeCode = @code", new { code }));
+        Assert.Empty(app.RowsEventually("Payroll", "SELECT * FROM LeaveTransaction WHERE Serial = @serial", new { serial }, expectAny: false));
+        IEnumerable<SSTServicesDto> Sent() => RecalculationService.LastRequests.Except(before).OfType<SSTServicesDto>();
+        for (var i = 0; i < 50 && Sent().Count() < 3; i++) Thread.Sleep(100);
+        Assert.Equal(["V", "V", "V"], Sent().Select(r => $"{r.CalcType}"));
+        Assert.All(Sent(), r => Assert.Equal((1, 1), (r.BranchId, r.ActionBy)));
     }
 
     [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace HR.Tests;
 
-/// <summary>Personal records, part 3 (issue 14): marital-status changes, labour-office receipts, military data.</summary>
+/// <summary>Personal records, part 3: marital-status changes, labour-office receipts, military data.</summary>
 [Collection("App")]
 public class PersonalPart3Tests(AppFactory app)
 {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace HR.Tests;
 
-/// <summary>Reference lists (issue 11, part 2): each controller's add, grid, get, edit, search, delete and one caught mistake.</summary>
+/// <summary>Reference lists (part 2): each controller's add, grid, get, edit, search, delete and one caught mistake.</summary>
 [Collection("App")]
 public class ReferenceDataPart2Tests(AppFactory app)
 {

@@ -157,7 +157,19 @@ public class ChangeMaritalStatusController(
         }
     }
 
+    /// <summary>
+    /// بازیابی شماره سریال بعدی.
+    /// </summary>
+    /// <RefObject>
+    /// <ParentObject>
+    ///   <Namespace>Microsoft.AspNetCore.Mvc</Namespace>
+    ///   <PropertyName>IActionResult</PropertyName>
+    /// </ParentObject>
+    /// <Namespace>System</Namespace>
+    /// <ClassName>Int32</ClassName>
+    /// </RefObject>
     [HttpGet("GetNextSerial")]
+    [DALTATOPermissionAction(new[] { 4364 })]
     public async Task<IActionResult> GetNextSerial()
     {
         try
