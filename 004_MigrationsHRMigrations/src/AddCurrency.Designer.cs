@@ -1,4 +1,5 @@
 using System;
+using DAL.HR.ApplicationContext;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
@@ -7,6 +8,8 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace Migrations.HR.Migrations
 {
+    [DbContext(typeof(HRContext))]
+    [Migration("20240326091800_AddCurrency")]
     public partial class AddCurrency : Migration
     {
         protected override void BuildTargetModel(ModelBuilder modelBuilder)

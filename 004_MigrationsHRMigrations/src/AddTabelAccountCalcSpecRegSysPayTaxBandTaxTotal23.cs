@@ -1,3 +1,5 @@
+using DAL.HR.ApplicationContext;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 #nullable disable
@@ -5,6 +7,8 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.HR.Migrations
 {
     /// <inheritdoc />
+    [DbContext(typeof(HRContext))]
+    [Migration("20260114121600_AddTabelAccountCalcSpecRegSysPayTaxBandTaxTotal23")]
     public partial class AddTabelAccountCalcSpecRegSysPayTaxBandTaxTotal23 : Migration
     {
         /// <inheritdoc />

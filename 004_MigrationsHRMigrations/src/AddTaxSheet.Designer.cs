@@ -9,6 +9,8 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace Migrations.HR.Migrations
 {
+    [DbContext(typeof(HRContext))]
+    [Migration("20240327104100_AddTaxSheet")]
     public partial class AddTaxSheet : Migration
     {
         protected override void BuildTargetModel(ModelBuilder modelBuilder)

@@ -1,9 +1,13 @@
+using DAL.HR.ApplicationContext;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 #nullable disable
 
 namespace Migrations.HR.Migrations
 {
+    [DbContext(typeof(HRContext))]
+    [Migration("20260208144300_UpdateDataTypeCoulmBasis")]
     public partial class UpdateDataTypeCoulmBasis : Migration
     {
         /// <inheritdoc />

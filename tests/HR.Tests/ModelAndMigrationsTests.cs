@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using DAL.HR.ApplicationContext;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
@@ -50,5 +51,12 @@ public class ModelAndMigrationsTests
         Assert.Contains("N'Better Salary'", script);
         Assert.Contains("ALTER TABLE [dbo].[Employees] ADD [FileNumber] int NOT NULL", script);
         Assert.Contains("20260208144142_EmployeeGrade_Query", script);
+
+        // The currency, tax and payroll lookup tables are in the chain, each table is created once.
+        var created = Regex.Matches(script, @"CREATE TABLE (?:\[?dbo\]?\.)?\[?(#?\w+)").Select(m => m.Groups[1].Value).ToList();
+        foreach (var table in new[] { "Currencies", "TaxSheet", "Salary_DetailsOld", "Accounts", "CalculateTypes", "SpecialRegister", "SystemPayments", "TaxSheetBands", "TaxTotal2023" })
+            Assert.Contains(table, created);
+        Assert.Equal(created.Distinct(), created);
+        Assert.Matches(@"MERGE dbo\.CalculateTypes AS T\s+USING \(VALUES\s+\(10,\s+N'Amount'", script);
     }
 }
