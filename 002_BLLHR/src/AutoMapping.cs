@@ -422,7 +422,7 @@ namespace BLL.HR
 
             #region الشريحة الضريبية
             CreateMap<TaxSheet, TaxSheetDto>().ReverseMap();
-            CreateMap<TaxSheet, TaxSheetListDto>().ReverseMap();
+            CreateMap<TaxSheet, TaxSheetListDto>().ForMember(d => d.TaxSheetName, o => o.MapFrom(p => (int)DAL.HR.ApplicationContext.AppConfiguration.CurrentLanguage == 1 ? $"{p.Serial}-{p.Arabic_Name}" : $"{p.Serial}-{p.Name}")).ReverseMap();
             CreateMap<TaxSheet, TaxSheetGridDto>().ReverseMap();
             CreateMap<PagingResult<TaxSheet>, PagingResult<TaxSheetGridDto>>().ReverseMap();
             #endregion

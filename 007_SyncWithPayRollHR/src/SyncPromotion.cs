@@ -9,7 +9,7 @@ namespace SyncWithPayRoll.HR
 {
     /// <summary>
     /// Mirrors promotions, matched by Serial, into payroll, together with the placement the
-    /// promotion gives the employee on the payroll Employees row.
+    /// promotion gives the employee on the payroll Employees row and the amounts of its salary lines.
     /// </summary>
     public class SyncPromotion : SyncCommon
     {
@@ -120,7 +120,8 @@ namespace SyncWithPayRoll.HR
         }
         /// <summary>
         /// Sets the employee's location, section, position and level to the promotion's New values
-        /// (isNew) or Old values; the grade only when the promotion gives a new grade.
+        /// (isNew) or Old values; the grade only when the promotion gives a new grade. The salary
+        /// lines of the promotion's bands take their new amounts, or get their old ones back, as HR's.
         /// </summary>
         public static void UpdateEmployee(Promotion entity, bool isNew, string payrollConnectionString)
         {
@@ -137,6 +138,7 @@ namespace SyncWithPayRoll.HR
             using (IDbConnection conn = StandIn.NewConnection(payrollConnectionString))
             {
                 conn.Execute(sqlQuery.ToString(), entity);
+                conn.Execute($"UPDATE Salary_Details SET Amount = {(isNew ? "COALESCE(@NewAmount, Amount)" : "@Amount")} WHERE EmployeeCode = @EmployeeCode AND BandCode = @BandCode;", entity.SalaryDetailOlds);
             }
         }
     }

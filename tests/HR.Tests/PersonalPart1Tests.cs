@@ -41,7 +41,9 @@ public class PersonalPart1Tests(AppFactory app)
         Assert.Equal(550, (await client.GetJson($"/api/Employee/CalcMonthlyInsurance?insuranceCode={insurance}&insurableAmount=5000")).GetProperty("basicEmployeeShare").GetDouble());
         Assert.Equal(660, (await client.PostJson("/api/Employee/CalculateSocialInsurance", new { InsuranceCode = insurance, SalaryDetails = new[] { new { BandCode = band, Amount = 6000.0 } } }))
             .GetProperty("basicEmployeeShare").GetDouble());
-        Assert.Single(app.RowsEventually("Payroll", "SELECT * FROM Employees WHERE EmployeeCode = @code AND Name = @name", new { code, name }));
+        // A new employee is stored as not resigned, in branch and payroll.
+        Assert.StartsWith("2112-12-12", (string)app.Rows("HR", "SELECT ResignationDate FROM Employees WHERE EmployeeCode = @code", new { code })[0].ResignationDate);
+        Assert.Single(app.RowsEventually("Payroll", "SELECT * FROM Employees WHERE EmployeeCode = @code AND Name = @name AND ResignationDate LIKE '2112-12-12%'", new { code, name }));
 
         body["EmployeeCode"] = code;
         body["Name"] = name + " renamed";
@@ -112,7 +114,10 @@ public class PersonalPart1Tests(AppFactory app)
         var client = app.Client();
         var url = "/api/" + controller;
         var name = Tag(controller);
-        var code = await EmployeeApi.CreateAsync(client, name);
+        async Task<int> Grade(string n) => (await client.PostJson("/api/EmployeeGrade", new { Name = n, Arabic_Name = "درجة", Closed = false })).GetProperty("employeeGradeCode").GetInt32();
+        var (oldGrade, newGrade) = (await Grade(name + " old"), await Grade(name + " new"));
+        var code = await EmployeeApi.CreateAsync(client, name, edit: b => b["EmployeeGradeCode"] = oldGrade);
+        app.RowsEventually("Payroll", "SELECT * FROM Salary_Details WHERE EmployeeCode = @code", new { code }); // the employee's mirror lands first
         var reason = (await client.PostJson("/api/PromotionReason", new { Name = name, Arabic_Name = "ترقية", Closed = false })).GetProperty("promotionReasonCode").GetInt32();
         Assert.False((await client.GetJson($"/api/{openCheck}?employeeCode={code}")).GetBoolean());
 
@@ -122,13 +127,14 @@ public class PersonalPart1Tests(AppFactory app)
         object Body(string date, string comment) => new
         {
             EmployeeCode = code, PromotionReasonCode = reason, PromotionDate = date, Comment = comment,
-            NewLocation = form.GetProperty("newLocation").GetInt32(),
+            NewLocation = form.GetProperty("newLocation").GetInt32(), NewEmployeeGradeCode = newGrade,
             SalaryDetailOlds = new[] { new { EmployeeCode = code, BandCode = band.GetProperty("bandCode").GetInt32(), Amount = 5000.0, NewAmount = 5500.0 } }
         };
         var id = (await client.PostJson(url, Body("2090-01-01", "first"))).GetProperty("promotionCode").GetInt32();
         Assert.Single(app.Rows("HR", "SELECT * FROM Promotions WHERE PromotionCode = @id AND SystemType = @systemType AND NewSalary = 5500 AND Closed = 0", new { id, systemType }));
         Assert.Single(app.Rows("HR", "SELECT * FROM Salary_Details WHERE EmployeeCode = @code AND Amount = 5500", new { code }));
         Assert.Single(app.RowsEventually("Payroll", "SELECT * FROM Promotions WHERE EmployeeCode = @code AND Comment = 'first'", new { code }));
+        Assert.Single(app.RowsEventually("Payroll", "SELECT * FROM Salary_Details WHERE EmployeeCode = @code AND Amount = 5500", new { code }));
         Assert.True((await client.GetJson($"/api/{openCheck}?employeeCode={code}")).GetBoolean());
 
         Assert.Equal("first", (await client.GetJson($"{url}/{get}?promotionCode={id}")).GetProperty("comment").GetString());
@@ -147,6 +153,9 @@ public class PersonalPart1Tests(AppFactory app)
         await (await client.DeleteAsync($"{url}/{id}")).Json();
         Assert.Empty(app.Rows("HR", "SELECT * FROM Promotions WHERE PromotionCode = @id", new { id }));
         Assert.Empty(app.RowsEventually("Payroll", "SELECT * FROM Promotions WHERE EmployeeCode = @code", new { code }, expectAny: false));
+        // The edit kept the stored old grade, so the delete puts the employee back on it; payroll gets the old amount back.
+        Assert.Single(app.Rows("HR", "SELECT * FROM Employees WHERE EmployeeCode = @code AND EmployeeGradeCode = @oldGrade", new { code, oldGrade }));
+        Assert.Single(app.RowsEventually("Payroll", "SELECT * FROM Salary_Details WHERE EmployeeCode = @code AND Amount = 5000", new { code }));
     }
 
     [Fact]

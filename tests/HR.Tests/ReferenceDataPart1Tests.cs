@@ -14,7 +14,7 @@ public class ReferenceDataPart1Tests(AppFactory app)
     /// <param name="Next">the next-serial route, whose value the client sends as the serial</param>
     /// <param name="Body">add body from (name, serial)</param>
     /// <param name="Mistake">body from (first serial, next serial) that the validator or service refuses; null: GET of a missing id</param>
-    /// <param name="Lists">GET routes that list rows: GetList must hold the first row, the others answer a list</param>
+    /// <param name="Lists">GET routes that list rows: GetList must hold the second row (as added, never edited), the others answer a list</param>
     public record Job(string Key, string Search, string? Next, Func<string, string, Dictionary<string, object?>> Body,
         Func<string, string, Dictionary<string, object?>>? Mistake, string NameField = "Name", params string[] Lists);
 
@@ -102,7 +102,7 @@ public class ReferenceDataPart1Tests(AppFactory app)
         {
             var rows = await client.GetJson($"{url}/{list}");
             if (list == "GetList" || list == "GetDayRateLabelList")
-                Assert.Contains(rows.EnumerateArray(), row => Text(Prop(row, job.Key)) == id);
+                Assert.Contains(rows.EnumerateArray(), row => Text(Prop(row, job.Key)) == id2);
             else if (list == "GetListGroupBusDirection")
                 Assert.Contains(rows.EnumerateArray(), row => Text(row, "name") == "Bus group");
             else
@@ -111,6 +111,7 @@ public class ReferenceDataPart1Tests(AppFactory app)
 
         await (await client.DeleteAsync($"{url}/{id2}")).Json();
         await client.GetAsync($"{url}/{id2}").Error();
+        Assert.Equal("The data does not exist.", await client.PutAsJsonAsync($"{url}/{id2}", edit).Error()); // an edit of it too
 
         var mistake = job.Mistake is null
             ? await client.GetAsync($"{url}/{(controller == "Faculty" ? short.MaxValue : int.MaxValue)}")
@@ -123,7 +124,7 @@ public class ReferenceDataPart1Tests(AppFactory app)
     {
         var client = app.Client(branchId: 1, syncWithPayroll: true);
         var code = (await client.GetJson("/api/Basis/GetNextBandCode")).GetInt32();
-        Dictionary<string, object?> Band(int bandCode, string name, bool isAdd) => Names(name, ("BandCode", bandCode), ("IsAdd", isAdd), ("Insurable", "1"), ("Taxable", true));
+        Dictionary<string, object?> Band(int bandCode, string name, bool isAdd) => Names(name, ("BandCode", bandCode), ("IsAdd", isAdd), ("Insurable", "V"), ("Taxable", true));
 
         await client.PostJson("/api/Basis", Band(code, "Band one", true));
         Assert.Equal(code + 1, (await client.GetJson("/api/Basis/GetNextBandCode")).GetInt32());
@@ -138,6 +139,7 @@ public class ReferenceDataPart1Tests(AppFactory app)
 
         var found = await client.PostJson("/api/Basis/GetBasisSearch", Http.Search("Band renamed"));
         Assert.Equal(code, Prop(found, "items")[0].GetProperty("bandCode").GetInt32());
+        Assert.Contains(Prop(await client.PostJson("/api/Basis/GetBasisSearch", Http.Search("variable")), "items").EnumerateArray(), row => Prop(row, "bandCode").GetInt32() == code);
         Assert.Contains((await client.GetJson("/api/Basis/GetList")).EnumerateArray(), row => Prop(row, "bandCode").GetInt32() == code);
 
         await (await client.DeleteAsync($"/api/Basis/{code + 1}")).Json();

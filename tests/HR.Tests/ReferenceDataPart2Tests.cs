@@ -139,6 +139,9 @@ public class ReferenceDataPart2Tests(AppFactory app)
                 Assert.Equal($"{firstSerial} - ع {tag} renamed", Text(described, "penaltyName"));
                 Assert.Equal("إنذار كتابي", Text(described, "description1"));
                 break;
+            case "TaxSheet":
+                Assert.Contains((await client.GetJson($"{url}/GetList")).EnumerateArray(), row => Text(row, "taxSheetName") == $"{firstSerial}-{tag} renamed");
+                break;
             case "VacationType":
                 Assert.Equal("#1E90FF", Text(read, "color"));
                 break;

@@ -72,7 +72,7 @@ public class BasisAppService :  HRCommonAppService, IBasisAppService, ILogData
             // only the resulting codes go into the database query.
             var insurableCodes = insurances
                 .Where(x => !string.IsNullOrEmpty(x.LookupName) && x.LookupName.Contains(quickSearch))
-                .Select(x => x.LookupCode.ToString())
+                .Select(x => x.LookupCodeString)
                 .Distinct()
                 .ToList();
 

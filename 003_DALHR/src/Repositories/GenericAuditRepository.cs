@@ -1,5 +1,7 @@
 using DAL.HR.ApplicationContext;
 using DAL.HR.IRepositories;
+using DALTATO.Exceptions;
+using Models.HR.Resource;
 using SharedKernel.Global.Entities;
 
 namespace DAL.HR.Repositories
@@ -16,7 +18,7 @@ namespace DAL.HR.Repositories
         /// </summary>
         public override void Edit(TId id, T entity)
         {
-            var dbEntity = GetById(id);
+            var dbEntity = GetById(id) ?? throw new CustomException(HRCommonRes.NotExistdata);
             entity.Audit.CreatedBy = dbEntity.Audit.CreatedBy;
             entity.Audit.CreationDate = dbEntity.Audit.CreationDate;
             _context.Entry(dbEntity).CurrentValues.SetValues(entity);

@@ -1,5 +1,7 @@
 using DAL.HR.ApplicationContext;
 using DAL.HR.IRepositories;
+using DALTATO.Exceptions;
+using Models.HR.Resource;
 using Microsoft.EntityFrameworkCore;
 using System.Linq.Expressions;
 
@@ -45,11 +47,11 @@ namespace DAL.HR.Repositories
 
         /// <summary>
         /// Copies the entity's values onto the stored row with that id; related rows are not
-        /// touched.
+        /// touched. A missing row is refused as the GET and DELETE of that id are.
         /// </summary>
         public virtual void Edit(TId id, T entity)
         {
-            var dbEntity = GetById(id);
+            var dbEntity = GetById(id) ?? throw new CustomException(HRCommonRes.NotExistdata);
             _context.Entry(dbEntity).CurrentValues.SetValues(entity);
         }
 

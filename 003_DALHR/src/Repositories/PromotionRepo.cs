@@ -126,6 +126,9 @@ namespace DAL.HR.Repositories
             entity.Serial = dbEntity.Serial;
             entity.Closed = dbEntity.Closed;
             entity.IsEditable = dbEntity.IsEditable;
+            // The stored promotion is undone first, so the Old values are read back as it stored
+            // them and the employee then takes the edited New values.
+            SetEmployee(dbEntity, false);
             SetEmployee(entity);
             if (entity.SalaryDetailOlds.Count > 0)
             {

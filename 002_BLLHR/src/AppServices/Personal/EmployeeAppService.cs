@@ -163,11 +163,11 @@ namespace BLL.HR.AppServices.Personal
                 var guid = Guid.NewGuid();
                 entity.EmployeeGuide = guid.ToString();
                 _unitOfWork.EmployeeRepo.Add(entity);
-                // These model fields are set after the entity was mapped and added, so only the
-                // model carries them, not the saved row.
+                // The "not resigned" date goes on the saved row too; the other model fields are
+                // set after the entity was mapped and added, so only the model carries them.
                 model.EmployeeGuide = entity.EmployeeGuide;
-                model.ResignationDate = _defaultFutureDate;
-                model.ResignationDateHijri = _defaultFutureDate.ConvertDateToHijri();
+                model.ResignationDate = entity.ResignationDate = _defaultFutureDate;
+                model.ResignationDateHijri = entity.ResignationDateHijri = _defaultFutureDate.ConvertDateToHijri();
                 model.Active = 1;
                 model.HRStatusCode = AppConfiguration.CountryCode == "EG" ? null : HRCommonFunctions.GetHRStatus(1).Select(x => x.HRStatusCode).FirstOrDefault();
 

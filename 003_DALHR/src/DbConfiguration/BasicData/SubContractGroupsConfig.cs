@@ -28,9 +28,10 @@ public class SubContractGroupsConfig : IEntityTypeConfiguration<SubContractGroup
          .IsRequired()
          .HasMaxLength(PropertiesLengthFields.Arabic_NameMaxLength);
 
-        // Closed has a SQL default, applied only when an insert leaves the column out.
+        // Closed keeps its SQL default for inserts that leave the column out; EF always writes
+        // the value it is given.
         builder.Property(c => c.Closed)
-         .HasDefaultValueSql(PropertiesDefaultValueSQL._1_);
+         .HasDefaultValueSql(PropertiesDefaultValueSQL._1_).ValueGeneratedNever();
 
         // MDT is required and defaults to the server date, so inserts need not set it; updates
         // keep whatever value is written.
