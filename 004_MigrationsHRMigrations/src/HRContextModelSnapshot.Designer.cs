@@ -9994,15 +9994,11 @@ namespace Migrations.HR.Migrations
 
                     b.HasOne("DAL.HR.Entities.Position", "NewPositionCodeNavigation")
                         .WithMany("PromotionsNew")
-                        .HasForeignKey("NewPosition")
-                        .OnDelete(DeleteBehavior.Cascade)
-                        .IsRequired();
+                        .HasForeignKey("NewPosition");
 
                     b.HasOne("DAL.HR.Entities.Section", "NewSectionCodeNavigation")
                         .WithMany("PromotionsNew")
-                        .HasForeignKey("NewSection")
-                        .OnDelete(DeleteBehavior.Cascade)
-                        .IsRequired();
+                        .HasForeignKey("NewSection");
 
                     b.HasOne("DAL.HR.Entities.EmployeeGrade", "OldEmployeeGradeCodeNavigation")
                         .WithMany("PromotionsOld")
@@ -10022,15 +10018,11 @@ namespace Migrations.HR.Migrations
 
                     b.HasOne("DAL.HR.Entities.Position", "OldPositionCodeNavigation")
                         .WithMany("PromotionsOld")
-                        .HasForeignKey("OldPosition")
-                        .OnDelete(DeleteBehavior.Cascade)
-                        .IsRequired();
+                        .HasForeignKey("OldPosition");
 
                     b.HasOne("DAL.HR.Entities.Section", "OldSectionCodeNavigation")
                         .WithMany("PromotionsOld")
-                        .HasForeignKey("OldSection")
-                        .OnDelete(DeleteBehavior.Cascade)
-                        .IsRequired();
+                        .HasForeignKey("OldSection");
 
                     b.HasOne("DAL.HR.Entities.PromotionReason", "PromotionReasonCodeNavigation")
                         .WithMany("Promotions")

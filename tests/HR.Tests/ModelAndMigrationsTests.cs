@@ -39,6 +39,8 @@ public class ModelAndMigrationsTests
         Assert.DoesNotContain(null, tables);
         Assert.Contains("Employees", tables);
         Assert.Contains("SecurityUser", tables);
+        // The migrations' model snapshot is the model: no change is left without a migration.
+        Assert.False(OnSqlServer(c => c.GetService<IMigrator>().HasPendingModelChanges()));
     }
 
     [Fact]
