@@ -92,6 +92,7 @@ public class PersonalPart2Tests(AppFactory app)
         Assert.Contains("used before", await client.PostAsJsonAsync("/api/LeaveTransaction", Body(2)).Error());
 
         await client.PutJson($"/api/LeaveTransaction/{id}", Body(4));
+        Assert.Equal("The data does not exist.", await client.PutAsJsonAsync("/api/LeaveTransaction/99", Body(4)).Error());
         Assert.Single(app.RowsEventually("Payroll", "SELECT * FROM LeaveTransaction WHERE Serial = @serial AND DaysCount = 4", new { serial }));
         Assert.Equal(4, (await client.GetJson($"/api/LeaveTransaction/{id}")).GetProperty("daysCount").GetDouble());
 

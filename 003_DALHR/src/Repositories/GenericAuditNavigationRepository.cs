@@ -1,5 +1,7 @@
 using DAL.HR.ApplicationContext;
 using DAL.HR.IRepositories;
+using DALTATO.Exceptions;
+using Models.HR.Resource;
 using SharedKernel.Global.Entities;
 
 namespace DAL.HR.Repositories
@@ -16,7 +18,7 @@ namespace DAL.HR.Repositories
         /// </summary>
         public override void Edit(TId id, T entity)
         {
-            var dbEntity = GetById(id);
+            var dbEntity = GetById(id) ?? throw new CustomException(HRCommonRes.NotExistdata);
             entity.AuditNavigation.CreatedBy = dbEntity.AuditNavigation.CreatedBy;
             entity.AuditNavigation.CreationDate = dbEntity.AuditNavigation.CreationDate;
             _context.Entry(dbEntity).CurrentValues.SetValues(entity);
