@@ -61,6 +61,7 @@ namespace API.HR.Controllers
             }
         }
 
+        [DALTATOPermissionAction(4301)]
         [HttpGet("{id}")]
         public async Task<IActionResult> Get(int id)
         {
