@@ -105,9 +105,9 @@ namespace API.HR.Controllers
 		}
 
 		/// <summary>
-		/// Creating a faculty lists the View and Edit codes.
+		/// Creating a faculty lists the Add and Edit codes.
 		/// </summary>
-		[DALTATOPermissionAction(new int[]{M.Faculty.Faculty   + M.SSTUIControlsTypes.Page + M.DALTATONavigationControls.View, M.Faculty.Faculty   + M.SSTUIControlsTypes.Page + M.DALTATONavigationControls.Edit})]		
+		[DALTATOPermissionAction(new int[]{M.Faculty.Faculty   + M.SSTUIControlsTypes.Page + M.DALTATONavigationControls.Add, M.Faculty.Faculty   + M.SSTUIControlsTypes.Page + M.DALTATONavigationControls.Edit})]		
 		[HttpPost]
 		public async Task<IActionResult> Post([FromBody]FacultyDto value)
 		{
