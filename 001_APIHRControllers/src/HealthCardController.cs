@@ -28,6 +28,7 @@ namespace API.HR.Controllers
         }
 
         [HttpGet]
+        [DALTATOPermissionAction(4358)]
         public async Task<IActionResult> GetHealthCard()
         {
             try
