@@ -141,7 +141,7 @@ internal class Program
             AppConfiguration.ErpPublishURL = app.Configuration.GetValue<string>("ConnectionData:ErpPublishURL")?.Trim()!;
 
             string dbClientServer = app.Configuration.GetValue<string>("ConnectionData:dbClientServer")!;
-            ConnectionManager.dbClientServer = !string.IsNullOrWhiteSpace(dbClientServer) ? dbClientServer : dbServer;
+            ConnectionManager.dbClientServer = !string.IsNullOrWhiteSpace(dbClientServer) ? dbClientServer : ConnectionManager.dbServer;
 
             ConnectionManager.SetAppConnectionString();
             ConnectionManager.SetPayrollConnectionString();
