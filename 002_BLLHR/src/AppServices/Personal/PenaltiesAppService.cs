@@ -105,8 +105,7 @@ public class PenaltiesAppService : HRCommonAppService, IPenaltiesAppService, ILo
 
         if (id == null)
         {
-            // The serial must be unique only when adding. Editing skips this check, so an edit can
-            // set a serial that another record already uses.
+            // The serial must be unique when adding.
             if (_unitOfWork.PenaltiesRepository.GetAll().Any(p => p.Serial == model.Serial))
             {
                 throw new CustomException(string.Format(HRCommonRes.SerialEnteredUsedBeforeLabel, model.Serial));
@@ -119,6 +118,11 @@ public class PenaltiesAppService : HRCommonAppService, IPenaltiesAppService, ILo
             // Edit replaces the stored record with the mapped DTO keyed by the route id. Any id
             // carried in the model is overwritten here.
             item.EmployeePenaltyCode = id.GetValueOrDefault();
+            // The serial must not be used by any other record.
+            if (_unitOfWork.PenaltiesRepository.GetAll().Any(p => p.Serial == model.Serial && p.EmployeePenaltyCode != id))
+            {
+                throw new CustomException(string.Format(HRCommonRes.SerialEnteredUsedBeforeLabel, model.Serial));
+            }
             _unitOfWork.PenaltiesRepository.Edit(item);
         }
         // Commit has to happen before the payroll sync. For a new record, EmployeePenaltyCode is
@@ -268,10 +272,10 @@ public class PenaltiesAppService : HRCommonAppService, IPenaltiesAppService, ILo
         var approvedPenalties = allPenalties.Where(p => p.Approved == 1).ToList();
 
         // Determine date range for yearly calculations
-        var startYear = approvedPenalties.Any() ? approvedPenalties.Min(p => p.Date.GetValueOrDefault().Year) : DateTime.Now.Year;
+        var startYear = approvedPenalties.Any(p => p.Date.HasValue) ? approvedPenalties.Where(p => p.Date.HasValue).Min(p => p.Date.Value.Year) : DateTime.Now.Year;
         // Summary, yearly deductions and frequency use only approved penalties (Approved == 1).
         // The grid and the pending count use every record.
-        var endYear = approvedPenalties.Any() ? approvedPenalties.Max(p => p.Date.GetValueOrDefault()).Year : DateTime.Now.Year;
+        var endYear = approvedPenalties.Any(p => p.Date.HasValue) ? approvedPenalties.Where(p => p.Date.HasValue).Max(p => p.Date.Value.Year) : DateTime.Now.Year;
 
         // Calculate all data components using the same penalty dataset
         var summaryInfo = GetEmployeeSummary(employee, approvedPenalties, allPenalties, userImage, langIsArabic);
@@ -349,8 +353,7 @@ public class PenaltiesAppService : HRCommonAppService, IPenaltiesAppService, ILo
     private List<YearlyDeductionDaysDto> GetYearlyDeductionsPositive(
      List<PenaltyDataDto> approvedPenalties, int startYear, int endYear, bool langIsArabic)
     {
-        // Penalties without a date are left out of the totals, even though they can still affect
-        // the year range.
+        // Penalties without a date are left out of the totals.
         var yearlyDeductions = approvedPenalties.Where(p => p.Date.HasValue)
             .GroupBy(p => p.Date.Value.Year)
             .ToDictionary(g => g.Key, g => (
