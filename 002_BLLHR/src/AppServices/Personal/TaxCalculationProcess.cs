@@ -52,8 +52,12 @@ namespace BLL.HR.AppServices.Personal
 
             List<double> monthlyTaxes = new List<double>();
             // The chosen salary table is the one with the smallest MaxSalaryAmount that still
-            // covers the taxable amount; if none matches, the tax is 0.
+            // covers the taxable amount; if none matches, the table with no ceiling (0) is used.
             var matchedTaxSalaries = taxSliceDetail.TaxSalaries.Where(p => p.MaxSalaryAmount >= TaxYearlySalary).ToList();
+            if (matchedTaxSalaries.Count == 0)
+            {
+                matchedTaxSalaries = taxSliceDetail.TaxSalaries.Where(p => p.MaxSalaryAmount == 0).ToList();
+            }
 
             var taxSalary = matchedTaxSalaries.FirstOrDefault(p => p.MaxSalaryAmount == matchedTaxSalaries.Min(x => x.MaxSalaryAmount));
 
@@ -62,14 +66,14 @@ namespace BLL.HR.AppServices.Personal
 
             if (taxSalary != null)
             {
-                // The outer loop only repeats the inner pass; slice rates are picked by index + 1,
-                // not by i.
+                // The outer loop only repeats the inner pass; slice rates are picked by the table's
+                // start slice number + index, not by i.
                 for (int i = taxSalary.StartTaxSliceRateSliceNumber; i < taxSliceDetail.TaxSliceRates.Count; i++)
                 {
                     int index = 0;
                     while (index < taxSalary.TaxSalarySlices.Count)
                     {
-                        var taxSliceRate = taxSliceDetail.TaxSliceRates.FirstOrDefault(p => p.SliceNumber == index + 1);
+                        var taxSliceRate = taxSliceDetail.TaxSliceRates.FirstOrDefault(p => p.SliceNumber == taxSalary.StartTaxSliceRateSliceNumber + index);
                         var taxSalarySlice = taxSalary.TaxSalarySlices[index];
 
 

@@ -189,8 +189,8 @@ namespace BLL.HR.AppServices.Personal
         public double MaxValue { get; set; }
         /// <summary>
         /// Both bounds are inclusive, hence the +1: MinValue 40001 and MaxValue 55000 give a width
-        /// of 15000, and 1 to 40000 gives 40000.
+        /// of 15000, and 1 to 40000 gives 40000. MaxValue 0 is the last range, which has no ceiling.
         /// </summary>
-        public double SliceAmount => MaxValue - MinValue + 1;
+        public double SliceAmount => MaxValue == 0 ? double.PositiveInfinity : MaxValue - MinValue + 1;
     }
 }
