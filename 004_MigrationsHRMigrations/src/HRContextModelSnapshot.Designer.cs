@@ -2178,7 +2178,7 @@ namespace Migrations.HR.Migrations
                     b.Property<DateTime?>("ResignationDate")
                         .ValueGeneratedOnAdd()
                         .HasColumnType("datetime")
-                        .HasDefaultValueSql("(((12)/(12))/(2112))", "DF_Employees_ResignationDate");
+                        .HasDefaultValueSql("('2112-12-12T00:00:00')", "DF_Employees_ResignationDate");
 
                     b.Property<string>("ResignationDateHijri")
                         .HasMaxLength(10)

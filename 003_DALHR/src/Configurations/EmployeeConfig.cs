@@ -298,7 +298,7 @@ namespace DAL.HR.Configurations
             // A row without a resignation therefore is not null in this column, and queries cannot
             // treat null as "still employed".
             builder.Property(e => e.ResignationDate)
-                .HasDefaultValueSql("(((12)/(12))/(2112))")
+                .HasDefaultValueSql("('2112-12-12T00:00:00')")
                 .HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime)
                 .HasAnnotation("Relational:DefaultConstraintName", "DF_Employees_ResignationDate");
             builder.Property(e => e.ResignationDateHijri)
