@@ -26,7 +26,7 @@ namespace DAL.HR.DbConfiguration
 
             builder.Property(v => v.DistributionByDays).HasDefaultValue(false);
             builder.Property(c => c.Closed).HasDefaultValueSql(PropertiesDefaultValueSQL._0_);
-            builder.Property(e => e.VacationCalcCode).HasDefaultValueSql(PropertiesDefaultValueSQL._0_);
+            builder.Property(e => e.VacationCalcCode).HasDefaultValueSql(PropertiesDefaultValueSQL._0_).ValueGeneratedNever();
 
             // Only the constraint name is given here. The delete rule for this same relationship
             // comes from TimeScheduleTypeConfig.
