@@ -241,9 +241,9 @@ namespace DAL.HR.Repositories
             {
                 _context.SalaryDetails.Where(s => s.EmployeeCode == entity.EmployeeCode).ToList().ForEach(p =>
                 {
-                    // This restores the saved Amount, with no fallback: a band without a saved old
-                    // row gets a null amount.
-                    p.Amount = entity.SalaryDetailOlds.FirstOrDefault(s => s.BandCode == p.BandCode)?.Amount;
+                    // This restores the saved Amount; a band without a saved old row keeps its
+                    // current amount.
+                    p.Amount = entity.SalaryDetailOlds.FirstOrDefault(s => s.BandCode == p.BandCode)?.Amount ?? p.Amount;
                     _context.SalaryDetails.Attach(p);
                     _context.Entry(p).Property(x => x.Amount).IsModified = true;
                 });
