@@ -27,7 +27,7 @@ namespace Migrations.HR.Migrations
                 {
                     BonusGiftID = table.Column<int>(type: "int", nullable: false)
                         .Annotation("SqlServer:Identity", "1, 1"),
-                    BonusGiftCode = table.Column<int>(type: "int", nullable: true),
+                    BonusGiftCode = table.Column<int>(type: "int", nullable: false),
                     BonusGiftNameAr = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: true),
                     BonusGiftName = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: true),
                     BonusGiftFullName = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: true),
@@ -60,7 +60,7 @@ namespace Migrations.HR.Migrations
                 {
                     InstallmentTypeID = table.Column<int>(type: "int", nullable: false)
                         .Annotation("SqlServer:Identity", "1, 1"),
-                    InstallmentTypeCode = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: true),
+                    InstallmentTypeCode = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: false),
                     InstallmentTypeName = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: false),
                     InstallmentTypeDescription = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: false),
                     InstallmentTypeIsActive = table.Column<bool>(type: "bit", nullable: false, defaultValueSql: "((0))"),
@@ -86,7 +86,7 @@ namespace Migrations.HR.Migrations
                 {
                     PayrollGroupID = table.Column<int>(type: "int", nullable: false)
                         .Annotation("SqlServer:Identity", "1, 1"),
-                    PayrollGroupCode = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: true),
+                    PayrollGroupCode = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: false),
                     PayrollGroupName = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: false),
                     PayrollGroupDescription = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: false),
                     PayrollGroupIsActive = table.Column<bool>(type: "bit", nullable: false, defaultValueSql: "((0))"),
