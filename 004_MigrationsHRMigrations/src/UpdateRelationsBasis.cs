@@ -14,6 +14,28 @@ namespace Migrations.HR.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            migrationBuilder.AlterColumn<string>(
+                name: "TaxTotal2023Code",
+                schema: "dbo",
+                table: "TaxTotal2023",
+                type: "nvarchar(100)",
+                maxLength: 100,
+                nullable: false,
+                oldClrType: typeof(string),
+                oldType: "nvarchar(450)");
+
+            migrationBuilder.AlterColumn<string>(
+                name: "TaxTotal2023Code",
+                schema: "dbo",
+                table: "Basis",
+                type: "nvarchar(100)",
+                maxLength: 100,
+                nullable: true,
+                oldClrType: typeof(string),
+                oldType: "nvarchar(30)",
+                oldMaxLength: 30,
+                oldNullable: true);
+
             // Each foreign key column gets its own index, so a delete from a lookup table can find
             // referencing Basis rows without scanning Basis.
             migrationBuilder.CreateIndex(
