@@ -6,19 +6,19 @@ namespace Models.HR
     public class ContractsRenewaValidator : AbstractValidator<ContractsRenewalSaveDto>
     {
         /// <summary>
-        /// These properties are value types, so they always carry a value. A default such as 0
-        /// passes NotNull.
+        /// These properties are value types, so they always carry a value: NotEmpty refuses their
+        /// default (0, or the minimum date) as missing.
         /// </summary>
         public ContractsRenewaValidator()
         {
             RuleFor(x => x.EmployeeCode)
-            .NotNull().WithMessage(ValidatorRes.EmployeeIsRequiredMsg);
+            .NotEmpty().WithMessage(ValidatorRes.EmployeeIsRequiredMsg);
 
             RuleFor(x => x.ContractCodeNew)
-            .NotNull().WithMessage(ValidatorRes.ContractCodeNewIsRequiredMsg);
+            .NotEmpty().WithMessage(ValidatorRes.ContractCodeNewIsRequiredMsg);
 
             RuleFor(x => x.ContractExpireDateNew)
-            .NotNull().WithMessage(ValidatorRes.ContractExpireDateNewIsRequiredMsg);
+            .NotEmpty().WithMessage(ValidatorRes.ContractExpireDateNewIsRequiredMsg);
         }
     }
 }
