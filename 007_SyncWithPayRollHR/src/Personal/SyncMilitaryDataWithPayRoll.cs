@@ -19,7 +19,7 @@ namespace SyncWithPayRoll.HR.Personal
             var PayrollConnectionString = DAL.HR.ApplicationContext.ConnectionManager.PayrollConnectionString;
 
             // The sync runs fire-and-forget: the caller returns before payroll is written, and any
-            // exception is swallowed inside, so a failed insert or update is never reported back.
+            // exception is caught and traced inside, so a failed insert or update is never reported back.
             Task.Run(() =>
             {
                 try
@@ -35,6 +35,7 @@ namespace SyncWithPayRoll.HR.Personal
                 }
                 catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError($"MilitaryData payroll sync failed for EmployeeCode {entity?.EmployeeCode}: {ex}");
                 }
 
             });
