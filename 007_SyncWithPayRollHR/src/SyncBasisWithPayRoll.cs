@@ -12,7 +12,7 @@ namespace SyncWithPayRoll.HR
 {
     /// <summary>
     /// Pushes pay band (Basis) rows from HR into the payroll database. Writes run on a background
-    /// task and any exception is swallowed, so callers get no result and no error.
+    /// task and any exception is written to the trace log, so callers get no result and no error.
     /// </summary>
     public class SyncBasisWithPayRoll : SyncCommon
     {
@@ -46,8 +46,9 @@ namespace SyncWithPayRoll.HR
                     // leaves the branch settings flag untouched.
                     UpdateConfigParameter(connectionString);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError($"Basis payroll sync failed for BandCode {entity?.BandCode}: {ex}");
                 }
             });
         }
