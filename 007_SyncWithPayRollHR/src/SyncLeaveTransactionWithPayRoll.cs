@@ -51,8 +51,9 @@ namespace SyncWithPayRoll.HR
                     }
                     UpdateConfigParameter(connectionString);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError("Leave transaction payroll sync failed: " + ex);
                 }
             });
         }
@@ -81,8 +82,9 @@ namespace SyncWithPayRoll.HR
                     }
                     UpdateConfigParameter(connectionString);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError("Leave transaction payroll delete failed: " + ex);
                 }
             });
         }
