@@ -16,7 +16,7 @@ namespace SyncWithPayRoll.HR
     {
         /// <summary>
         /// Returns immediately; the work runs on a background task. An exception skips the config
-        /// update and is ignored, so the caller never learns of the failure.
+        /// update and is traced, but the caller never learns of the failure.
         /// </summary>
         public static void SyncWithPayRoll(Penalties entity, bool isAdd)
         {
@@ -36,8 +36,9 @@ namespace SyncWithPayRoll.HR
                     }
                     UpdateConfigParameter(connectionString);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError(ex.ToString());
                 }
             });
         }
