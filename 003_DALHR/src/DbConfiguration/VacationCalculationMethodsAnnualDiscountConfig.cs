@@ -21,7 +21,7 @@ namespace DAL.HR.DbConfiguration
             builder.Property(e => e.VacationCalcCode).IsRequired();
             builder.Property(e => e.AnnualDiscountCalculate).IsRequired(false);         
 
-            // The parent config sets this same foreign key to Cascade. EF Core keeps only one
+            // The parent config sets this same foreign key to Restrict too. EF Core keeps only one
             // delete rule for a relationship, so any change must be made on both sides to match.
             builder.HasOne(e => e.VacationCalculationMethodsNavigation).WithMany(e => e.VacationCalculationMethodsAnnualDiscountNavigation).HasForeignKey(e => e.VacationCalcCode)
             .OnDelete(DeleteBehavior.Restrict); // FK_VacationCalculationWaysAnnualDiscount_VacationCalculationWays

@@ -33,14 +33,14 @@ namespace DAL.HR.DbConfiguration
             builder.HasOne(d => d.TimeScheduleTypeNavigation).WithMany(p => p.VacationCalculationMethodsNavigation).HasForeignKey(d => d.DefaultTimeScheduleTypeCode)
                 .HasConstraintName("FK_VacationCalculationWays_TimeScheduleTypes");
 
-            // Cascade would remove the deduction rows along with their method. The child config
-            // sets Restrict on this same relationship, so the two must be kept in agreement.
+            // Restrict, as the child config and the database (StartPersonal) have it: the deduction
+            // rows are removed before their method, which Remove does.
             builder.HasMany(e => e.VacationCalculationMethodsAnnualDiscountNavigation).WithOne(e => e.VacationCalculationMethodsNavigation).HasForeignKey(s => s.VacationCalcCode)
-             .OnDelete(DeleteBehavior.Cascade);// FK_VacationCalculationWaysAnnualDiscount_VacationCalculationWays
+             .OnDelete(DeleteBehavior.Restrict);// FK_VacationCalculationWaysAnnualDiscount_VacationCalculationWays
 
             // Same as above for the detail rows: the child config sets Restrict on this link.
             builder.HasMany(e => e.VacationCalculationMethodsDetailNavigation).WithOne(d => d.VacationCalculationMethodsNavigation).HasForeignKey(d => d.VacationCalcCode)
-                    .OnDelete(DeleteBehavior.Cascade);// FK_VacationCalculationWaysDetails_VacationCalculationWays
+                    .OnDelete(DeleteBehavior.Restrict);// FK_VacationCalculationWaysDetails_VacationCalculationWays
 
             // The audit columns are owned and stored in VacationCalculationWays.
             builder.OwnsOne<CreateModify>(b => b.Audit); // NotMapped <- Comes from this settings

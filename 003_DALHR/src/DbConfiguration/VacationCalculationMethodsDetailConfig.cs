@@ -23,7 +23,7 @@ namespace DAL.HR.DbConfiguration
             builder.Property(e => e.BalanceLessTenYears).IsRequired(false);
             builder.Property(e => e.BalanceMoreTenYearsOr50years).IsRequired(false);
 
-            // This link is also set up in VacationCalculationMethodsConfig with Cascade. Only one
+            // This link is also set up in VacationCalculationMethodsConfig with Restrict. Only one
             // delete rule can apply, so changes here must match that side.
             builder.HasOne(d => d.VacationCalculationMethodsNavigation).WithMany(p => p.VacationCalculationMethodsDetailNavigation).HasForeignKey(d => d.VacationCalcCode)
                   .OnDelete(DeleteBehavior.Restrict); // FK_VacationCalculationWaysDetails_VacationCalculationWays
