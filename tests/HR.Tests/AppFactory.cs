@@ -50,7 +50,10 @@ public sealed class AppFactory : IDisposable
     /// <summary>Runs a query on one of the stand-in's database files (HR, Payroll, HRLog, ...).</summary>
     public List<dynamic> Rows(string database, string sql, object? param = null)
     {
-        using var connection = new SqliteConnection($"Data Source={Path.Combine(Folder, database + ".db")}");
+        // Opening a file that is not there would make it empty, and the stand-in would then not create its tables.
+        var file = Path.Combine(Folder, database + ".db");
+        if (!File.Exists(file)) return new List<dynamic>();
+        using var connection = new SqliteConnection($"Data Source={file}");
         return connection.Query(sql, param).ToList();
     }
 
@@ -59,7 +62,7 @@ public sealed class AppFactory : IDisposable
     {
         for (var i = 0; i < 150; i++)
         {
-            var rows = File.Exists(Path.Combine(Folder, database + ".db")) ? Rows(database, sql, param) : new List<dynamic>();
+            var rows = Rows(database, sql, param);
             if (rows.Any() == expectAny) return rows;
             Thread.Sleep(100);
         }
