@@ -60,5 +60,10 @@ public class ModelAndMigrationsTests
             Assert.Contains(table, created);
         Assert.Equal(created.Distinct(), created);
         Assert.Matches(@"MERGE dbo\.CalculateTypes AS T\s+USING \(VALUES\s+\(10,\s+N'Amount'", script);
+        // SQL Server refuses a primary key on a nullable column, and a foreign key between columns of other lengths.
+        foreach (var key in new[] { "[BonusGiftCode] int NOT NULL", "[InstallmentTypeCode] nvarchar(150) NOT NULL", "[PayrollGroupCode] nvarchar(150) NOT NULL" })
+            Assert.Contains(key, script);
+        Assert.True(script.IndexOf("ALTER TABLE [dbo].[Basis] ALTER COLUMN [TaxTotal2023Code] nvarchar(100)") < script.IndexOf("FK_Basis_TaxTotal2023_TaxTotal2023Code"));
+        Assert.Contains("DEFAULT ('2112-12-12T00:00:00') FOR [ResignationDate]", script);
     }
 }

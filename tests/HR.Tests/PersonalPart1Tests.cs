@@ -35,6 +35,9 @@ public class PersonalPart1Tests(AppFactory app)
         Assert.Contains((await client.GetJson("/api/Employee/GetSalaryDetails")).EnumerateArray(), d => d.GetProperty("employeeCode").GetInt32() == code);
         Assert.Single((await client.GetJson($"/api/Employee/GetEmployeesBySectionAndFilter?locationCode=1&filter={name}")).EnumerateArray());
         Assert.Equal(812.5, (await client.GetJson("/api/Employee/CalcMonthlyTax?amount=10000")).GetDouble());
+        // Above 600000 a year the table's first range starts at a higher rate (10 % here); above 1200000 the table with no ceiling applies.
+        Assert.Equal(11562.5, (await client.GetJson("/api/Employee/CalcMonthlyTax?amount=55000")).GetDouble());
+        Assert.Equal(38291.67, (await client.GetJson("/api/Employee/CalcMonthlyTax?amount=150000")).GetDouble(), 2);
         Assert.Equal(550, (await client.GetJson($"/api/Employee/CalcMonthlyInsurance?insuranceCode={insurance}&insurableAmount=5000")).GetProperty("basicEmployeeShare").GetDouble());
         Assert.Equal(660, (await client.PostJson("/api/Employee/CalculateSocialInsurance", new { InsuranceCode = insurance, SalaryDetails = new[] { new { BandCode = band, Amount = 6000.0 } } }))
             .GetProperty("basicEmployeeShare").GetDouble());
@@ -112,13 +115,19 @@ public class PersonalPart1Tests(AppFactory app)
         var name = Tag(controller);
         async Task<int> Grade(string n) => (await client.PostJson("/api/EmployeeGrade", new { Name = n, Arabic_Name = "درجة", Closed = false })).GetProperty("employeeGradeCode").GetInt32();
         var (oldGrade, newGrade) = (await Grade(name + " old"), await Grade(name + " new"));
-        var code = await EmployeeApi.CreateAsync(client, name, edit: b => b["EmployeeGradeCode"] = oldGrade);
+        var other = (await client.GetJson("/api/Basis/GetNextBandCode")).GetInt32();
+        await client.PostJson("/api/Basis", new { BandCode = other, IsAdd = true, Name = "Other " + name, Arabic_Name = "بند", Insurable = "B", Taxable = true });
+        var code = await EmployeeApi.CreateAsync(client, name, edit: b =>
+        {
+            b["EmployeeGradeCode"] = oldGrade;
+            b["SalaryDetails"] = ((object[])b["SalaryDetails"]!).Append(new { BandCode = other, Amount = 300.0 }).ToArray();
+        });
         app.RowsEventually("Payroll", "SELECT * FROM Salary_Details WHERE EmployeeCode = @code", new { code }); // the employee's mirror lands first
         var reason = (await client.PostJson("/api/PromotionReason", new { Name = name, Arabic_Name = "ترقية", Closed = false })).GetProperty("promotionReasonCode").GetInt32();
         Assert.False((await client.GetJson($"/api/{openCheck}?employeeCode={code}")).GetBoolean());
 
         var form = await client.GetJson($"{url}/{forNew}?employeeCode={code}");
-        var band = form.GetProperty("salaryDetailOlds")[0];
+        var band = form.GetProperty("salaryDetailOlds").EnumerateArray().First(b => b.GetProperty("bandCode").GetInt32() != other);
         Assert.Equal(5000, band.GetProperty("amount").GetDouble());
         object Body(string date, string comment) => new
         {
@@ -151,6 +160,8 @@ public class PersonalPart1Tests(AppFactory app)
         Assert.Empty(app.RowsEventually("Payroll", "SELECT * FROM Promotions WHERE EmployeeCode = @code", new { code }, expectAny: false));
         // The edit kept the stored old grade, so the delete puts the employee back on it; payroll gets the old amount back.
         Assert.Single(app.Rows("HR", "SELECT * FROM Employees WHERE EmployeeCode = @code AND EmployeeGradeCode = @oldGrade", new { code, oldGrade }));
+        // The band the promotion did not change keeps its amount.
+        Assert.Single(app.Rows("HR", "SELECT * FROM Salary_Details WHERE EmployeeCode = @code AND BandCode = @other AND Amount = 300", new { code, other }));
         Assert.Single(app.RowsEventually("Payroll", "SELECT * FROM Salary_Details WHERE EmployeeCode = @code AND Amount = 5000", new { code }));
     }
 
@@ -176,5 +187,7 @@ public class PersonalPart1Tests(AppFactory app)
 
         var early = await client.PostAsJsonAsync("/api/ContractsRenewal", renewal); // now starts before the employee's contract expiry, 2091-12-31
         Assert.Equal(HttpStatusCode.BadRequest, early.StatusCode);
+        // A renewal without its employee, new contract and new expiry date is refused.
+        Assert.Contains("errors", await client.PostAsJsonAsync("/api/ContractsRenewal", new { ContractDateNew = "2095-01-01" }).Error());
     }
 }

@@ -40,9 +40,9 @@ public class PersonalPart2Tests(AppFactory app)
             DescriptionEnglish1 = "Warning", Amount1 = 1.0, DescriptionEnglish2 = "Deduction", Amount2 = 2.0
         }), "penaltyCode");
         var serial = (await client.GetJson("/api/Penalties/GetNextSerialPenalties")).GetDouble();
-        object Body(double amount, string what) => new
+        object Body(double amount, string what, double? otherSerial = null) => new
         {
-            Serial = serial, EmployeeCode = code, PenaltyCode = kind, Date = new DateTime(Year, 1, 10), Amount = amount, Period = 1, PYear = Year, Approved = 1,
+            Serial = otherSerial ?? serial, EmployeeCode = code, PenaltyCode = kind, Date = new DateTime(Year, 1, 10), Amount = amount, Period = 1, PYear = Year, Approved = 1,
             ExpirationDate = new DateTime(Year + 1, 1, 10), EventDescription = what, DateHijri = "", ExpirationDateHijri = "", EventPlace = "Gate", EventTime = "09:00"
         };
 
@@ -63,6 +63,10 @@ public class PersonalPart2Tests(AppFactory app)
         Assert.Equal(Year, Int(Only(data.GetProperty("yearlyDeductionsPositive")), "year"));
 
         Assert.Contains("used before", await client.PostAsJsonAsync("/api/Penalties", Body(1, "Same serial")).Error());
+        // Nor may an edit give another penalty this serial.
+        var second = Int(await client.PostJson("/api/Penalties", Body(1, "Second", serial + 1)), "employeePenaltyCode");
+        Assert.Contains("used before", await client.PutAsJsonAsync($"/api/Penalties/{second}", Body(1, "Same serial")).Error());
+        await (await client.DeleteAsync($"/api/Penalties/{second}")).Json();
         await (await client.DeleteAsync($"/api/Penalties/{id}")).Json();
         Assert.Empty(app.Rows("HR", "SELECT * FROM Penalties WHERE EmployeeCode = @code", new { code }));
         Assert.Empty(app.RowsEventually("Payroll", "SELECT * FROM Penalties WHERE Serial = @serial", new { serial }, expectAny: false));
