@@ -54,6 +54,8 @@ internal class Program
 
         var app = builder.Build();
         RecalculationService.Logger = app.Logger;
+        // The payroll mirroring writes its failures to the trace log: the console shows them.
+        System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.ConsoleTraceListener(useErrorStream: true));
 
         // Configure the HTTP request pipeline.
         if (app.Environment.IsDevelopment())

@@ -36,7 +36,7 @@ namespace SyncWithPayRoll.HR
         /// <summary>
         /// Runs the delete on the payroll database in the background, then records the change in
         /// the branch. Both connection strings are read on the calling thread; exceptions are
-        /// swallowed.
+        /// written to the trace log.
         /// </summary>
         public static void SyncDelete(string sql)
         {
@@ -52,8 +52,9 @@ namespace SyncWithPayRoll.HR
                     }
                     UpdateConfigParameter(connectionString);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError("Payroll delete failed: " + ex);
                 }
             });
         }

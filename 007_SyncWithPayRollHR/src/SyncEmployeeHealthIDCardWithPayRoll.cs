@@ -14,7 +14,7 @@ namespace SyncWithPayRoll.HR
 {
     /// <summary>
     /// Pushes one employee's health ID card into the payroll database in the background, and
-    /// swallows any error.
+    /// traces any error.
     /// </summary>
     public class SyncEmployeeHealthIDCardWithPayRoll: SyncCommon
     {
@@ -52,8 +52,9 @@ namespace SyncWithPayRoll.HR
                     // Reached only when the write did not throw.
                     UpdateConfigParameter(connectionString);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError("Health ID card payroll sync failed: " + ex);
                 }
             });
         }

@@ -14,7 +14,7 @@ namespace SyncWithPayRoll.HR
     public class SyncEmployeeResignation : SyncCommon
     {
         /// <summary>
-        /// Returns immediately; the work runs on a background task and any exception is swallowed.
+        /// Returns immediately; the work runs on a background task and any exception is traced.
         /// The reason rows are replaced by the given list; a null list, as after an undo, leaves
         /// none.
         /// </summary>
@@ -30,8 +30,9 @@ namespace SyncWithPayRoll.HR
                     UpdateReasons(entity.EmployeeCode, reasons, payrollConnectionString);
                     UpdateConfigParameter(connectionString);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError("Resignation payroll sync failed: " + ex);
                 }
             });
         }

@@ -26,7 +26,7 @@ namespace SyncWithPayRoll.HR
             String payrollConnectionString = ConnectionManager.PayrollConnectionString;
             Task.Run(() =>
             {
-                // Any exception ends the sync silently at the step that failed, so payroll can be
+                // Any exception ends the sync, traced, at the step that failed, so payroll can be
                 // left partly written. For example, an update can remove the salary details and
                 // then fail before they are inserted again.
                 try
@@ -60,8 +60,9 @@ namespace SyncWithPayRoll.HR
                     // this is skipped.
                     UpdateConfigParameter(connectionString);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError("Employee payroll sync failed: " + ex);
                 }
             });
         }
@@ -283,8 +284,9 @@ namespace SyncWithPayRoll.HR
                     DALTATO.Dapper.DapperDataLayer.Execute(payrollConnectionString, $"Delete from  Employees where EmployeeCode={entityCode}");
                     UpdateConfigParameter(connectionString);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError("Employee payroll delete failed: " + ex);
                 }
             });
         }

@@ -18,7 +18,7 @@ namespace SyncWithPayRoll.HR
     public class SyncHealthCardWithPayRoll : SyncCommon
     {
         /// <summary>
-        /// The method returns before the write happens. Exceptions inside the task are swallowed,
+        /// The method returns before the write happens. Exceptions inside the task are traced,
         /// and when one occurs the settings flag is not updated.
         /// </summary>
         public static void SyncWithPayRoll(string connectionString, string payrollConnectionString, HealthCard entity, bool isAdd)
@@ -37,14 +37,15 @@ namespace SyncWithPayRoll.HR
                     }
                     UpdateConfigParameter(connectionString);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError("Health card payroll sync failed: " + ex);
                 }
             });
         }
         /// <summary>
         /// Unlike the other delete methods, this one also runs on a background task and updates the
-        /// settings flag after the delete. Both steps are skipped silently if the delete throws.
+        /// settings flag after the delete. Both steps are skipped, and the error traced, if the delete throws.
         /// </summary>
         public static void SyncDeleteHealthCard(string connectionString, string payrollConnectionString, int employeeCode)
         {
@@ -57,8 +58,9 @@ namespace SyncWithPayRoll.HR
                     DapperDataLayer.Execute(payrollConnectionString, $"Delete from  HealthCard where EmployeeCode={employeeCode}");
                     UpdateConfigParameter(connectionString);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError("Health card payroll delete failed: " + ex);
                 }
             });
         }

@@ -37,8 +37,9 @@ public class SyncKeepingWithPayRoll : SyncCommon
                 // skips it.
                 UpdateConfigParameter(BranchConnectionString);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError("Keeping payroll sync failed: " + ex);
             }
         });
     }

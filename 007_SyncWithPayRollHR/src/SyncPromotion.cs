@@ -14,7 +14,7 @@ namespace SyncWithPayRoll.HR
     public class SyncPromotion : SyncCommon
     {
         /// <summary>
-        /// Returns immediately; the work runs on a background task and any exception is swallowed.
+        /// Returns immediately; the work runs on a background task and any exception is traced.
         /// The employee takes the promotion's New values, as in HR.
         /// </summary>
         public static void SyncWithPayRoll(Promotion entity, bool isAdd)
@@ -36,8 +36,9 @@ namespace SyncWithPayRoll.HR
                     UpdateEmployee(entity, true, payrollConnectionString);
                     UpdateConfigParameter(connectionString);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError("Promotion payroll sync failed: " + ex);
                 }
             });
         }
@@ -60,8 +61,9 @@ namespace SyncWithPayRoll.HR
                     UpdateEmployee(entity, false, payrollConnectionString);
                     UpdateConfigParameter(connectionString);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError("Promotion payroll delete failed: " + ex);
                 }
             });
         }
