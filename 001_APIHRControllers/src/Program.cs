@@ -54,6 +54,8 @@ internal class Program
 
         var app = builder.Build();
         RecalculationService.Logger = app.Logger;
+        // The payroll mirroring writes its failures to the trace log: the console shows them.
+        System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.ConsoleTraceListener(useErrorStream: true));
 
         // Configure the HTTP request pipeline.
         if (app.Environment.IsDevelopment())
@@ -141,7 +143,7 @@ internal class Program
             AppConfiguration.ErpPublishURL = app.Configuration.GetValue<string>("ConnectionData:ErpPublishURL")?.Trim()!;
 
             string dbClientServer = app.Configuration.GetValue<string>("ConnectionData:dbClientServer")!;
-            ConnectionManager.dbClientServer = !string.IsNullOrWhiteSpace(dbClientServer) ? dbClientServer : dbServer;
+            ConnectionManager.dbClientServer = !string.IsNullOrWhiteSpace(dbClientServer) ? dbClientServer : ConnectionManager.dbServer;
 
             ConnectionManager.SetAppConnectionString();
             ConnectionManager.SetPayrollConnectionString();
