@@ -93,7 +93,7 @@ namespace API.HR.Controllers;
         {
             // The audit block is stamped before the try block, so the Modified user and date come
             // from the request context and any values the client sent for them are overwritten.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Modified);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Modify);
 
             try
             {
@@ -116,9 +116,9 @@ namespace API.HR.Controllers;
         [HttpPost()]
         public async Task<IActionResult> Post([FromBody] Models.HR.BankAccountTypeDto value)
         {
-            // FillOptions.Added marks this as a create, so the audit stamps the creator rather
+            // FillOptions.Create marks this as a create, so the audit stamps the creator rather
             // than the modifier.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Added);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Create);
 
             try
             {

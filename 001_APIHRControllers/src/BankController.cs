@@ -88,7 +88,7 @@ namespace API.HR.Controllers;
         {
             // The audit is stamped as Modified from the request context before the try block, so
             // client-supplied audit values do not survive.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Modified);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Modify);
 
             try
             {
@@ -111,7 +111,7 @@ namespace API.HR.Controllers;
         [HttpPost()]
         public async Task<IActionResult> Post([FromBody] Models.HR.BankDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Added);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Create);
 
             try
             {

@@ -81,7 +81,7 @@ namespace API.HR.Controllers
         {
 
             // The caller and time are stamped as a modification before saving. Post uses
-            // FillOptions.Add instead.
+            // FillOptions.Create instead.
             value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 
             try
@@ -125,7 +125,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Post([FromBody] BasisSaveDto value)
         {
 
-            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Add);
+            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
 
             try
             {

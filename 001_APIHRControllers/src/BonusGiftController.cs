@@ -94,7 +94,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Put(int id, BonusGiftDto value)
         {
             // The caller and time are stamped as a modification before saving. Post uses
-            // FillOptions.Add instead.
+            // FillOptions.Create instead.
             value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 
 
@@ -124,7 +124,7 @@ namespace API.HR.Controllers
 
             // The creation stamp is set before the try, so it is in place before LogData and Save
             // run.
-            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Add);
+            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
 
            
 

@@ -73,7 +73,7 @@ public class CentralVacationTypeController : DALTATOControllerBaseController
     [HttpPut("{id}")]
     public async Task<IActionResult> Put(byte id, CentralVacationTypeDto value)
     {
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Update);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
         try
         {
             _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

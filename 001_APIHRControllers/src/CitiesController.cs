@@ -77,7 +77,7 @@ public class CitiesController : DALTATOControllerBaseController
     [HttpPut("{id}")]
     public async Task<IActionResult> Put(int id, CitiesDto value)
     {
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Update);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
         try
         {
             _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -88,7 +88,7 @@ namespace API.HR.Controllers
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(byte id, ContractDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.IsModified);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 
             try
             {
@@ -109,7 +109,7 @@ namespace API.HR.Controllers
         [HttpPost()]
         public async Task<IActionResult> Post([FromBody] ContractDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.IsCreated);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
 
             try
             {

@@ -87,7 +87,7 @@ namespace API.HR.Controllers
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(byte id, SubContractGroupsDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.IsModified);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
             value.MDT = this.ActionDate;
             try
             {
@@ -108,7 +108,7 @@ namespace API.HR.Controllers
         [HttpPost()]
         public async Task<IActionResult> Post([FromBody] SubContractGroupsDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.IsCreated);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
             value.MDT = this.ActionDate;
             try
             {

@@ -84,7 +84,7 @@ namespace API.HR.Controllers
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(byte id, DayRateDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.IsModified);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 
             try
             {
@@ -104,7 +104,7 @@ namespace API.HR.Controllers
         [HttpPost()]
         public async Task<IActionResult> Post([FromBody] DayRateDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.IsCreated);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
 
             try
             {

@@ -80,7 +80,7 @@ namespace API.HR.Controllers
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, EmployeeSaveDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifyInfo);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 
             try
             {
@@ -98,7 +98,7 @@ namespace API.HR.Controllers
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] EmployeeSaveDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateInfo);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
 
             try
             {

@@ -64,7 +64,7 @@ namespace API.HR.Controllers
         [DALTATOPermissionAction(4404, 4406)]
         public async Task<IActionResult> Put(int id, EmployeeCriminalInvestigationSaveDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifyInfo);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 
             try
             {
@@ -82,7 +82,7 @@ namespace API.HR.Controllers
         [DALTATOPermissionAction(4403, 4406)]
         public async Task<IActionResult> Post([FromBody] EmployeeCriminalInvestigationSaveDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateInfo);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
 
             try
             {

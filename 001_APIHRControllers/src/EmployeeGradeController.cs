@@ -88,7 +88,7 @@ public class EmployeeGradeController : DALTATOControllerBaseController
     
     public async Task<IActionResult> Put(int id, EmployeeGradeDto value)
     {
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.uModified);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
         try
         {
             _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -107,7 +107,7 @@ public class EmployeeGradeController : DALTATOControllerBaseController
     [HttpPost]    
     public async Task<IActionResult> Post([FromBody] EmployeeGradeDto value)
     {
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.uCreated);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
         try
         {
             _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -64,7 +64,7 @@ namespace API.HR.Controllers
         [DALTATOPermissionAction(4390, 4392)]
         public async Task<IActionResult> Put(int id, EmployeeHealthIDCardSaveDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifyInfo);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 
             try
             {
@@ -82,7 +82,7 @@ namespace API.HR.Controllers
         [DALTATOPermissionAction(4389, 4392)]
         public async Task<IActionResult> Post([FromBody] EmployeeHealthIDCardSaveDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateInfo);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
 
             try
             {

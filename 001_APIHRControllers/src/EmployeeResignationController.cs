@@ -48,7 +48,7 @@ namespace API.HR.Controllers
         {
             try
             {
-                value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateInfo);
+                value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
                 SetServiceLogData();
 
                 _appService.Save(value, ActionDate);

@@ -89,7 +89,7 @@ namespace API.HR.Controllers
 		[HttpPut("{id}")]
 		public async Task<IActionResult> Put(short id, FacultyDto value)
 		{
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifiedInfo);
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 			try
 			{
 				_appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode,WinUserName, IsAuditingDataEnabled);

@@ -87,9 +87,9 @@ namespace API.HR.Controllers
 		[HttpPut("{id}")]
 		public async Task<IActionResult> Put(int id, FineSpecializationDto value)
 		{
-			// The audit stamp with FillOptions.ModifiedInfo is set before the try, so a null body
+			// The audit stamp with FillOptions.Modify is set before the try, so a null body
 			// is not caught.
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifiedInfo);
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 			try
 			{
 				_appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode,WinUserName, IsAuditingDataEnabled);

@@ -83,7 +83,7 @@ public class GeneralTerminatedReasonController : DALTATOControllerBaseController
     [HttpPut("{id}")]    
     public async Task<IActionResult> Put(int id, GeneralTerminatedReasonDto value)
     {
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.uModified);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
         try
         {
             _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -101,7 +101,7 @@ public class GeneralTerminatedReasonController : DALTATOControllerBaseController
     [HttpPost]    
     public async Task<IActionResult> Post([FromBody] GeneralTerminatedReasonDto value)
     {
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.uCreated);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
         try
         {
             _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

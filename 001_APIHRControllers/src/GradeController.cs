@@ -119,7 +119,7 @@ namespace API.HR.Controllers
         {
             // The edit-only audit stamp (who and when) is set before the try block. An exception
             // here is not passed through GetException.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnEditOnly);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 
             // The log data must be assigned before Save so the audit record carries this caller's
             // address, user and menu. The cast throws if the service does not implement ILogData,
@@ -149,7 +149,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Post([FromBody] GradeDto value)
         {
             // The create-only audit stamp is set outside the try, the same as in Put.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnCreateOnly);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
 
             try
             {

@@ -61,7 +61,7 @@ namespace API.HR.Controllers
         [DALTATOPermissionAction(4360, 4362)]
         public async Task<IActionResult> Put(int id, HealthCardSaveDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifyInfo);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 
             try
             {
@@ -79,7 +79,7 @@ namespace API.HR.Controllers
         [DALTATOPermissionAction(4359, 4362)]
         public async Task<IActionResult> Post([FromBody] HealthCardSaveDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateInfo);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
 
             try
             {

@@ -84,7 +84,7 @@ public class HealthInsuranceTypeController : DALTATOControllerBaseController
     [HttpPut("{id}")]    
     public async Task<IActionResult> Put(int id, HealthInsuranceTypeDto value)
     {
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.uModified);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
         try
         {
             _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -103,7 +103,7 @@ public class HealthInsuranceTypeController : DALTATOControllerBaseController
     [HttpPost]    
     public async Task<IActionResult> Post([FromBody] HealthInsuranceTypeDto value)
     {
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.uCreated);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
         try
         {
             _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

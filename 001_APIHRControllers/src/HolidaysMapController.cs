@@ -115,7 +115,7 @@ public class HolidaysMapController : DALTATOControllerBaseController
     {
         // The audit stamp is set before the try block, so a failure here bypasses the shared
         // exception mapping.
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.UpdateActionFill);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
         try
         {
             // LogData must be assigned before Save so the service records who changed the row and
@@ -140,7 +140,7 @@ public class HolidaysMapController : DALTATOControllerBaseController
     [HttpPost]
     public async Task<IActionResult> Post([FromBody] HolidaysMapDto value)
     {
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateActionFill);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
         try
         {
             _appService.LogData = LogData.CreateLogData

@@ -112,7 +112,7 @@ namespace API.HR.Controllers
         {
             // This runs outside the try block, so a failure while building the audit stamp is not
             // passed through DALTATOException.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.UpdateActionFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
             try
             {
                 // LogData must be assigned before Save or Remove on every mutating call, because
@@ -141,7 +141,7 @@ namespace API.HR.Controllers
         {
             // This uses the create fill option, so the audit stamp records creation fields,
             // whereas Put records modification fields.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateActionFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

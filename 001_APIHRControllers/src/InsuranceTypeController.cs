@@ -103,7 +103,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Put(byte id, InsuranceTypeDto value)
         {
             // Built before the try block, so errors here escape the DALTATOException mapping.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.UpdateActionFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
             try
             {
                 // The service holds LogData as state, so it is set again before each change to
@@ -131,7 +131,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Post([FromBody] InsuranceTypeDto value)
         {
             // The create fill option stamps creation fields rather than modification fields.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateActionFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -88,7 +88,7 @@ public class InsurerTypesController : DALTATOControllerBaseController
     public async Task<IActionResult> Put(byte id, InsurerDto value)
     {
         // Stamped outside the try block, so errors here skip the shared exception mapping.
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Updated);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
         try
         {
             // Must precede Save or Remove so the change is audited with caller, IP and menu.
@@ -109,7 +109,7 @@ public class InsurerTypesController : DALTATOControllerBaseController
     [HttpPost]
     public async Task<IActionResult> Post([FromBody] InsurerDto value)
     {
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Created);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
         try
         {
             _appService.LogData = LogData.CreateLogData

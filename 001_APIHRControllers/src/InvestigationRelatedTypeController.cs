@@ -92,7 +92,7 @@ public class InvestigationRelatedTypeController : DALTATOControllerBaseControlle
     {
         // Audit stamp is built before the try block, so an exception here is not mapped by
         // DALTATOException.
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Updated);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
         try
         {
             // Set before each write so the service can record the audit trail.
@@ -113,7 +113,7 @@ public class InvestigationRelatedTypeController : DALTATOControllerBaseControlle
     [HttpPost]
     public async Task<IActionResult> Post([FromBody] InvestigationRelatedTypeDto value)
     {
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy,ActionDate, FillOptions.Created);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy,ActionDate, FillOptions.Create);
         try
         {
             _appService.LogData = LogData.CreateLogData

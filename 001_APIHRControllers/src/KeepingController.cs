@@ -66,7 +66,7 @@ namespace API.HR.Controllers
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, KeepingSaveDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.UserModfyData);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
             
             try
             {
@@ -86,7 +86,7 @@ namespace API.HR.Controllers
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] KeepingSaveDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.AllData);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
             try
             {
 	             _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

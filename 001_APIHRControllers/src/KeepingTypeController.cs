@@ -89,7 +89,7 @@ public class KeepingTypeController : DALTATOControllerBaseController
 	public async Task<IActionResult> Put(int id, KeepingTypeDto value)
 	{
 		// Built outside the try block, so its failures skip the shared exception mapping.
-		value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Updated);
+		value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 		try
 		{
 			// Must run before Save so the change is logged against the caller.
@@ -111,7 +111,7 @@ public class KeepingTypeController : DALTATOControllerBaseController
 	[HttpPost]
 	public async Task<IActionResult> Post([FromBody] KeepingTypeDto value)
 	{
-		value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Created);
+		value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
 		try
 		{
 			_appService.LogData = LogData.CreateLogData

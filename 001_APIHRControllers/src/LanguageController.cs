@@ -117,7 +117,7 @@ namespace API.HR.Controllers
         {
             // The edit-only audit stamp is set outside the try, so a failure here bypasses
             // GetException.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnEditOnly);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 
             // The log data is assigned before Save so the audit trail records this caller. A
             // failed ILogData cast is caught below.
@@ -146,7 +146,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Post([FromBody] LanguageDto value)
         {
             // The create-only audit stamp is set outside the try, the same as in Put.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnCreateOnly);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
             
             try
             {

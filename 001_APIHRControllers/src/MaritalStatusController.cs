@@ -109,7 +109,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Put(byte id, MaritalStatusDto value)
         {
             // This sits outside the try block, so a failure here bypasses DALTATOException.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.UpdateActionFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
             try
             {
                 // Set before each mutating call because the service reads the audit context from
@@ -134,7 +134,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Post([FromBody] MaritalStatusDto value)
         {
             // Stamps creation fields, in contrast to the update fill used in Put.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateActionFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

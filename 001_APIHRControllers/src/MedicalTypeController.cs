@@ -94,7 +94,7 @@ public class MedicalTypeController : DALTATOControllerBaseController
     public async Task<IActionResult> Put(int id, MedicalTypeDto value)
     {
         // Stamped before the try block; an error here bypasses DALTATOException.
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy,ActionDate, FillOptions.Updated);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy,ActionDate, FillOptions.Modify);
         try
         {
             // Assigned before every write so the service audits caller, IP, menu and Windows user.
@@ -114,7 +114,7 @@ public class MedicalTypeController : DALTATOControllerBaseController
     [HttpPost]
     public async Task<IActionResult> Post([FromBody] MedicalTypeDto value)
     {
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Created);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
         try
         {
             _appService.LogData = LogData.CreateLogData

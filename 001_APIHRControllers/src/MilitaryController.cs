@@ -116,8 +116,8 @@ namespace API.HR.Controllers
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] MilitaryDto value)
         {
-			// FillOptions.Add marks this stamp as a creation, unlike the Modify stamp used by Put.
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Add);
+			// FillOptions.Create marks this stamp as a creation, unlike the Modify stamp used by Put.
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
             try
             {
                 _appService.LogData = DAL.HR.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -107,7 +107,7 @@ namespace API.HR.Controllers
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] NationalityDto value)
         {
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Add);
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
             try
             {
                 _appService.LogData = DAL.HR.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -111,7 +111,7 @@ namespace API.HR.Controllers
         {
             // Created outside the try block, so exceptions here are not mapped by
             // DALTATOException.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.UpdateActionFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
             try
             {
                 // The audit context lives on the service instance and must be refreshed before
@@ -137,7 +137,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Post([FromBody] PayrollGroupDto value)
         {
             // The create fill option records creation fields rather than modification fields.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateActionFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -67,7 +67,7 @@ namespace API.HR.Controllers
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, PenaltiesSaveDto value)
         {
-            value.AuditNavigation = CreateModifyNavigationDto.CreateFactory(ActionBy, ActionDate, FillOptions.UserModfyData);
+            value.AuditNavigation = CreateModifyNavigationDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
             
             try
             {
@@ -87,7 +87,7 @@ namespace API.HR.Controllers
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] PenaltiesSaveDto value)
         {
-            value.AuditNavigation = CreateModifyNavigationDto.CreateFactory(ActionBy,ActionDate,FillOptions.AllData);
+            value.AuditNavigation = CreateModifyNavigationDto.CreateFactory(ActionBy,ActionDate,FillOptions.Create);
             try
             {
 	             _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

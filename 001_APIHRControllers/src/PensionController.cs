@@ -88,9 +88,9 @@ namespace API.HR.Controllers
 		[HttpPut("{id}")]
 		public async Task<IActionResult> Put(int id, PensionDto value)
 		{
-			// The audit is set outside the try with FillOptions.ModifiedInfo, so an update records
+			// The audit is set outside the try with FillOptions.Modify, so an update records
 			// the modified stamp; a null body throws here and is not handled by the catch.
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifiedInfo);
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 			try
 			{
 				// LogData is set on the app service before Save so that the change is logged with

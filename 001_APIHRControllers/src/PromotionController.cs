@@ -72,7 +72,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Put(int id, PromotionSelectDto value)
         {
             value.SystemType = 0;
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.UserModfyData);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
             
             try
             {
@@ -93,7 +93,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Post([FromBody] PromotionSelectDto value)
         {
             value.SystemType = 0;
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.AllData);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
             try
             {
 	             _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

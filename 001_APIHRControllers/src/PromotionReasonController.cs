@@ -93,7 +93,7 @@ namespace API.HR.Controllers
         {
             // Stamped before the try block, so a null body throws outside it and never reaches the
             // shared exception mapping.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Update);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
             try
             {
                 // LogData is set on the shared service instance before each write; Save and Remove

@@ -120,7 +120,7 @@ namespace API.HR.Controllers
         {
             // The edit-only audit stamp is set outside the try, so an exception here is not mapped
             // by GetException.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnEditOnly);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 
             // The log data is assigned before Save so this caller is recorded. The ILogData cast
             // failing is caught below.
@@ -149,7 +149,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Post([FromBody] QualificationDto value)
         {
             // The create-only audit stamp is set outside the try, the same as in Put.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnCreateOnly);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
 
             try
             {

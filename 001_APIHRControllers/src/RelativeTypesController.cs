@@ -89,7 +89,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Put(byte id, RelativeTypesDto value)
         {
             // Set outside the try, so a null body skips the exception mapping below.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Update);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
             try
             {
                 // Log context must be assigned before Save so the change log records this

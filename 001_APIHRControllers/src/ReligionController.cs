@@ -88,7 +88,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Put(byte id, ReligionDto value)
         {
             // Runs before the try, so a null body throws outside the exception mapping.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Update);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
             try
             {
                 // The service reads LogData during Save, so it is assigned first on every write.

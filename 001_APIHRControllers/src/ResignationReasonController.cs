@@ -89,7 +89,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Put(byte id, ResignationReasonSaveDto value)
         {
             // Stamped outside the try; a null body throws before the exception mapping applies.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Update);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
             try
             {
                 // Log context must be set before Save or Remove so the change log records this

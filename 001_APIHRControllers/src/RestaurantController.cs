@@ -89,7 +89,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Put(int id, RestaurantDto value)
         {
             // Set before the try, so a null body is not routed through the exception mapping.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Update);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
             try
             {
                 // The shared service reads LogData during Save, so it is assigned per request

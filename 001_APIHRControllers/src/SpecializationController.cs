@@ -116,7 +116,7 @@ namespace API.HR.Controllers
         {
             // The edit-only audit stamp is set outside the try, so a failure here is not mapped by
             // GetException.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnEditOnly);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 
             // The log data must precede Save so the update is audited against this caller. A
             // failed ILogData cast is caught below.
@@ -144,7 +144,7 @@ namespace API.HR.Controllers
         public async Task<IActionResult> Post([FromBody] SpecializationDto value)
         {
             // The create-only audit stamp is set outside the try, the same as in Put.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnCreateOnly);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
 
             try
             {

@@ -86,7 +86,7 @@ namespace API.HR.Controllers
 		{
 			// The modified audit stamp is set before the try, so a null body fails outside the
 			// exception handling.
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifiedInfo);
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
 			try
 			{
 				// LogData must be assigned before Save, because the service logs the change from

@@ -76,7 +76,7 @@ public class UniversityController : DALTATOControllerBaseController
     [HttpPut("{id}")]
     public async Task<IActionResult> Put(int id, UniversityDto value)
     {
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Update);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
         try
         {
             _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

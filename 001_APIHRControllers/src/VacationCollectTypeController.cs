@@ -77,8 +77,8 @@ namespace API.HR.Controllers
         public async System.Threading.Tasks.Task<IActionResult> Put(byte id, VacationCollectTypeDto value)
         {
 			// Stamps the edit audit from the caller and the request time before saving. This
-			// overwrites any Audit the client sent. Post stamps with FillOptions.Add instead.
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Edit);		
+			// overwrites any Audit the client sent. Post stamps with FillOptions.Create instead.
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);		
 			try
             {
                 // Set before Save so that the service records this request's caller details with
@@ -99,7 +99,7 @@ namespace API.HR.Controllers
         {
 			// Runs before the try, so the Add stamp is on the DTO that Save receives and that the
 			// response echoes.
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Add);
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
             try
             {
 				this._appService.LogData = DAL.HR.LogData.CreateLogData(base.IPAddress, base.ActionBy, base.MenuCode, base.WinUserName, base.IsAuditingDataEnabled);

@@ -95,7 +95,7 @@ namespace API.HR.Controllers
         {
 			// The edit stamp is taken from the caller and the request time. It replaces any Audit
 			// sent in the body.
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Edit);		
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);		
 			try
             {
                 this._appService.LogData = DAL.HR.LogData.CreateLogData(base.IPAddress, base.ActionBy, base.MenuCode, base.WinUserName, base.IsAuditingDataEnabled);
@@ -111,8 +111,8 @@ namespace API.HR.Controllers
 		[HttpPost]
         public async System.Threading.Tasks.Task<IActionResult> Post([FromBody]WorkQuitTypesDto value)
         {
-			// Post uses FillOptions.Add, where Put uses FillOptions.Edit.
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Add);
+			// Post uses FillOptions.Create, where Put uses FillOptions.Modify.
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
             try
             {
 				// Assigned before Save so that the audit entry carries this request's caller

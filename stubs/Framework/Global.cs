@@ -4,35 +4,11 @@ using System.Globalization;
 
 namespace SharedKernel.Global
 {
-    /// <summary>Which audit fields CreateFactory stamps: the create group stamps CreatedBy/CreationDate, the modify group ModifiedBy/ModificationDate.</summary>
+    /// <summary>Which audit fields CreateFactory stamps: Create stamps CreatedBy/CreationDate, Modify ModifiedBy/ModificationDate.</summary>
     public enum FillOptions
     {
-        // create group
         Create = 0,
-        Add = Create,
-        Added = Create,
-        AllData = Create,
-        CreateActionFill = Create,
-        CreateAt = Create,
-        CreateInfo = Create,
-        Created = Create,
-        IsCreated = Create,
-        OnCreateOnly = Create,
-        uCreated = Create,
-        // modify group
-        Modify = 1,
-        Edit = Modify,
-        IsModified = Modify,
-        Modified = Modify,
-        ModifiedInfo = Modify,
-        ModifyInfo = Modify,
-        OnEditOnly = Modify,
-        Update = Modify,
-        UpdateActionFill = Modify,
-        UpdateAt = Modify,
-        Updated = Modify,
-        UserModfyData = Modify,
-        uModified = Modify
+        Modify = 1
     }
 
     public enum Languages

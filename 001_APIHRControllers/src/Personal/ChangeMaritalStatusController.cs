@@ -91,7 +91,7 @@ public class ChangeMaritalStatusController(
     [DALTATOPermissionAction(new[] { 4365, 4368 })]
     public async Task<IActionResult> Post(ChangeMaritalStatusSaveDto dto)
     {
-        dto.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateAt);
+        dto.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
         try
         {
             _appService.LogData = DAL.HR.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -119,7 +119,7 @@ public class ChangeMaritalStatusController(
     [DALTATOPermissionAction(new[] { 4366, 4368 })]
     public async Task<IActionResult> Put(ChangeMaritalStatusSaveDto dto)
     {
-        dto.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.UpdateAt);
+        dto.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
         try
         {
             _appService.LogData = DAL.HR.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -86,7 +86,7 @@ public class LaporOfficeReceiptController(ILaporOfficeReceiptAppService appServi
     [DALTATOPermissionAction(new[] { 4383, 4386 })]
     public async Task<IActionResult> Post(WorkCubeSaveDto dto)
     {
-        dto.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateAt);
+        dto.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
         try
         {
             _appService.LogData = DAL.HR.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -110,7 +110,7 @@ public class LaporOfficeReceiptController(ILaporOfficeReceiptAppService appServi
     [DALTATOPermissionAction(new[] { 4384, 4386 })]
     public async Task<IActionResult> Put(WorkCubeSaveDto dto)
     {
-        dto.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.UpdateAt);
+        dto.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
         try
         {
             _appService.LogData = DAL.HR.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

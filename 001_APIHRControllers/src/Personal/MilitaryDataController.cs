@@ -92,7 +92,7 @@ public class MilitaryDataController(
     [DALTATOPermissionAction(new[] { 4397, 4400 })]
     public async Task<IActionResult> Post(MilitaryDataSaveDto dto)
     {
-        dto.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateAt);
+        dto.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
         try
         {
             _appService.LogData = DAL.HR.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -120,7 +120,7 @@ public class MilitaryDataController(
     [DALTATOPermissionAction(new[] { 4398, 4400 })]
     public async Task<IActionResult> Put(MilitaryDataSaveDto dto)
     {
-        dto.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.UpdateAt);
+        dto.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
         try
         {
             _appService.LogData = DAL.HR.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
