@@ -6,10 +6,8 @@ namespace DALTATO.ExtensionMethods.Paging
 {
     public enum SortDirection
     {
-        ASC = 0,
-        DESC = 1,
-        Ascending = ASC,
-        Descending = DESC
+        Ascending = 0,
+        Descending = 1
     }
 
     public class SortObject
@@ -74,7 +72,7 @@ namespace DALTATO.ExtensionMethods.Paging
                     continue;
                 var parameter = Expression.Parameter(typeof(T), "x");
                 var keySelector = Expression.Lambda(Expression.Property(parameter, property), parameter);
-                bool descending = item.SortDirection == SortDirection.DESC;
+                bool descending = item.SortDirection == SortDirection.Descending;
                 string method = first
                     ? (descending ? nameof(Queryable.OrderByDescending) : nameof(Queryable.OrderBy))
                     : (descending ? nameof(Queryable.ThenByDescending) : nameof(Queryable.ThenBy));

@@ -47,7 +47,7 @@ namespace DAL.HR.Model
         /// CreationDate, newest first. PagingRequest must already be set, because it is
         /// dereferenced directly.
         /// </summary>
-        public void  SetSortByCustomColumn(string columnName="CreationDate", DALTATO.ExtensionMethods.Paging.SortDirection sortDirection = DALTATO.ExtensionMethods.Paging.SortDirection.DESC)
+        public void  SetSortByCustomColumn(string columnName="CreationDate", DALTATO.ExtensionMethods.Paging.SortDirection sortDirection = DALTATO.ExtensionMethods.Paging.SortDirection.Descending)
         {
             // Copies the existing sort keys into a list. A null Sort becomes an empty list, so the
             // first call still works.

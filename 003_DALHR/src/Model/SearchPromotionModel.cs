@@ -49,7 +49,7 @@ namespace DAL.HR.Model
         /// Same behaviour as the penalty filter: it appends a CreationDate descending key unless
         /// told otherwise.
         /// </summary>
-        public void SetSortByCustomColumn(string columnName = "CreationDate", DALTATO.ExtensionMethods.Paging.SortDirection sortDirection = DALTATO.ExtensionMethods.Paging.SortDirection.DESC)
+        public void SetSortByCustomColumn(string columnName = "CreationDate", DALTATO.ExtensionMethods.Paging.SortDirection sortDirection = DALTATO.ExtensionMethods.Paging.SortDirection.Descending)
         {
             // A null Sort is treated as empty.
             var lstSortBy = PagingRequest.Sort?.ToList() ?? [];
