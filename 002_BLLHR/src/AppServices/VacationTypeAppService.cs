@@ -67,21 +67,20 @@ public class VacationTypeAppService : IVacationTypeAppService, ILogData
         var model = _mapper.Map<VacationTypeDto>(details);
 
         // The stored number keeps red in the low byte, green in the middle byte and blue in the
-        // high byte. That is the reverse of the variable names below, so the swap in FromArgb puts
-        // each channel back.
+        // high byte.
         if (model.MYColor.HasValue)
         {
-            // Worked example: a stored 33023 gives R=0, G=128, B=255 here, and FromArgb(0, 255,
+            // Worked example: a stored 33023 gives B=0, G=128, R=255 here, and FromArgb(0, 255,
             // 128, 0) yields "#FF8000".
             double color = model.MYColor.GetValueOrDefault();
 
             // Extract each component of the color
-            int R = (int)(color / 65536.0); // Red
-            int G = (int)((color - (R * 65536)) / 256.0); // Green
-            int B = (int)(color - (R * 65536) - (G * 256)); // Blue
+            int B = (int)(color / 65536.0); // Blue
+            int G = (int)((color - (B * 65536)) / 256.0); // Green
+            int R = (int)(color - (B * 65536) - (G * 256)); // Red
 
             // Convert to Color object (Flutter-compatible)
-            Color flutterColor = Color.FromArgb(0, B, G, R);
+            Color flutterColor = Color.FromArgb(0, R, G, B);
 
             // Get ARGB hex (for Android Color.parse / ComposeColor) - without alpha
             string colorHex = flutterColor.R.ToString("X2") + flutterColor.G.ToString("X2") + flutterColor.B.ToString("X2");
@@ -116,12 +115,12 @@ public class VacationTypeAppService : IVacationTypeAppService, ILogData
                  double color = element.MYColor.GetValueOrDefault();
 
                  // Extract each component of the color
-                 int R = (int)(color / 65536.0); // Red
-                 int G = (int)((color - (R * 65536)) / 256.0); // Green
-                 int B = (int)(color - (R * 65536) - (G * 256)); // Blue
+                 int B = (int)(color / 65536.0); // Blue
+                 int G = (int)((color - (B * 65536)) / 256.0); // Green
+                 int R = (int)(color - (B * 65536) - (G * 256)); // Red
 
                  // Convert to Color object (Flutter-compatible)
-                 Color flutterColor = Color.FromArgb(0, B,G, R);
+                 Color flutterColor = Color.FromArgb(0, R,G, B);
 
                  // Get ARGB hex (for Android Color.parse / ComposeColor) - without alpha
                  string colorHex =flutterColor.R.ToString("X2")+flutterColor.G.ToString("X2")+flutterColor.B.ToString("X2");

@@ -80,11 +80,11 @@ namespace BLL.HR.AppServices.Personal
             foreach (var x in result.Items.Where(x => x.MYColor != null))
             {
                 int colorInt = (int)x.MYColor.Value;
-                int r = (colorInt >> 16) & 0xFF;
+                int b = (colorInt >> 16) & 0xFF;
                 int g = (colorInt >> 8) & 0xFF;
-                int b = colorInt & 0xFF;
-                x.BackgroundColor = $"#{b:X2}{g:X2}{r:X2}";
-                double brightness = (0.299 * b) + (0.587 * g) + (0.114 * r);
+                int r = colorInt & 0xFF;
+                x.BackgroundColor = $"#{r:X2}{g:X2}{b:X2}";
+                double brightness = (0.299 * r) + (0.587 * g) + (0.114 * b);
                 x.Color = brightness < 128 ? "#FFFFFF" : "#000000";
             }
             return result;
@@ -238,11 +238,11 @@ namespace BLL.HR.AppServices.Personal
                     if (x.MYColor != null)
                     {
                         int colorInt = (int)x.MYColor.Value;
-                        int r = (colorInt >> 16) & 0xFF;
+                        int b = (colorInt >> 16) & 0xFF;
                         int g = (colorInt >> 8) & 0xFF;
-                        int b = colorInt & 0xFF;
-                        x.BackgroundColor = $"#{b:X2}{g:X2}{r:X2}";
-                        double brightness = (0.299 * b) + (0.587 * g) + (0.114 * r);
+                        int r = colorInt & 0xFF;
+                        x.BackgroundColor = $"#{r:X2}{g:X2}{b:X2}";
+                        double brightness = (0.299 * r) + (0.587 * g) + (0.114 * b);
                         x.Color = brightness < 128 ? "#FFFFFF" : "#000000";
                     }
                     return x;
@@ -556,12 +556,12 @@ namespace BLL.HR.AppServices.Personal
                 if (item.MYColor != null)
                 {
                     int colorInt = (int)item.MYColor.Value;
-                    int red = (colorInt >> 16) & 0xFF;
+                    int blue = (colorInt >> 16) & 0xFF;
                     int green = (colorInt >> 8) & 0xFF;
-                    int blue = colorInt & 0xFF;
+                    int red = colorInt & 0xFF;
 
-                    item.BackgroundColor = $"#{blue:X2}{green:X2}{red:X2}";
-                    double brightness = (0.299 * blue) + (0.587 * green) + (0.114 * red);
+                    item.BackgroundColor = $"#{red:X2}{green:X2}{blue:X2}";
+                    double brightness = (0.299 * red) + (0.587 * green) + (0.114 * blue);
                     item.Color = brightness < 128 ? "#FFFFFF" : "#000000";
                 }
             }
