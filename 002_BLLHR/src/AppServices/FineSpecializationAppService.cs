@@ -77,8 +77,8 @@ namespace BLL.HR.AppServices
         {
 
             // Only open records are kept, and they are materialized before mapping.
-            var comefineSpecialization = _unitOfWork.FineSpecializationRepository.GetAllQueryable().Where(x => x.Closed == false).ToList();
-            return _mapper.Map<IList<FineSpecializationListDto>>(comefineSpecialization);
+            var openFineSpecializations = _unitOfWork.FineSpecializationRepository.GetAllQueryable().Where(x => x.Closed == false).ToList();
+            return _mapper.Map<IList<FineSpecializationListDto>>(openFineSpecializations);
         }
 
         public int Remove(int id)

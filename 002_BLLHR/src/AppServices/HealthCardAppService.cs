@@ -52,8 +52,6 @@ namespace BLL.HR.AppServices
 
         public PagingResult<HealthCardGridDto> GetAllSearch(HealthCardSearchDto search)
         {
-            var objHRCommonFunctions = new HRCommonFunctions();
-
             List<int> employeeCodes = HRCommonFunctions.GetActiveEmployeeByUserPrivilege(search.SrchUserId, true);
             // Only cards of employees the searching user may see are listed; every later filter
             // narrows this set and never widens it.

@@ -192,13 +192,13 @@ namespace BLL.HR.AppServices.Personal
 				SyncEmployeeWithPayRoll.SyncWithPayRoll(entity, id == 0);
 
 
-            HRCommonFunctions awsCommonFunction = new HRCommonFunctions();
+            HRCommonFunctions hrCommonFunctions = new HRCommonFunctions();
             // The guide is preferred over the employee code as the image key.
             var key = !string.IsNullOrEmpty(model.EmployeeGuide) ? model.EmployeeGuide : model.EmployeeCode?.ToString();
 
             if (!string.IsNullOrEmpty(key) && !string.IsNullOrEmpty(model.UserImage))
             {
-                awsCommonFunction.SaveUserImage(model.UserImage?.ToString() ?? string.Empty, key);
+                hrCommonFunctions.SaveUserImage(model.UserImage?.ToString() ?? string.Empty, key);
             }
 
             return result;
@@ -217,7 +217,7 @@ namespace BLL.HR.AppServices.Personal
 
             // A missing InsuranceCode is looked up as 0; if no type is found, the dereferences
             // below throw.
-            var insuranceCodeList = _unitOfWork.InsuranceTypeRepository.GetById(model.InsuranceCode ?? 0);
+            var insuranceType = _unitOfWork.InsuranceTypeRepository.GetById(model.InsuranceCode ?? 0);
 
             var basises = _unitOfWork.BasisRepository.GetByIds(model.SalaryDetails.Select(p => p.BandCode), "BandCode");
 
@@ -230,31 +230,31 @@ namespace BLL.HR.AppServices.Personal
             var calcInsurance = model.SalaryDetails.Where(p => basisInsurable.Any(b => b.BandCode == p.BandCode)).Sum(p => p.Amount);
             var calcSi = model.SalaryDetails.Where(p => basisInsuranceBasicSalary.Any(b => b.BandCode == p.BandCode)).Sum(p => p.Amount);
 
-            var calcSc = calcInsurance * (insuranceCodeList.PercentOfSC ?? 0);
+            var calcSc = calcInsurance * (insuranceType.PercentOfSC ?? 0);
 
             // The first rule present wins: pool percent (divided by 100), then exemption
             // percentage, then a cap at MaximumExemption, otherwise the full amount. For example,
             // 5000 insurable with PercentOfPool 20 gives 1000.
-            var calc = insuranceCodeList.PercentOfPool != null ? calcInsurance * insuranceCodeList.PercentOfPool / 100 :
-                       (insuranceCodeList.ExemptionPercentage != null ? calcInsurance * insuranceCodeList.ExemptionPercentage :
-                       insuranceCodeList.MaximumExemption != null ? (calcInsurance > insuranceCodeList.MaximumExemption ? insuranceCodeList.MaximumExemption : calcInsurance) : calcInsurance
+            var calc = insuranceType.PercentOfPool != null ? calcInsurance * insuranceType.PercentOfPool / 100 :
+                       (insuranceType.ExemptionPercentage != null ? calcInsurance * insuranceType.ExemptionPercentage :
+                       insuranceType.MaximumExemption != null ? (calcInsurance > insuranceType.MaximumExemption ? insuranceType.MaximumExemption : calcInsurance) : calcInsurance
                        );
 
             calcInsurance = calc + calcSc;
 
             // Only one bound is applied; the minimum is used only when no maximum is set.
-            if (insuranceCodeList.MaximumInsuranceBasicSalary != null)
-                calcSi = calcSi > insuranceCodeList.MaximumInsuranceBasicSalary ? insuranceCodeList.MaximumInsuranceBasicSalary : calcSi;
+            if (insuranceType.MaximumInsuranceBasicSalary != null)
+                calcSi = calcSi > insuranceType.MaximumInsuranceBasicSalary ? insuranceType.MaximumInsuranceBasicSalary : calcSi;
 
-            else if (insuranceCodeList.MinimumInsuranceBasicSalary != null)
-                calcSi = calcSi < insuranceCodeList.MinimumInsuranceBasicSalary ? insuranceCodeList.MinimumInsuranceBasicSalary : calcSi;
+            else if (insuranceType.MinimumInsuranceBasicSalary != null)
+                calcSi = calcSi < insuranceType.MinimumInsuranceBasicSalary ? insuranceType.MinimumInsuranceBasicSalary : calcSi;
 
             // A BMAX of null counts as 0 in the comparison, so any positive amount then yields a
             // null MaxBasic and null shares.
-            var maxBasic = calcInsurance > (insuranceCodeList.BMAX ?? 0) ? insuranceCodeList.BMAX : calcInsurance;
+            var maxBasic = calcInsurance > (insuranceType.BMAX ?? 0) ? insuranceType.BMAX : calcInsurance;
 
             // Health is 1% of the insurance basic salary; for example, 4000 gives 40.
-            var Data = new SocialInsuranceDto { MaxBasic = maxBasic, BasicEmployeeShare = maxBasic * (insuranceCodeList.BE ?? 0), BasicCompanyShare = maxBasic * (insuranceCodeList.BC ?? 0), InsuranceBasicSalary = calcSi, Health = calcSi * .01 };
+            var Data = new SocialInsuranceDto { MaxBasic = maxBasic, BasicEmployeeShare = maxBasic * (insuranceType.BE ?? 0), BasicCompanyShare = maxBasic * (insuranceType.BC ?? 0), InsuranceBasicSalary = calcSi, Health = calcSi * .01 };
 
 
             return Data;
@@ -302,25 +302,24 @@ namespace BLL.HR.AppServices.Personal
 
             TaxCalculationProcess taxCalculationProcess = new TaxCalculationProcess(amount);
 
-            var MonthlyTax = taxCalculationProcess.CalcMonthlyTaxes();
+            var yearlyTax = taxCalculationProcess.CalcYearlyTaxes();
 
-            // CalcMonthlyTaxes returns a yearly total despite its name, so it is divided by 12
-            // here.
-            return MonthlyTax / 12;
+            // CalcYearlyTaxes returns the yearly total, so it is divided by 12 here.
+            return yearlyTax / 12;
 
 
         }
 
         public SocialInsuranceDto CalcMonthlyInsurance(byte insuranceCode, double insurableAmount)
         {
-            var insuranceCodeList = _unitOfWork.InsuranceTypeRepository.GetById(insuranceCode);
+            var insuranceType = _unitOfWork.InsuranceTypeRepository.GetById(insuranceCode);
 
             // Clamps the amount between MinimumBasic and BMAX; a null bound makes its comparison
             // false and leaves the amount unchanged.
-            var MaxBasic = insuranceCodeList.MinimumBasic > insurableAmount ? insuranceCodeList.MinimumBasic ?? insurableAmount :
-              (insuranceCodeList.BMAX < insurableAmount ? insuranceCodeList.BMAX ?? insurableAmount : insurableAmount);
+            var MaxBasic = insuranceType.MinimumBasic > insurableAmount ? insuranceType.MinimumBasic ?? insurableAmount :
+              (insuranceType.BMAX < insurableAmount ? insuranceType.BMAX ?? insurableAmount : insurableAmount);
 
-            var Data = new SocialInsuranceDto { MaxBasic = MaxBasic, BasicEmployeeShare = MaxBasic * insuranceCodeList.BE, BasicCompanyShare = MaxBasic * insuranceCodeList.BC };
+            var Data = new SocialInsuranceDto { MaxBasic = MaxBasic, BasicEmployeeShare = MaxBasic * insuranceType.BE, BasicCompanyShare = MaxBasic * insuranceType.BC };
 
             return Data;
 

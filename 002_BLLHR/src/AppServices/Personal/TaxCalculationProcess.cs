@@ -41,7 +41,7 @@ namespace BLL.HR.AppServices.Personal
         }
 
 
-        public double CalcMonthlyTaxes()
+        public double CalcYearlyTaxes()
         {
 
             if (TaxYearlySalary <= 0)
@@ -50,7 +50,7 @@ namespace BLL.HR.AppServices.Personal
             }
             var taxSliceDetail = new TaxSliceDetail();
 
-            List<double> monthlyTaxes = new List<double>();
+            List<double> yearlyTaxes = new List<double>();
             // The chosen salary table is the one with the smallest MaxSalaryAmount that still
             // covers the taxable amount; if none matches, the table with no ceiling (0) is used.
             var matchedTaxSalaries = taxSliceDetail.TaxSalaries.Where(p => p.MaxSalaryAmount >= TaxYearlySalary).ToList();
@@ -81,12 +81,12 @@ namespace BLL.HR.AppServices.Personal
                         // rate, until the remainder reaches zero.
                         if (remainingAmount >= taxSalarySlice.SliceAmount)
                         {
-                            monthlyTaxes.Add(taxSalarySlice.SliceAmount * (taxSliceRate?.Rate ?? 0));
+                            yearlyTaxes.Add(taxSalarySlice.SliceAmount * (taxSliceRate?.Rate ?? 0));
                             remainingAmount -= taxSalarySlice.SliceAmount;
                         }
                         else if (remainingAmount > 0)
                         {
-                            monthlyTaxes.Add(remainingAmount * (taxSliceRate?.Rate ?? 0));
+                            yearlyTaxes.Add(remainingAmount * (taxSliceRate?.Rate ?? 0));
                             remainingAmount -= remainingAmount;
                         }
 
@@ -103,7 +103,7 @@ namespace BLL.HR.AppServices.Personal
                 }
             }
             // The yearly tax total across the slices.
-            return monthlyTaxes.Sum();
+            return yearlyTaxes.Sum();
         }
     }
 }
