@@ -72,8 +72,7 @@ namespace API.HR.Controllers
         {
             try
             {
-				// The byte is widened to short for GetById; this cast cannot lose data.
-				var result = _appService.GetById((short)id);
+				var result = _appService.GetById(id);
                 return GetOk(result);
             }
             catch (Exception ex)

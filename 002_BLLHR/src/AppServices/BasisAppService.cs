@@ -133,7 +133,7 @@ public class BasisAppService :  HRCommonAppService, IBasisAppService, ILogData
             .Where(x => x.Closed == false)
             .Select(p => new BasisListDto
             {
-                BandName = (int)ApplicationContext.AppConfiguration.CurrentLanguage == 1
+                BandName = ApplicationContext.AppConfiguration.CurrentLanguage == SharedKernel.Global.Languages.Arabic
                     ? $"{p.BandCode}-{p.Arabic_Name}"
                     : $"{p.BandCode}-{p.Name}",
                 BandCode = p.BandCode,
@@ -150,7 +150,7 @@ public class BasisAppService :  HRCommonAppService, IBasisAppService, ILogData
             .Where(x => x.Closed == false && x.Basic==true)
             .Select(p => new BasisListDto
             {
-                BandName = (int)ApplicationContext.AppConfiguration.CurrentLanguage == 1
+                BandName = ApplicationContext.AppConfiguration.CurrentLanguage == SharedKernel.Global.Languages.Arabic
                     ? $"{p.BandCode}-{p.Arabic_Name}"
                     : $"{p.BandCode}-{p.Name}",
                 BandCode = p.BandCode,

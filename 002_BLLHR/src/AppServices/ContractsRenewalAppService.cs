@@ -261,7 +261,7 @@ namespace BLL.HR.AppServices
         {
             // A configuration flag chooses the payroll database over the branch database. The
             // serial query must hit the same database that holds ContractsRenewal.
-            if (Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(Convert.ToString(ConfigParametersKeys.ReadTimeAttandancePayRoll))))
+            if (Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(ConfigParametersKeys.ReadTimeAttandancePayRoll)))
             {
                 return ApplicationContext.ConnectionManager.PayrollConnectionString!;
             }

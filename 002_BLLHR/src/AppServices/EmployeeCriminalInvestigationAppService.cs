@@ -56,7 +56,7 @@ namespace BLL.HR.AppServices
             }
 
             // The setting is read once per call and applies to every row in the page.
-            bool isShowHijriDate = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(Convert.ToString(ConfigParametersKeys.WFShowHijriDate)));
+            bool isShowHijriDate = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(ConfigParametersKeys.WFShowHijriDate));
 
             return query.Select(p => new EmployeeCriminalInvestigationGridDto
             {

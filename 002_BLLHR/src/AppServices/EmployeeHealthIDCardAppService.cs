@@ -57,7 +57,7 @@ namespace BLL.HR.AppServices
 
             // The config value is read once per search and passed into every row's date
             // formatting. Every row in a page therefore uses the same Gregorian or Hijri choice.
-            bool isShowHijriDate = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(Convert.ToString(ConfigParametersKeys.WFShowHijriDate)));
+            bool isShowHijriDate = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(ConfigParametersKeys.WFShowHijriDate));
 
             // The projection is paged by ToPagingResult, so only the requested page is built.
             // Arabic display prefixes the card's EmployeeCode and other languages prefix the

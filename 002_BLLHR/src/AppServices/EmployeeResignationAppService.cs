@@ -172,7 +172,7 @@ namespace BLL.HR.AppServices
 
             // When the config flag is false, an employee who still holds unreturned keeping items,
             // those with Retrieve == false, cannot resign.
-            var resignationWithKeepingParameter = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(Convert.ToString(ConfigParametersKeys.HR_ResignationAllowedWithKeeping)));
+            var resignationWithKeepingParameter = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(ConfigParametersKeys.HR_ResignationAllowedWithKeeping));
 
             if(!resignationWithKeepingParameter)
             {
@@ -223,7 +223,7 @@ namespace BLL.HR.AppServices
             // stores 0. The full list goes to the reason table below.
             employeeData.ResignationCode = model.ResignationCode.FirstOrDefault();
 
-            var resignedWithinTheMonth = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(Convert.ToString(ConfigParametersKeys.HR_ResignedWithinTheMonth)));
+            var resignedWithinTheMonth = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(ConfigParametersKeys.HR_ResignedWithinTheMonth));
 
             switch (ApplicationContext.AppConfiguration.CountryCode)
             {
@@ -231,7 +231,7 @@ namespace BLL.HR.AppServices
                     // In Egypt the Active value, 3 or 0 depending on the config flag, is set only
                     // on a new resignation, so an edit never changes it.
                     if (!model.IsEdit)
-                        employeeData.Active = (byte)(resignedWithinTheMonth ? 3 : 0);
+                        employeeData.Active = (byte)(resignedWithinTheMonth ? EmployeeStatus.Resigned_3Months : EmployeeStatus.Resigned);
                     break;
                 default:
                     employeeData.HRStatusCode = HRCommonFunctions.GetHRStatus((int)HRStatusTableValue.Resigned).Select(x => x.HRStatusCode).FirstOrDefault();

@@ -141,7 +141,7 @@ namespace BLL.HR.AppServices
         /// </summary>
         public ConectionByConfigResult GetConectionByConfig()
         {
-            var IsReadTimeAttandancePayRoll = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(Convert.ToString(ConfigParametersKeys.ReadTimeAttandancePayRoll)));
+            var IsReadTimeAttandancePayRoll = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(ConfigParametersKeys.ReadTimeAttandancePayRoll));
 
             var ConnectionString = IsReadTimeAttandancePayRoll ? ApplicationContext.ConnectionManager.PayrollConnectionString : ApplicationContext.ConnectionManager.BranchConnectionString;
 
@@ -239,7 +239,7 @@ namespace BLL.HR.AppServices
             return _unitOfWork.AccountRepository.GetAllQueryable().Where(x => x.Closed == false || x.Closed == null).Select(p => new LookupDto()
             {
                 LookupCodeString = p.AccountCode,
-                LookupName =(int)ApplicationContext.AppConfiguration.CurrentLanguage == (int)Languages.Arabic ? $"{p.AccountCode}-{p.Arabic_Name}": $"{p.AccountCode}-{p.Name}",
+                LookupName =ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? $"{p.AccountCode}-{p.Arabic_Name}": $"{p.AccountCode}-{p.Name}",
                
             }).ToList();
         }
@@ -249,7 +249,7 @@ namespace BLL.HR.AppServices
             return _unitOfWork.CalculateTypeRepository.GetAllQueryable().Where(x => x.Closed == false).Select(p => new LookupDto()
             {
                 LookupCode =p.CalculateTypeCode,
-                LookupName = (int)ApplicationContext.AppConfiguration.CurrentLanguage == (int)Languages.Arabic ? $"{p.CalculateTypeCode}-{p.Arabic_Name}" : $"{p.CalculateTypeCode}-{p.Name}",
+                LookupName = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? $"{p.CalculateTypeCode}-{p.Arabic_Name}" : $"{p.CalculateTypeCode}-{p.Name}",
 
             }).ToList();
         }
@@ -259,7 +259,7 @@ namespace BLL.HR.AppServices
             return _unitOfWork.SpecialRegisterRepository.GetAllQueryable().Where(x => x.Closed == false).Select(p => new LookupDto()
             {
                 LookupCode = p.RegisterSheetCode,
-                LookupName = (int)ApplicationContext.AppConfiguration.CurrentLanguage == (int)Languages.Arabic ? $"{p.RegisterSheetCode}-{p.Arabic_Name}" : $"{p.RegisterSheetCode}-{p.Name}",
+                LookupName = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? $"{p.RegisterSheetCode}-{p.Arabic_Name}" : $"{p.RegisterSheetCode}-{p.Name}",
 
             }).ToList();
         }
@@ -269,7 +269,7 @@ namespace BLL.HR.AppServices
             return _unitOfWork.SystemPaymentRepository.GetAllQueryable().Where(x => x.Closed == false).Select(p => new LookupDto()
             {
                 LookupCode = p.SystemPaymentCode,
-                LookupName = (int)ApplicationContext.AppConfiguration.CurrentLanguage == (int)Languages.Arabic ? $"{p.SystemPaymentCode}-{p.Arabic_Name}" : $"{p.SystemPaymentCode}-{p.Name}",
+                LookupName = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? $"{p.SystemPaymentCode}-{p.Arabic_Name}" : $"{p.SystemPaymentCode}-{p.Name}",
             }).ToList();
         }
 
@@ -278,7 +278,7 @@ namespace BLL.HR.AppServices
             return _unitOfWork.TaxSheetBandRepository.GetAllQueryable().Where(x => x.Closed == false).Select(p => new LookupDto()
             {
                 LookupCode = p.TaxSheetBandCode,
-                LookupName = (int)ApplicationContext.AppConfiguration.CurrentLanguage == (int)Languages.Arabic ? $"{p.TaxSheetBandCode}-{p.Arabic_Name}" : $"{p.TaxSheetBandCode}-{p.Name}",
+                LookupName = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? $"{p.TaxSheetBandCode}-{p.Arabic_Name}" : $"{p.TaxSheetBandCode}-{p.Name}",
             }).ToList();
         }
 
@@ -287,7 +287,7 @@ namespace BLL.HR.AppServices
             return _unitOfWork.TaxTotal2023Repository.GetAllQueryable().Where(x => x.Closed == false).Select(p => new LookupDto()
             {
                 LookupCodeString = p.TaxTotal2023Code,
-                LookupName = (int)ApplicationContext.AppConfiguration.CurrentLanguage == (int)Languages.Arabic ? $"{p.TaxTotal2023Code}-{p.Arabic_Name}" : $"{p.TaxTotal2023Code}-{p.Name}",
+                LookupName = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? $"{p.TaxTotal2023Code}-{p.Arabic_Name}" : $"{p.TaxTotal2023Code}-{p.Name}",
             }).ToList();
         }
 

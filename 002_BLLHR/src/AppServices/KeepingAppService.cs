@@ -253,7 +253,7 @@ namespace BLL.HR.AppServices
         /// </summary>
         private string GetConectionByConfig()
         {
-            var readFromPayroll = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(Convert.ToString(ConfigParametersKeys.ReadTimeAttandancePayRoll)));
+            var readFromPayroll = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(ConfigParametersKeys.ReadTimeAttandancePayRoll));
             return readFromPayroll ? ApplicationContext.ConnectionManager.PayrollConnectionString : ApplicationContext.ConnectionManager.BranchConnectionString;
         }
 

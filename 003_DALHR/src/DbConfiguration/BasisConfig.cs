@@ -453,14 +453,14 @@ namespace DAL.HR.DbConfiguration
 
             // This limit is the literal 50 rather than a shared constant, so it does not follow
             // changes to PropertiesLengthFields.
-            builder.Property(e => e.Tax2023Code).HasMaxLength(50);
+            builder.Property(e => e.Tax2023Code).HasMaxLength(PropertiesLengthFields._50_);
 
             // This 100-character limit must stay in step with the tax total key it references at
             // line 472.
-            builder.Property(e => e.TaxTotal2023Code).HasMaxLength(100);
+            builder.Property(e => e.TaxTotal2023Code).HasMaxLength(PropertiesLengthFields._100_);
 
             // BandPostKey is capped at 100 characters.
-            builder.Property(e => e.BandPostKey).HasMaxLength(100);
+            builder.Property(e => e.BandPostKey).HasMaxLength(PropertiesLengthFields._100_);
 
             // The byte cast makes the default value match a byte property. An int literal here
             // would not match the property type.

@@ -59,7 +59,7 @@ public class LeaveTransactionConfig : IEntityTypeConfiguration<LeaveTransaction>
             //By Default in OwnsOne [Auditing] Relationships Is Cascade So must Apply this set Of Code!!!
             auditBuilder.Property(a => a.ModificationDate)
             .HasColumnName(PropertiesColumnNameSQL.ColumnModificationDate)
-            .HasColumnType("datetime");
+            .HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime);
 
             ////Relation With SecurityUser Table
             auditBuilder.HasOne(p => p.CreatorUserCodeNavigation)

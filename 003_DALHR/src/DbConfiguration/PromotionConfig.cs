@@ -71,13 +71,13 @@ public class PromotionConfig : IEntityTypeConfiguration<Promotion>
 
         // SQL Server datetime starts at 1753 and rounds to about 3 ms. Earlier DateTime values
         // fail on save, and ticks are lost.
-        builder.Property(e => e.PositingDate).HasColumnType("datetime");
+        builder.Property(e => e.PositingDate).HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime);
 
         // The Hijri date is kept as text, not a date type. A value such as "1445/09/15" uses all
         // 10 characters.
         builder.Property(e => e.PositingDateHijri).HasMaxLength(10);
 
-        builder.Property(e => e.PromotionDate).HasColumnType("datetime");
+        builder.Property(e => e.PromotionDate).HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime);
 
         builder.Property(e => e.PromotionDateHijri).HasMaxLength(10);
 

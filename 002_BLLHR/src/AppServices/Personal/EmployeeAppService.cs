@@ -198,7 +198,7 @@ namespace BLL.HR.AppServices.Personal
 
             if (!string.IsNullOrEmpty(key) && !string.IsNullOrEmpty(model.UserImage))
             {
-                hrCommonFunctions.SaveUserImage(model.UserImage?.ToString() ?? string.Empty, key);
+                hrCommonFunctions.SaveUserImage(model.UserImage, key);
             }
 
             return result;
@@ -334,7 +334,7 @@ namespace BLL.HR.AppServices.Personal
 
             // When location is mandatory, only the given location is kept; otherwise any employee
             // with some location qualifies.
-            var locationManadatory = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(Convert.ToString(ConfigParametersKeys.LocationManadatory)));
+            var locationManadatory = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(ConfigParametersKeys.LocationManadatory));
 
             var empQuery = _unitOfWork.EmployeeRepo.GetAllQueryable()
                 .Where(p => secUserEmployees.Contains(p.EmployeeCode) || p.Audit.CreatedBy == userCode);

@@ -343,7 +343,7 @@ namespace BLL.HR.AppServices.Personal
         {
             // This config flag decides which database the direct SQL queries use. It must agree
             // with where LeaveTransaction and VacationSpecialBalance actually live.
-            var SyncWithPayRoll = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(Convert.ToString(ConfigParametersKeys.ReadTimeAttandancePayRoll)));
+            var SyncWithPayRoll = Convert.ToBoolean(_unitOfWork.ConfigParametersRepo.GetConfigParameterValueByKey(ConfigParametersKeys.ReadTimeAttandancePayRoll));
             var conectionString = SyncWithPayRoll ? ApplicationContext.ConnectionManager.PayrollConnectionString : ApplicationContext.ConnectionManager.BranchConnectionString;
             return conectionString;
         }

@@ -33,11 +33,11 @@ namespace DAL.HR.DbConfiguration.Personal
 
             entity.Property(e => e.IssueDateHijri).HasMaxLength(10);
 
-            entity.Property(e => e.MilitaryDate).HasColumnType("datetime");
+            entity.Property(e => e.MilitaryDate).HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime);
 
             entity.Property(e => e.MilitaryDateHijri).HasMaxLength(10);
 
-            entity.Property(e => e.MilitaryExpireDate).HasColumnType("datetime");
+            entity.Property(e => e.MilitaryExpireDate).HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime);
 
             entity.Property(e => e.MilitaryExpireDateHijri).HasMaxLength(10);
 
@@ -45,7 +45,7 @@ namespace DAL.HR.DbConfiguration.Personal
 
             entity.Property(e => e.MilitaryNotes).HasMaxLength(255);
 
-            entity.Property(e => e.StandbyExpireDate).HasColumnType("datetime");
+            entity.Property(e => e.StandbyExpireDate).HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime);
 
             entity.Property(e => e.StandbyExpireDateHijri).HasMaxLength(10);
 

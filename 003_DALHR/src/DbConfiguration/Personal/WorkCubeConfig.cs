@@ -19,7 +19,7 @@ namespace DAL.HR.DbConfiguration.Personal
 
             entity.ToTable("WorkCube", DatabaseSettingsFields.Schema_dbo);
 
-            entity.Property(e => e.CubeIssueDate).HasColumnType("datetime");
+            entity.Property(e => e.CubeIssueDate).HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime);
 
             entity.Property(e => e.CubeIssueDateHijri).HasMaxLength(10);
 
@@ -35,7 +35,7 @@ namespace DAL.HR.DbConfiguration.Personal
             // Saved date is optional, unlike the issue fields above.
             entity.Property(e => e.CubeSavedDate)
                 .IsRequired(false)
-                .HasColumnType("datetime");
+                .HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime);
 
             entity.Property(e => e.CubeSavedDateHijri).HasMaxLength(10);
 
