@@ -38,7 +38,7 @@ namespace SyncWithPayRoll.HR
                 }
                 catch (Exception ex)
                 {
-                    System.Diagnostics.Trace.TraceError(ex.ToString());
+                    System.Diagnostics.Trace.TraceError("Penalty payroll sync failed: " + ex);
                 }
             });
         }
