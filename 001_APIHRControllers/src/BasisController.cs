@@ -141,7 +141,7 @@ namespace API.HR.Controllers
         }
 
         [HttpDelete("{id}")]
-        [DALTATOPermissionAction(4410)]
+        [DALTATOPermissionAction(4411)]
         public async Task<IActionResult> Delete(int id)
         {
             try

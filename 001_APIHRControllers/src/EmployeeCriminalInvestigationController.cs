@@ -97,7 +97,7 @@ namespace API.HR.Controllers
         }
 
         [HttpDelete("{id}")]
-        [DALTATOPermissionAction(4404)]
+        [DALTATOPermissionAction(4405)]
         public async Task<IActionResult> Delete(int id)
         {
             try

@@ -97,7 +97,7 @@ namespace API.HR.Controllers
         }
 
         [HttpDelete("{id}")]
-        [DALTATOPermissionAction(4390)]
+        [DALTATOPermissionAction(4391)]
         public async Task<IActionResult> Delete(int id)
         {
             try

@@ -94,7 +94,7 @@ namespace API.HR.Controllers
         }
 
         [HttpDelete("{id}")]
-        [DALTATOPermissionAction(4360)]
+        [DALTATOPermissionAction(4361)]
         public async Task<IActionResult> Delete(int id)
         {
             try

@@ -88,7 +88,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Fetching a single record for editing is gated by the same permission code as Put.
         /// </summary>
-        [DALTATOPermissionAction(4309)]
+        [DALTATOPermissionAction(25023)]
         [HttpGet("{id}")]
         public async Task<IActionResult> Get(int id)
         {
@@ -106,7 +106,7 @@ namespace API.HR.Controllers
 
         #region Update
 
-        [DALTATOPermissionAction(4309)]
+        [DALTATOPermissionAction(25023)]
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, InstallmentTypeDto value)
         {
@@ -135,7 +135,7 @@ namespace API.HR.Controllers
 
         #region Create
 
-        [DALTATOPermissionAction(4311)]
+        [DALTATOPermissionAction(25025)]
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] InstallmentTypeDto value)
         {
@@ -158,7 +158,7 @@ namespace API.HR.Controllers
 
         #region Delete
 
-        [DALTATOPermissionAction(4310)]
+        [DALTATOPermissionAction(25024)]
         [HttpDelete("{id}")]
         public async Task<IActionResult> Delete(int id)
         {
@@ -180,7 +180,7 @@ namespace API.HR.Controllers
 
 
         #region GetInstallmentTypeSearch
-        [DALTATOPermissionAction(4307)]
+        [DALTATOPermissionAction(25021)]
         [HttpPost]
         [Route("GetInstallmentTypeSearch")]
         public async Task<IActionResult> GetInstallmentTypeSearch(QuickSearchDto search)

@@ -104,10 +104,7 @@ public class KeepingTypeController : DALTATOControllerBaseController
 		}
 	}
 
-	/// <summary>
-	/// Post uses the update codes, not a separate create code.
-	/// </summary>
-	[DALTATOPermissionAction(4342, 4344)]
+	[DALTATOPermissionAction(4341, 4344)]
 	[HttpPost]
 	public async Task<IActionResult> Post([FromBody] KeepingTypeDto value)
 	{

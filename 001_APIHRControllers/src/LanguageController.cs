@@ -111,7 +111,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Save Modified Language Value
         /// </summary>
-        [DALTATOPermissionAction(4154, 4157)]
+        [DALTATOPermissionAction(4155, 4157)]
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, LanguageDto value)
         {
@@ -141,7 +141,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Save new Language Value
         /// </summary>
-        [DALTATOPermissionAction(4155, 4157)]
+        [DALTATOPermissionAction(4154, 4157)]
         [HttpPost()]
         public async Task<IActionResult> Post([FromBody] LanguageDto value)
         {

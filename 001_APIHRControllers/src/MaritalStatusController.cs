@@ -173,10 +173,7 @@ namespace API.HR.Controllers
 
 
         #region GetMaritalStatusSearch
-        /// <summary>
-        /// Search is gated by the same numeric code that InstallmentType search uses.
-        /// </summary>
-        [DALTATOPermissionAction(4307)]
+        [DALTATOPermissionAction((int)HRPrivileges.MaritalStatusView)]
         [HttpPost]
         [Route("GetMaritalStatusSearch")]
         public async Task<IActionResult> GetMaritalStatusSearch(QuickSearchDto search)

@@ -114,7 +114,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Save Modified Qualification Value
         /// </summary>
-        [DALTATOPermissionAction(4160, 4163)]
+        [DALTATOPermissionAction(4161, 4163)]
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(short id, QualificationDto value)
         {
@@ -144,7 +144,7 @@ namespace API.HR.Controllers
         /// <summary>
         /// Save new Qualification Value
         /// </summary>
-        [DALTATOPermissionAction(4161, 4163)]
+        [DALTATOPermissionAction(4160, 4163)]
         [HttpPost()]
         public async Task<IActionResult> Post([FromBody] QualificationDto value)
         {
