@@ -170,8 +170,6 @@ namespace SyncWithPayRoll.HR
             }
             if (entity.SocialInsurance != null)
             {
-                // This only updates an existing row. If the employee had no social insurance row
-                // in payroll before, none is created.
                 UpdateSocialInsurance(entity.SocialInsurance, payrollConnectionString);
             }
         }
@@ -239,8 +237,7 @@ namespace SyncWithPayRoll.HR
 
         }
         /// <summary>
-        /// Updates the SocialInsurance row matched by EmployeeCode. If no row matches, nothing is
-        /// updated and no error is raised.
+        /// Updates the SocialInsurance row matched by EmployeeCode, or inserts it if no row matches.
         /// </summary>
         public static void UpdateSocialInsurance(SocialInsurance entity, string payrollConnection)
         {
@@ -262,7 +259,10 @@ namespace SyncWithPayRoll.HR
 
             using (IDbConnection conn = StandIn.NewConnection(payrollConnection))
             {
-                conn.Execute(sqlQuery.ToString(), entity);
+                if (conn.Execute(sqlQuery.ToString(), entity) == 0)
+                {
+                    AddSocialInsurance(entity, payrollConnection);
+                }
             }
 
         }

@@ -41,6 +41,15 @@ public class PersonalPart1Tests(AppFactory app)
         Assert.Equal(550, (await client.GetJson($"/api/Employee/CalcMonthlyInsurance?insuranceCode={insurance}&insurableAmount=5000")).GetProperty("basicEmployeeShare").GetDouble());
         Assert.Equal(660, (await client.PostJson("/api/Employee/CalculateSocialInsurance", new { InsuranceCode = insurance, SalaryDetails = new[] { new { BandCode = band, Amount = 6000.0 } } }))
             .GetProperty("basicEmployeeShare").GetDouble());
+        // With no BMAX nothing is capped, and the minimum insurance basic salary applies beside a maximum.
+        var type = await client.GetJson($"/api/InsuranceType/{insurance}");
+        await client.PutJson($"/api/InsuranceType/{insurance}", new { InsuranceCode = insurance, Name = type.GetProperty("name").GetString(), Arabic_Name = type.GetProperty("arabic_Name").GetString(),
+            Serial = type.GetProperty("serial").GetString(), BE = 0.11, PercentOfPool = 100.0, MinimumInsuranceBasicSalary = 2000.0, MaximumInsuranceBasicSalary = 9000.0 });
+        var basicBand = (await client.GetJson("/api/Basis/GetNextBandCode")).GetInt32();
+        await client.PostJson("/api/Basis", new { BandCode = basicBand, IsAdd = true, Name = "Basic " + name, Arabic_Name = "أساسي " + name, Insurable = "B", InsuranceBasicSalary = true });
+        var uncapped = await client.PostJson("/api/Employee/CalculateSocialInsurance", new { InsuranceCode = insurance, SalaryDetails = new[] { new { BandCode = basicBand, Amount = 1000.0 } } });
+        Assert.Equal(110, uncapped.GetProperty("basicEmployeeShare").GetDouble());
+        Assert.Equal(2000, uncapped.GetProperty("insuranceBasicSalary").GetDouble());
         // A new employee is stored as not resigned, in branch and payroll.
         Assert.StartsWith("2112-12-12", (string)app.Rows("HR", "SELECT ResignationDate FROM Employees WHERE EmployeeCode = @code", new { code })[0].ResignationDate);
         Assert.Single(app.RowsEventually("Payroll", "SELECT * FROM Employees WHERE EmployeeCode = @code AND Name = @name AND ResignationDate LIKE '2112-12-12%'", new { code, name }));
@@ -48,7 +57,11 @@ public class PersonalPart1Tests(AppFactory app)
         body["EmployeeCode"] = code;
         body["Name"] = name + " renamed";
         body["SalaryDetails"] = new[] { new { BandCode = band, Amount = 6000.0 } };
+        // An edit gives payroll the social insurance row that it lacks.
+        app.RowsEventually("Payroll", "SELECT * FROM SocialInsurance WHERE EmployeeCode = @code", new { code });
+        app.Rows("Payroll", "DELETE FROM SocialInsurance WHERE EmployeeCode = @code", new { code });
         await client.PutJson($"/api/Employee/{code}", body);
+        Assert.Single(app.RowsEventually("Payroll", "SELECT * FROM SocialInsurance WHERE EmployeeCode = @code AND BasicEmployeeShare = 660", new { code }));
         Assert.Equal(660.0, (double)app.Rows("HR", "SELECT BasicEmployeeShare FROM SocialInsurance WHERE EmployeeCode = @code", new { code })[0].BasicEmployeeShare);
         Assert.Single(app.RowsEventually("Payroll", "SELECT * FROM Salary_Details WHERE EmployeeCode = @code AND Amount = 6000", new { code }));
 

@@ -242,16 +242,15 @@ namespace BLL.HR.AppServices.Personal
 
             calcInsurance = calc + calcSc;
 
-            // Only one bound is applied; the minimum is used only when no maximum is set.
+            // Each bound that is set is applied.
             if (insuranceType.MaximumInsuranceBasicSalary != null)
                 calcSi = calcSi > insuranceType.MaximumInsuranceBasicSalary ? insuranceType.MaximumInsuranceBasicSalary : calcSi;
 
-            else if (insuranceType.MinimumInsuranceBasicSalary != null)
+            if (insuranceType.MinimumInsuranceBasicSalary != null)
                 calcSi = calcSi < insuranceType.MinimumInsuranceBasicSalary ? insuranceType.MinimumInsuranceBasicSalary : calcSi;
 
-            // A BMAX of null counts as 0 in the comparison, so any positive amount then yields a
-            // null MaxBasic and null shares.
-            var maxBasic = calcInsurance > (insuranceType.BMAX ?? 0) ? insuranceType.BMAX : calcInsurance;
+            // A BMAX of null sets no cap.
+            var maxBasic = insuranceType.BMAX != null && calcInsurance > insuranceType.BMAX ? insuranceType.BMAX : calcInsurance;
 
             // Health is 1% of the insurance basic salary; for example, 4000 gives 40.
             var Data = new SocialInsuranceDto { MaxBasic = maxBasic, BasicEmployeeShare = maxBasic * (insuranceType.BE ?? 0), BasicCompanyShare = maxBasic * (insuranceType.BC ?? 0), InsuranceBasicSalary = calcSi, Health = calcSi * .01 };
