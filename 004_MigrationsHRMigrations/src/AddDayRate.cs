@@ -12,8 +12,9 @@ public partial class AddDayRate : Migration
 {
 #pragma warning disable CA1062 // Validate arguments of public methods
     /// <summary>
-    /// Creates the DayRate table, indexes and links VacationType.DayRateNumber to it, then seeds
-    /// rows; the seed runs last so the table exists before the insert.
+    /// Creates the DayRate table and seeds its rows, then indexes and links
+    /// VacationType.DayRateNumber to it; the seed runs first so the codes that existing VacationType
+    /// rows hold are there when the foreign key is checked.
     /// </summary>
     protected override void Up(MigrationBuilder migrationBuilder)
     {
@@ -38,6 +39,10 @@ public partial class AddDayRate : Migration
             },
             constraints: table => { table.PrimaryKey("PK_DayRate", x => x.DayRateCode); });
 
+        // Seed rows must satisfy the non-null Name and Description columns and the 150-character
+        // limits.
+        migrationBuilder.Sql(InsertQuery.GetInsertDayRate());
+
         migrationBuilder.CreateIndex(
             name: "IX_VacationType_DayRateNumber",
             schema: "dbo",
@@ -54,10 +59,6 @@ public partial class AddDayRate : Migration
             principalSchema: "dbo",
             principalTable: "DayRate",
             principalColumn: "DayRateCode");
-
-        // Seed rows must satisfy the non-null Name and Description columns and the 150-character
-        // limits.
-        migrationBuilder.Sql(InsertQuery.GetInsertDayRate());
     }
 
     /// <summary>

@@ -65,5 +65,12 @@ public class ModelAndMigrationsTests
             Assert.Contains(key, script);
         Assert.True(script.IndexOf("ALTER TABLE [dbo].[Basis] ALTER COLUMN [TaxTotal2023Code] nvarchar(100)") < script.IndexOf("FK_Basis_TaxTotal2023_TaxTotal2023Code"));
         Assert.Contains("DEFAULT ('2112-12-12T00:00:00') FOR [ResignationDate]", script);
+        // Day rates are seeded before VacationType's key to them is checked.
+        Assert.True(script.IndexOf("INSERT INTO [dbo].[DayRate]") < script.IndexOf("FK_VacationType_DayRate"));
+        // Rebuilt tables keep their codes and their incoming keys with the keys' actions, and the grades' rebuild stops at its first error.
+        foreach (var rebuild in new[] { "SET XACT_ABORT ON;", "INSERT INTO dbo.Tmp_EmployeeGrades (EmployeeGradeCode,", "EXEC (@a);", "ON DELETE ' + REPLACE(DeleteAction, '_', ' ')" })
+            Assert.Contains(rebuild, script);
+        // T-SQL has no boolean literal.
+        Assert.DoesNotMatch(@"(?i)\bfalse\b", Migrations.HR.InsertQuery.GetInsertQueryForPenaltyCategories());
     }
 }

@@ -74,17 +74,15 @@ public static class InsertQuery
         var builder = new System.Text.StringBuilder();
         builder.AppendLine("IF NOT EXISTS (SELECT 1 FROM dbo.PenaltyCategories WHERE PenaltyCategoryCode = 1) BEGIN");
         builder.AppendLine("SET IDENTITY_INSERT [dbo].[PenaltyCategories] ON");
-        // Closed is written as the bare word false. The row inserts only if SQL Server accepts
-        // that word as a bit value.
-        builder.AppendLine("INSERT [dbo].[PenaltyCategories] ([PenaltyCategoryCode], [Name], [Arabic_Name],[Closed], [MDT]) VALUES (1, N'لائحة المخالفات (1-1-1) (1) مخالفات تتعلق بمواعيد العمل', N'لائحة المخالفات (1-1-1) (1) مخالفات تتعلق بمواعيد العمل', false,Null) END");
+        builder.AppendLine("INSERT [dbo].[PenaltyCategories] ([PenaltyCategoryCode], [Name], [Arabic_Name],[Closed], [MDT]) VALUES (1, N'لائحة المخالفات (1-1-1) (1) مخالفات تتعلق بمواعيد العمل', N'لائحة المخالفات (1-1-1) (1) مخالفات تتعلق بمواعيد العمل', 0,Null) END");
         builder.AppendLine("SET IDENTITY_INSERT [dbo].[PenaltyCategories] OFF");
         builder.AppendLine("IF NOT EXISTS (SELECT 1 FROM dbo.PenaltyCategories WHERE PenaltyCategoryCode = 2) BEGIN");
         builder.AppendLine("SET IDENTITY_INSERT [dbo].[PenaltyCategories] ON");
-        builder.AppendLine("INSERT [dbo].[PenaltyCategories] ([PenaltyCategoryCode],[Name], [Arabic_Name], [Closed], [MDT]) VALUES ( 2,N'لائحة المخالفات (1-1-1) (2) مخالفات تتعلق بتنظيم العمل', N'لائحة المخالفات (1-1-1) (2) مخالفات تتعلق بتنظيم العمل', False,Null) END");
+        builder.AppendLine("INSERT [dbo].[PenaltyCategories] ([PenaltyCategoryCode],[Name], [Arabic_Name], [Closed], [MDT]) VALUES ( 2,N'لائحة المخالفات (1-1-1) (2) مخالفات تتعلق بتنظيم العمل', N'لائحة المخالفات (1-1-1) (2) مخالفات تتعلق بتنظيم العمل', 0,Null) END");
         builder.AppendLine("SET IDENTITY_INSERT [dbo].[PenaltyCategories] OFF");
         builder.AppendLine("IF NOT EXISTS (SELECT 1 FROM dbo.PenaltyCategories WHERE PenaltyCategoryCode = 3) BEGIN");
         builder.AppendLine("SET IDENTITY_INSERT [dbo].[PenaltyCategories] ON");
-        builder.AppendLine("INSERT [dbo].[PenaltyCategories] ( [PenaltyCategoryCode], [Name], [Arabic_Name],[Closed], [MDT]) VALUES ( 3,N'لائحة المخالفات (1-1-1) (3) مخالفات تتعلق بسلوك العامل', N'لائحة المخالفات (1-1-1) (3) مخالفات تتعلق بسلوك العامل', false , Null) END");
+        builder.AppendLine("INSERT [dbo].[PenaltyCategories] ( [PenaltyCategoryCode], [Name], [Arabic_Name],[Closed], [MDT]) VALUES ( 3,N'لائحة المخالفات (1-1-1) (3) مخالفات تتعلق بسلوك العامل', N'لائحة المخالفات (1-1-1) (3) مخالفات تتعلق بسلوك العامل', 0 , Null) END");
         builder.AppendLine("SET IDENTITY_INSERT [dbo].[PenaltyCategories] OFF");
         builder.AppendLine("GO");
         return builder.ToString();
@@ -270,7 +268,8 @@ public static class InsertQuery
     /// and then dropped, because SQL Server refuses to drop a table that other tables still
     /// reference. Employees is then dropped, recreated with its defaults and outgoing foreign keys,
     /// and refilled from EmployeesTemp under IDENTITY_INSERT so the old codes survive. Last, the
-    /// recorded incoming keys are recreated from the backup table. The script expects EmployeesTemp
+    /// recorded incoming keys are recreated from the backup table, with their delete and update
+    /// actions. The script expects EmployeesTemp
     /// not to exist yet, because its CREATE TABLE has no existence check, and it expects FileNumber
     /// and IsInternalTrainer to be filled in every row, because both columns are NOT NULL in the
     /// copy.
@@ -724,7 +723,8 @@ DECLARE @sqlAdd_FK NVARCHAR(MAX) = '';
 SELECT @sqlAdd_FK += '
 ALTER TABLE ' + QUOTENAME(ParentSchema) + '.' + QUOTENAME(ParentTable) + '
 ADD CONSTRAINT ' + QUOTENAME(FKName) + ' FOREIGN KEY (' + ParentColumns + ')
-REFERENCES ' + QUOTENAME(ReferencedSchema) + '.' + QUOTENAME(ReferencedTable) + ' (' + ReferencedColumns + ')'
+REFERENCES ' + QUOTENAME(ReferencedSchema) + '.' + QUOTENAME(ReferencedTable) + ' (' + ReferencedColumns + ')
+ON DELETE ' + REPLACE(DeleteAction, '_', ' ') + ' ON UPDATE ' + REPLACE(UpdateAction, '_', ' ')
 FROM #FK_BackupEmployees;
 
 EXEC sp_executesql @sqlAdd_FK;
@@ -1367,17 +1367,20 @@ EXEC sp_executesql @sqlAdd_FK;
         return builder.ToString();
     }
     /// <summary>
-    /// Rebuilds dbo.EmployeeGrades so that EmployeeGradeCode becomes an IDENTITY(1,1) column.
-    /// Everything runs inside one transaction, so a failure at any step leaves the original table
-    /// in place.
+    /// Rebuilds dbo.EmployeeGrades so that EmployeeGradeCode becomes an IDENTITY(1,1) column and
+    /// every grade keeps its code. Everything runs inside one transaction, which XACT_ABORT rolls
+    /// back at the first error, so a failure at any step leaves the original table in place.
     /// </summary>
     public static string RebuildEmployeeGradesTable()
     {
         var builder = new System.Text.StringBuilder();
         // @s collects every DROP CONSTRAINT statement into one string so that all of them run in a
         // single EXEC once the three catalogue queries below have finished.
-        builder.AppendLine("BEGIN TRANSACTION;\r\n\r\nDECLARE @s NVARCHAR(MAX) = N'';");
-        // First the foreign keys in other tables that reference EmployeeGrades are dropped.
+        builder.AppendLine("SET XACT_ABORT ON;\r\nBEGIN TRANSACTION;\r\n\r\nDECLARE @s NVARCHAR(MAX) = N'';\r\nDECLARE @a NVARCHAR(MAX) = N'';");
+        // The foreign keys in other tables that reference EmployeeGrades are recorded in @a, to be
+        // added again, with their delete and update actions, once the new table has its key.
+        builder.AppendLine("SELECT @a += \r\n 'ALTER TABLE [' + OBJECT_SCHEMA_NAME(fk.parent_object_id) + '].[' +\r\n OBJECT_NAME(fk.parent_object_id) + '] ADD CONSTRAINT [' + fk.name + '] FOREIGN KEY ([' + COL_NAME(fkc.parent_object_id, fkc.parent_column_id) + ']) REFERENCES [dbo].[EmployeeGrades] ([' + COL_NAME(fkc.referenced_object_id, fkc.referenced_column_id) + ']) ON DELETE ' + REPLACE(fk.delete_referential_action_desc, '_', ' ') + ' ON UPDATE ' + REPLACE(fk.update_referential_action_desc, '_', ' ') + '; '\r\nFROM sys.foreign_keys fk\r\nJOIN sys.foreign_key_columns fkc ON fkc.constraint_object_id = fk.object_id\r\nWHERE fk.referenced_object_id = OBJECT_ID('dbo.EmployeeGrades');");
+        // Then those foreign keys are dropped.
         // Without this step the DROP TABLE below fails while any referencing table exists.
         builder.AppendLine("SELECT @s += \r\n 'ALTER TABLE [' + OBJECT_SCHEMA_NAME(fk.parent_object_id) + '].[' +\r\n OBJECT_NAME(fk.parent_object_id) + '] DROP CONSTRAINT [' + fk.name + ']; '\r\nFROM sys.foreign_keys fk\r\nWHERE fk.referenced_object_id = OBJECT_ID('dbo.EmployeeGrades');");
         // Next the foreign keys that EmployeeGrades itself owns are dropped.
@@ -1391,14 +1394,13 @@ EXEC sp_executesql @sqlAdd_FK;
         // The new table repeats only these five columns. Any other column on EmployeeGrades is not
         // carried across the rebuild.
         builder.AppendLine("CREATE TABLE dbo.Tmp_EmployeeGrades(\r\n EmployeeGradeCode INT IDENTITY(1,1) NOT NULL,\r\n [Name] NVARCHAR(255) NOT NULL,\r\n Arabic_Name NVARCHAR(255) NOT NULL,\r\n Closed BIT NULL,\r\n MDT DATETIME NULL);");
-        // EmployeeGradeCode is absent from the INSERT list, so the copied rows receive new
-        // identity values starting at 1, assigned in the order the SELECT returns them. TABLOCKX
-        // holds an exclusive lock on the source table while it is read. The IF skips the copy when
-        // the table is empty.
-        builder.AppendLine("IF EXISTS (SELECT 1 FROM dbo.EmployeeGrades)\r\n INSERT INTO dbo.Tmp_EmployeeGrades (Name,Arabic_Name,Closed,MDT)\r\n SELECT Name,Arabic_Name,Closed,MDT FROM dbo.EmployeeGrades WITH (TABLOCKX);");
+        // The copied rows keep their EmployeeGradeCode under IDENTITY_INSERT, so the rows that
+        // reference a grade still point at it. TABLOCKX holds an exclusive lock on the source table
+        // while it is read. The IF skips the copy when the table is empty.
+        builder.AppendLine("SET IDENTITY_INSERT dbo.Tmp_EmployeeGrades ON;\r\nIF EXISTS (SELECT 1 FROM dbo.EmployeeGrades)\r\n INSERT INTO dbo.Tmp_EmployeeGrades (EmployeeGradeCode,Name,Arabic_Name,Closed,MDT)\r\n SELECT EmployeeGradeCode,Name,Arabic_Name,Closed,MDT FROM dbo.EmployeeGrades WITH (TABLOCKX);\r\nSET IDENTITY_INSERT dbo.Tmp_EmployeeGrades OFF;");
         // The primary key is added only after sp_rename, so it is created on the table that
-        // carries the final name.
-        builder.AppendLine("DROP TABLE dbo.EmployeeGrades;\r\nEXEC sp_rename 'dbo.Tmp_EmployeeGrades','EmployeeGrades';\r\nALTER TABLE dbo.EmployeeGrades\r\n ADD CONSTRAINT PK_EmployeeGrades PRIMARY KEY CLUSTERED (EmployeeGradeCode);\r\n\r\nCOMMIT;");
+        // carries the final name; the recorded foreign keys are added after it.
+        builder.AppendLine("DROP TABLE dbo.EmployeeGrades;\r\nEXEC sp_rename 'dbo.Tmp_EmployeeGrades','EmployeeGrades';\r\nALTER TABLE dbo.EmployeeGrades\r\n ADD CONSTRAINT PK_EmployeeGrades PRIMARY KEY CLUSTERED (EmployeeGradeCode);\r\nEXEC (@a);\r\n\r\nCOMMIT;");
         return builder.ToString();
     }
 
