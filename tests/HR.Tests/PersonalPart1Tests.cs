@@ -53,6 +53,14 @@ public class PersonalPart1Tests(AppFactory app)
         // A new employee is stored as not resigned, in branch and payroll.
         Assert.StartsWith("2112-12-12", (string)app.Rows("HR", "SELECT ResignationDate FROM Employees WHERE EmployeeCode = @code", new { code })[0].ResignationDate);
         Assert.Single(app.RowsEventually("Payroll", "SELECT * FROM Employees WHERE EmployeeCode = @code AND Name = @name AND ResignationDate LIKE '2112-12-12%'", new { code, name }));
+        // Outside Egypt a new employee is stored active, with the first active HR status.
+        app.Rows("DALTATO.ERP_Client", "UPDATE AppSettingsBranches SET ValueSetting = 'SA' WHERE AppSettingId = 3");
+        try
+        {
+            var abroad = await EmployeeApi.CreateAsync(client, Tag("Abroad"), edit: b => b["Active"] = 0);
+            Assert.Single(app.Rows("HR", "SELECT * FROM Employees WHERE EmployeeCode = @abroad AND Active = 1 AND HRStatusCode = 1", new { abroad }));
+        }
+        finally { app.Rows("DALTATO.ERP_Client", "UPDATE AppSettingsBranches SET ValueSetting = 'EG' WHERE AppSettingId = 3"); }
 
         body["EmployeeCode"] = code;
         body["Name"] = name + " renamed";

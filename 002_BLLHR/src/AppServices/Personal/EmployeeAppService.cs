@@ -163,13 +163,13 @@ namespace BLL.HR.AppServices.Personal
                 var guid = Guid.NewGuid();
                 entity.EmployeeGuide = guid.ToString();
                 _unitOfWork.EmployeeRepo.Add(entity);
-                // The "not resigned" date goes on the saved row too; the other model fields are
-                // set after the entity was mapped and added, so only the model carries them.
+                // The "not resigned" date, the active flag and the HR status go on the saved row
+                // too, not only on the model that is answered.
                 model.EmployeeGuide = entity.EmployeeGuide;
                 model.ResignationDate = entity.ResignationDate = _defaultFutureDate;
                 model.ResignationDateHijri = entity.ResignationDateHijri = _defaultFutureDate.ConvertDateToHijri();
-                model.Active = 1;
-                model.HRStatusCode = AppConfiguration.CountryCode == "EG" ? null : HRCommonFunctions.GetHRStatus(1).Select(x => x.HRStatusCode).FirstOrDefault();
+                model.Active = entity.Active = 1;
+                model.HRStatusCode = entity.HRStatusCode = AppConfiguration.CountryCode == "EG" ? null : HRCommonFunctions.GetHRStatus(1).Select(x => x.HRStatusCode).FirstOrDefault();
 
 
             }
